@@ -1,0 +1,19 @@
+using System;
+using System.Reflection;
+
+namespace DrariNix.EzHdlc
+{
+    public static class Version
+    {
+        public static string VersionStr
+        {
+            get
+            {
+                var name = Assembly.GetExecutingAssembly().GetName();
+                var v = name.Version;
+                string s = String.Format("{0}, Version {1}", name.Name, v.ToString());
+                return s;
+            }
+        }
+    }
+}

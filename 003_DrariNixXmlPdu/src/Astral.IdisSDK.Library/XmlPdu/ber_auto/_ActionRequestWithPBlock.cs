@@ -1,0 +1,48 @@
+using DrariNix.XmlPdu.Infra;
+
+namespace DrariNix.XmlPdu.Auto
+{
+  public class _ActionRequestWithPBlock : CosemPduBase
+  {
+    public _InvokeIdAndPriority  InvokeIdAndPriority;
+    public _DataBlock_SA PBlock;
+
+    public _ActionRequestWithPBlock (int xmlId, XMLParser parser)
+    {
+      this.xmlId = xmlId;
+      parser.xmlAssertStartTagAndNext(xmlId);
+
+      InvokeIdAndPriority = new _InvokeIdAndPriority  (232, parser);
+      PBlock = new _DataBlock_SA(280, parser);
+
+      parser.xmlAssertStopTagAndNext(xmlId);
+    }
+
+
+    public override void ToPdu(PduOutputStream pdu)
+    {
+      InvokeIdAndPriority.ToPdu(pdu);
+      PBlock.ToPdu(pdu);
+    }
+
+    public _ActionRequestWithPBlock (int xmlId, PduInputStream pdu) 
+    {
+      this.xmlId = xmlId;
+
+      InvokeIdAndPriority = new _InvokeIdAndPriority  (232, pdu);
+      PBlock = new _DataBlock_SA(280, pdu);
+    }
+    
+    public override void ToXml(XmlStringBuffer xml)
+    {
+      xml.xmlOpenTagLn(xmlId);
+      xml.incIndent();
+
+      InvokeIdAndPriority.ToXml(xml);
+      PBlock.ToXml(xml);
+
+      xml.decIndent();
+      xml.xmlCloseTagLn(xmlId);
+    }
+  }
+}

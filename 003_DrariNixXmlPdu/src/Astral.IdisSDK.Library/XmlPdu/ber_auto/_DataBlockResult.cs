@@ -1,0 +1,52 @@
+using DrariNix.XmlPdu.Infra;
+
+namespace DrariNix.XmlPdu.Auto
+{
+  public class _DataBlockResult : CosemPduBase
+  {
+    public _Boolean LastBlock;
+    public _Unsigned16 BlockNumber;
+    public _OctetString RawData;
+
+    public _DataBlockResult (int xmlId, XMLParser parser)
+    {
+      this.xmlId=xmlId;
+
+      parser.xmlAssertStartTagAndNext(xmlId);
+
+      LastBlock   = new _Boolean(233, parser);
+      BlockNumber = new _Unsigned16(171, parser);
+      RawData     = new _OctetString(296, parser);
+
+      parser.xmlAssertStopTagAndNext(xmlId);
+    }
+
+    public override void ToPdu(PduOutputStream pdu)
+    {
+      LastBlock.ToPdu(pdu);
+      BlockNumber.ToPdu(pdu);
+      RawData.ToPdu(pdu);
+    }
+
+    public _DataBlockResult (int xmlId, PduInputStream pdu) 
+    {
+      this.xmlId = xmlId;
+
+      LastBlock = new _Boolean(233, pdu);
+      BlockNumber = new _Unsigned16(171, pdu);
+      RawData     = new _OctetString(296, pdu);
+    }
+
+    public override void ToXml(XmlStringBuffer xml)
+    {
+      xml.xmlOpenTagLn(xmlId);
+      xml.incIndent();
+
+      LastBlock.ToXml(xml);
+      BlockNumber.ToXml(xml);
+      RawData.ToXml(xml);
+      xml.decIndent();
+      xml.xmlCloseTagLn(xmlId);
+    }
+   }
+}

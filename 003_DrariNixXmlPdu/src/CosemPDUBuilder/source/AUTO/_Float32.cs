@@ -1,0 +1,46 @@
+using DrariNix.XmlPdu.Infra;
+
+namespace DrariNix.XmlPdu.Auto
+{
+    public class _Float32 : CosemPduBase
+    {
+        public _Float32(int xmlId, XMLParser parser)
+        {
+            this.xmlId = xmlId;
+            parser.XMLAssertStartTag(xmlId);
+            byte[] value = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(364));
+            if (value.Length != 4) throw new XmlPduException("Illegal data size, expected " + 4.ToString() + " ,found " +  value.Length.ToString());
+            ValueBox vbv= new ValueBox(4, 3);
+            vbv.setValue(value);
+            Value= vbv.asfloat();
+            parser.next();
+        }
+
+        public float Value { get ; set ; }
+
+        public override void ToPdu(PduOutputStream pdu)
+        {
+
+            ValueBox vbv= new ValueBox(4, 3);
+            vbv.setValue(Value);
+            vbv.toPdu(pdu);
+
+        }
+
+        public _Float32(int xmlId, PduInputStream pdu)
+        {
+            this.xmlId = xmlId;
+            ValueBox vbv= new ValueBox(4, 3);
+            vbv.fromPdu(pdu);
+            Value = vbv.asfloat();
+        }
+
+        public override void ToXml(XmlStringBuffer xml)
+        {
+            ValueBox vbv= new ValueBox(4, 3);
+            vbv.setValue(Value);
+        	xml.emitTagAttrLine(xmlId, 364, vbv.toHexStr(), 1);
+        }
+    }
+
+}

@@ -1,0 +1,49 @@
+using System.Collections.Generic;
+using DrariNix.XmlPdu.Infra;
+
+namespace DrariNix.XmlPdu.Auto
+{
+    public class _WriteResponse : SequenceOf
+    {
+        public _WriteResponse(int xmlId, XMLParser parser)
+        {
+            this.xmlId=xmlId;
+
+            int count, i;
+            int memberId = 222;
+
+            parser.XMLAssertStartTag(xmlId);
+            count=parser.xmlGetAttributeIntValue(295);
+            elements= new CosemPduBase[count];
+
+            i=0;
+            parser.next();
+            while (parser.token==1 && i<elements.Length)
+            { 
+                elements[i++]=new _SingleWriteResponse(memberId,parser);
+            }
+            parser.xmlAssertStopTagAndNext(xmlId);
+            SetTrialLimits();
+       }
+
+        public _WriteResponse(int xmlId, PduInputStream pdu) 
+        {
+            this.xmlId = xmlId;
+            int count=Misc.decodeVarLengthUnsignedInteger(pdu);
+            if (count < 0) throw new XmlPduException("_WriteResponse (from pdu) : illegal count " + count.ToString());
+            List<CosemPduBase> items = new List<CosemPduBase>();
+            for(int i=0;i<count; i++)
+            {
+                items.Add(new _SingleWriteResponse(118, pdu));
+            }
+            elements= items.ToArray();
+            SetTrialLimits();
+        }
+
+        public override void ToXml(XmlStringBuffer xml)
+        {
+        	SaveToXml(xml, 1);
+        }
+    }
+
+}

@@ -1,0 +1,43 @@
+namespace DrariNix.XmlPdu.Auto {
+    
+    using DrariNix.XmlPdu.Infra;
+
+    public class _AttributeDescriptor : CosemPduBase {
+
+        public _ClassId ClassId;
+        public _ObjectInstanceId InstanceId;
+        public _ObjectAttributeId AttributeId;
+        
+        public _AttributeDescriptor(int xmlId, XMLParser parser) {
+            this.xmlId = xmlId;
+            parser.xmlAssertStartTagAndNext(xmlId);
+            ClassId = new _ClassId(XMLIDs.ClassId, parser);
+            InstanceId = new _ObjectInstanceId(XMLIDs.ObjectInstanceId, parser);
+            AttributeId = new _ObjectAttributeId(XMLIDs.ObjectAttributeId, parser);
+            parser.xmlAssertStopTagAndNext(xmlId);
+        }
+        
+        public override void ToPdu(PduOutputStream pdu) {
+            ClassId.ToPdu(pdu);
+            InstanceId.ToPdu(pdu);
+            AttributeId.ToPdu(pdu);
+        }
+        
+        public _AttributeDescriptor(int xmlId, PduInputStream pdu) {
+            this.xmlId = xmlId;
+            ClassId = new _ClassId(XMLIDs.ClassId, pdu);
+            InstanceId = new _ObjectInstanceId(XMLIDs.ObjectInstanceId, pdu);
+            AttributeId = new _ObjectAttributeId(XMLIDs.ObjectAttributeId, pdu);
+        }
+        
+        public override void ToXml(XmlStringBuffer xml) {
+            xml.xmlOpenTagLn(xmlId);
+            xml.incIndent();
+            ClassId.ToXml(xml);
+            InstanceId.ToXml(xml);
+            AttributeId.ToXml(xml);
+            xml.decIndent();
+            xml.xmlCloseTagLn(xmlId);
+        }
+    }
+}

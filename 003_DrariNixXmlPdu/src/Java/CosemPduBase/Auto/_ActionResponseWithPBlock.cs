@@ -1,0 +1,59 @@
+#pragma warning disable 1591
+using DrariNix.XmlPdu.Infra;
+
+namespace DrariNix.XmlPdu.Auto
+{
+////////////////////////////////////////////////////////////////////////////////////////////////
+//
+// Sequence 
+//
+////////////////////////////////////////////////////////////////////////////////////////////////
+
+
+//ActionResponseWithPBlock ::= SEQUENCE {
+//  	invoke-id-and-priority Invoke-Id-And-Priority,
+//   	pBlock	               DataBlock-SA
+//	 }
+
+public class _ActionResponseWithPBlock : CosemPduBase {
+	public _InvokeIdAndPriority InvokeIdAndPriority;
+	public _DataBlock_SA PBlock;
+
+  public _ActionResponseWithPBlock(int xmlId, XMLParser parser) {
+	this.xmlId = xmlId;
+
+	parser.xmlAssertStartTagAndNext(xmlId);
+	InvokeIdAndPriority = new _InvokeIdAndPriority(232, parser);
+	PBlock = new _DataBlock_SA(280, parser);
+	parser.xmlAssertStopTagAndNext(xmlId);
+
+  }
+
+
+  public override void ToPdu(PduOutputStream pdu) {
+	InvokeIdAndPriority.ToPdu(pdu);
+    PBlock.ToPdu(pdu);
+
+  }
+
+
+  public _ActionResponseWithPBlock(int xmlId, PduInputStream pdu) {
+	this.xmlId = xmlId;
+
+	InvokeIdAndPriority = new _InvokeIdAndPriority(232, pdu);
+    PBlock = new _DataBlock_SA(280, pdu);
+  }
+
+
+  public override void ToXml(XmlStringBuffer xml) {
+	xml.xmlOpenTagLn(xmlId);
+	xml.incIndent();
+	InvokeIdAndPriority.ToXml(xml);
+    PBlock.ToXml(xml);
+	xml.decIndent();
+	xml.xmlCloseTagLn(xmlId);
+
+  }
+}
+}
+#pragma warning restore 1591

@@ -1,0 +1,40 @@
+using DrariNix.XmlPdu.Infra;
+
+namespace DrariNix.XmlPdu.Auto
+{
+	public class _Integer64 : CosemPduBase {
+		public long Value { get; set; }
+	
+		public _Integer64(int xmlId, XMLParser parser) {
+			this.xmlId = xmlId;
+			parser.XMLAssertStartTag(xmlId);
+			byte[] v = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(364));
+			if (v.Length != 1 * 8) {
+				throw new XmlPduException("Illegal data size, expected " + 1 * 8 + " ,found " + v.Length);
+			}
+			ValueBox bc = new ValueBox(8, 1);
+			bc.setValue(v);
+			Value = bc.aslong();
+			parser.next();
+		}
+	
+		override public void ToPdu(PduOutputStream pdu) {
+			ValueBox bc = new ValueBox(8, 1);
+			bc.setValue(Value);
+			bc.toPdu(pdu);
+		}
+	
+		public _Integer64(int xmlId, PduInputStream pdu) {
+			this.xmlId = xmlId;
+			ValueBox bc = new ValueBox(8, 1);
+			bc.fromPdu(pdu);
+			Value = bc.aslong();
+		}
+	
+		override public void ToXml(XmlStringBuffer xml) {
+			ValueBox bc = new ValueBox(8, 1);
+			bc.setValue(Value);
+			xml.emitTagAttrLine(xmlId, 364, bc.toHexStr(), 1);
+		}
+	}
+}

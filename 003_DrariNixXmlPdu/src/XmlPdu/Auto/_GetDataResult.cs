@@ -1,0 +1,73 @@
+using DrariNix.XmlPdu.Infra;
+
+namespace DrariNix.XmlPdu.Auto { 
+    
+	public class _GetDataResult : CosemPduBase {
+		private int tag;
+		private CosemPduBase value;
+
+		public
+		 _GetDataResult()  {}  
+		public
+		 _GetDataResult(int xmlId, XMLParser parser)  {
+			this.xmlId = xmlId;
+			if ( xmlId != Get.Tag.Choice) {
+				parser.xmlAssertStartTagAndNext(xmlId);
+			}
+			if (parser.isStartTag(Get.Tag.Data)) {
+				tag=0;
+				value=new _Data(Get.Tag.Data, parser);
+			}
+			else 
+			if (parser.isStartTag(Get.Tag.DataAccessResult)) {
+				tag=1;
+				value=new _DataAccessResult(Get.Tag.DataAccessResult, parser);
+			}
+			else 
+				throw new XmlPduException ("_GetDataResult: illegal choice");
+			
+			if ( xmlId != Get.Tag.Choice) {
+				parser.xmlAssertStopTagAndNext(xmlId);
+			}
+		}
+
+		public
+		 _GetDataResult(int xmlId, PduInputStream pdu)  {
+			this.xmlId = xmlId;
+			FromPdu(pdu);
+		}
+		
+		public
+		void FromPdu(PduInputStream pdu) { 
+			tag = pdu.ReadByte();
+			switch(tag) {
+				case (int)0:
+					value=new _Data(Get.Tag.Data, pdu);
+					break;
+				case (int)1:
+					value=new _DataAccessResult(Get.Tag.DataAccessResult, pdu);
+					break;
+				default: 
+				throw new XmlPduException ("_GetDataResult (from pdu) : illegal tag " + tag );
+			}
+		}
+		
+		public
+		override void ToPdu(PduOutputStream pdu) {
+			pdu.WriteByte((byte)tag);
+			value.ToPdu(pdu);
+		}
+
+		public
+		override void ToXml(XmlStringBuffer xml) {
+			if (xmlId != Get.Tag.Choice) {
+				xml.xmlOpenTagLn(xmlId);
+				xml.incIndent();			
+					value.ToXml(xml);
+				xml.decIndent();
+				xml.xmlCloseTagLn(xmlId);
+			} else
+				value.ToXml(xml);
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using DrariNix.XmlPdu.Infra;
+
+namespace DrariNix.XmlPdu.Auto { 
+    
+	public class _Unsigned64 : CosemPduBase {
+		
+		public ulong Value {get;set;}
+		
+		public
+		 _Unsigned64(int xmlId, XMLParser parser)  {
+			this.xmlId = xmlId;
+			parser.XMLAssertStartTag(xmlId);
+			byte[] b = Misc.hexStrToByteArray (parser.xmlGetAttributeValue(Get.Xml.valueAttr) );
+			if (b.Length!=(int)8)
+				throw new XmlPduException ("Illegal data size, expected "+(int)8 +" ,found "+b.Length );
+			ValueBox vbox=new ValueBox(8,2);
+			vbox.setValue(b);
+			Value=vbox.asulong();	
+			parser.next();
+		}
+
+		public
+		override void ToPdu (PduOutputStream pdu)  {
+			ValueBox vbox=new ValueBox(8,2);
+			vbox.setValue(Value);
+			vbox.toPdu(pdu);
+		}
+
+		public
+		 _Unsigned64(int xmlId, PduInputStream pdu)  {
+		this.xmlId = xmlId;
+			ValueBox vbox=new ValueBox(8,2);
+			vbox.fromPdu(pdu);
+			Value=vbox.asulong();	
+		}
+		
+		public
+		override void ToXml (XmlStringBuffer xml)  {
+			ValueBox vbox=new ValueBox(8,2);
+			vbox.setValue(Value);
+			xml.emitTagAttrLine(xmlId, Get.Xml.valueAttr, vbox.toHexStr(), 1);
+		}
+	}
+}

@@ -1,0 +1,41 @@
+using DrariNix.XmlPdu.Infra;
+
+namespace DrariNix.XmlPdu.Auto { 
+    
+	public class _WriteDataBlockAccess : CosemPduBase {
+		public _Boolean LastBlock;
+		public _Unsigned16 BlockNumber;
+
+		public
+		 _WriteDataBlockAccess(int xmlId, XMLParser parser)  {
+			this.xmlId = xmlId;
+			parser.xmlAssertStartTagAndNext(xmlId);
+			LastBlock=new _Boolean(Get.Tag.LastBlock, parser);
+			BlockNumber=new _Unsigned16(Get.Tag.BlockNumber, parser);
+			parser.xmlAssertStopTagAndNext(xmlId);
+		}
+
+		public
+		override void ToPdu (PduOutputStream pdu)  {
+			LastBlock.ToPdu(pdu);
+			BlockNumber.ToPdu(pdu);
+		}
+
+		public
+		 _WriteDataBlockAccess(int xmlId, PduInputStream pdu)  {
+			this.xmlId = xmlId;
+			LastBlock=new _Boolean(Get.Tag.LastBlock, pdu);
+			BlockNumber=new _Unsigned16(Get.Tag.BlockNumber, pdu);
+		}
+		
+		public
+		override void ToXml (XmlStringBuffer xml)  {
+			xml.xmlOpenTagLn(xmlId);
+			xml.incIndent();
+			LastBlock.ToXml(xml);
+			BlockNumber.ToXml(xml);
+			xml.decIndent();
+			xml.xmlCloseTagLn(xmlId);
+		}
+	}
+}
