@@ -1,0 +1,34 @@
+// The meter stand-in's state: what both the IEC and the DLMS side answer from and write to.
+using System;
+using System.Collections.Generic;
+
+namespace MeterStandIn
+{
+    public class MeterState
+    {
+        public string Serial = "12345678";
+        public string Password = "12345678";
+        /// <summary>Physical (HDLC server) address the DLMS side answers at; 0 = derived from the serial number.</summary>
+        public int PhysicalAddress = 0;
+        public TimeSpan ClockOffset = TimeSpan.Zero;
+        public DateTime Now { get { return DateTime.Now + ClockOffset; } }
+        public int DemandPeriod = 15;
+        public int ProfilePeriod = 15;
+        /// <summary>Maker code of the IEC identification ("MKL", "KHL", ...): which driver's dialect is spoken.</summary>
+        public string Maker = "MKL";
+        /// <summary>Register values by OBIS code ("1.8.0", "1.8.1", ... "2.8.0", "5.8.0", "1.6.0" ...).</summary>
+        public Dictionary<string, double> Registers = new Dictionary<string, double>
+        {
+            { "1.8.0", 12345.678 }, { "1.8.1", 6000.100 }, { "1.8.2", 4000.200 }, { "1.8.3", 2345.378 },
+            { "2.8.0", 321.500 }, { "2.8.1", 150.250 }, { "2.8.2", 100.125 }, { "2.8.3", 71.125 },
+            { "5.8.0", 1111.111 }, { "6.8.0", 22.222 }, { "7.8.0", 33.333 }, { "8.8.0", 444.444 },
+            { "1.6.0", 12.345 }, { "2.6.0", 1.234 },
+        };
+        /// <summary>Load-profile record of one capture time: computed from the time, so every read agrees.</summary>
+        public double[] ProfileValues(DateTime t)
+        {
+            double m = (t - new DateTime(2000, 1, 1)).TotalMinutes / ProfilePeriod;
+            return new double[] { (m % 97) / 10.0, (m % 13) / 100.0, (m % 31) / 100.0, (m % 7) / 100.0 };
+        }
+    }
+}
