@@ -24,8 +24,8 @@ namespace DrariNix.XmlPdu.Auto {
 			parser.xmlAssertStartTagAndNext(xmlId);
 			
 			// members //
-	      if (parser.isStartTag(XMLIDs.OctetString)){
-				CurrentTime = new _OctetString(XMLIDs.OctetString, parser);
+	      if (parser.isStartTag(XMLIDs.XMLCurrentTime)){
+				CurrentTime = new _OctetString(XMLIDs.XMLCurrentTime, parser);
 			}
 			ListOfVariableAccessSpecification = new _ListOfVariableAccessSpecifications(XMLIDs.ListOfVariableAccessSpecification, parser);
 			ListOfData = new _ListOfData(XMLIDs.ListOfData, parser);
@@ -53,7 +53,7 @@ namespace DrariNix.XmlPdu.Auto {
 			this.xmlId = xmlId;
 
          if (pdu.ReadByte() != 0) {
-				CurrentTime = new _OctetString(XMLIDs.OctetString, pdu);
+				CurrentTime = new _OctetString(XMLIDs.XMLCurrentTime, pdu);
 			}
 			ListOfVariableAccessSpecification = new _ListOfVariableAccessSpecifications(XMLIDs.ListOfVariableAccessSpecification, pdu);
 			ListOfData = new _ListOfData(XMLIDs.ListOfData, pdu);

@@ -233,7 +233,7 @@ namespace DrariNix.XmlPdu.Infra {
         }
         
         public static byte[] hexStrToByteArray(StringBuilder s) {
-            byte[] bytes = new byte[s.Length / 2];
+            byte[] bytes = new byte[s.ToString().Replace(" ", "").Length / 2];
             int i = 0, j = 0, v = 0, k = 0;
             for (; i < s.Length; i++) {
                 if (s[i] >= '0' && s[i] <= '9') {

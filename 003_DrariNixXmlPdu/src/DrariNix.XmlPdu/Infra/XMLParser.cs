@@ -22,6 +22,7 @@ namespace DrariNix.XmlPdu.Infra {
 		public const int xtStopTag = 2;
 		public const int xtEndOfBuffer = 3;
 		public const int xtComment = 4;
+		public const int _START = xtStartTag, xmlTagStrt = xtStartTag, XTK_START_TAG = xtStartTag;
 		
 		public const int XMLIgnore = 222;
 	

@@ -17,7 +17,7 @@ public class _ActionResponseForNextPBlock : CosemPduBase {
 		
 		  // sequence
 		  InvokeIdAndPriority = new _InvokeIdAndPriority(_InvokeIdAndPriority_XMLId, parser);
-		  BlockNumber = new _Unsigned32(_Unsigned32_XMLId, parser);
+		  BlockNumber = new _Unsigned32(XMLIDs.XMLBlockNumber, parser);
 		
 		parser.xmlAssertStopTagAndNext(xmlId);
 	}
@@ -36,7 +36,7 @@ public class _ActionResponseForNextPBlock : CosemPduBase {
 
 		// sequence
 		InvokeIdAndPriority = new _InvokeIdAndPriority(_InvokeIdAndPriority_XMLId, pdu);
-		BlockNumber = new _Unsigned32(_Unsigned32_XMLId, pdu);
+		BlockNumber = new _Unsigned32(XMLIDs.XMLBlockNumber, pdu);
 	}
 
 

@@ -11,7 +11,7 @@ namespace DrariNix.XmlPdu.Auto  {
 		public _Conformance(int xmlId, XMLParser parser) {
 
 			this.xmlId = xmlId;
-			bitXMLId = Reserved0_XMLId;
+			bitXMLId = XMLIDs.XMLConformanceBit;
 
 			StringBuilder builder;
 			int xmlIndex;
@@ -64,7 +64,7 @@ namespace DrariNix.XmlPdu.Auto  {
 		public _Conformance(int xmlId, PduInputStream pdu) {
 
 			this.xmlId = xmlId;
-			bitXMLId = Reserved0_XMLId;
+			bitXMLId = XMLIDs.XMLConformanceBit;
 
 			pdu.Expect(0x5F);
 			if (pdu.Inspect() == 0x1F)

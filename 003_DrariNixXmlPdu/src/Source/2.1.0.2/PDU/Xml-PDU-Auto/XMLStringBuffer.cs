@@ -9,6 +9,7 @@ namespace DrariNix.XmlPdu.Infra
 		public StringBuilder buffer;
 		private int indent;
 		private bool lineEmpty;
+		public const int zero = 0, one = 1, single = 1;	// fullElement
 		
 		
 		public XmlStringBuffer()
@@ -61,6 +62,10 @@ namespace DrariNix.XmlPdu.Infra
 				r.Append("=\"" + s + "\" >");
 			}
 			emitLn(r.ToString());
+		}
+		
+		public void emitTagAttrLine(int xmlId1, int xmlId2, StringBuilder s) {
+			emitTagAttrLine(xmlId1, xmlId2, s, one);
 		}
 		
 		public void emitLn(String s) {
