@@ -24,6 +24,15 @@ namespace MeterStandIn
             { "5.8.0", 1111.111 }, { "6.8.0", 22.222 }, { "7.8.0", 33.333 }, { "8.8.0", 444.444 },
             { "1.6.0", 12.345 }, { "2.6.0", 1.234 },
         };
+        /// <summary>Baud character of the IEC identification ('5' = 9600).</summary>
+        public char BaudChar = '5';
+        /// <summary>Callarex tariff zones (96.50..96.52: weekday, Saturday, Sunday; hhmm per change, padded with 9)
+        /// and structures (96.60..96.62: the tariff of each zone, padded with 0).</summary>
+        public string[] TariffZones = { "00000600170022009999999999999999", "00000600170022009999999999999999", "00009999999999999999999999999999" };
+        public string[] TariffStructures = { "31230000", "31230000", "30000000" };
+        /// <summary>Demand resets (E2 1.6.0): their count and times, newest first.</summary>
+        public int ResetCount = 2;
+        public List<DateTime> ResetTimes = new List<DateTime> { DateTime.Now.Date.AddDays(1 - DateTime.Now.Day), DateTime.Now.Date.AddDays(1 - DateTime.Now.Day).AddMonths(-1) };
         /// <summary>Load-profile record of one capture time: computed from the time, so every read agrees.</summary>
         public double[] ProfileValues(DateTime t)
         {
