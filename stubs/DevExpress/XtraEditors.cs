@@ -1,0 +1,511 @@
+// Stands in for DevExpress WinForms (DevExpress.XtraEditors, DevExpress.Utils): the editors ReadY's forms use,
+// each one a Windows Forms control of the matching kind. Only the members the program and its designers use.
+// An editor's Properties is its RepositoryItem; a change of EditValue first raises Properties.EditValueChanging
+// (ChangingEventArgs can cancel it or change the new value), then EditValueChanged.
+using System;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.Utils
+{
+    public class AppearanceOptions
+    {
+        public bool UseFont { get; set; }
+        public bool UseBackColor { get; set; }
+        public bool UseForeColor { get; set; }
+        public bool UseTextOptions { get; set; }
+    }
+
+    public class AppearanceObject
+    {
+        public Font Font { get; set; }
+        public Color BackColor { get; set; }
+        public Color ForeColor { get; set; }
+        public ContentAlignment ImageAlign { get; set; }
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
+    }
+
+    /// <summary>A collection that tells its owner of each item added or removed.</summary>
+    public class OwnedCollection<T> : Collection<T>
+    {
+        internal Action<T> Added, Removed;
+        internal Action Changed;
+        public void AddRange(T[] items) { foreach (T item in items) Add(item); }
+        protected override void InsertItem(int index, T item) { base.InsertItem(index, item); Added?.Invoke(item); Changed?.Invoke(); }
+        protected override void SetItem(int index, T item) { Removed?.Invoke(this[index]); base.SetItem(index, item); Added?.Invoke(item); Changed?.Invoke(); }
+        protected override void RemoveItem(int index) { T item = this[index]; base.RemoveItem(index); Removed?.Invoke(item); Changed?.Invoke(); }
+        protected override void ClearItems() { T[] items = new T[Count]; CopyTo(items, 0); base.ClearItems(); foreach (T item in items) Removed?.Invoke(item); Changed?.Invoke(); }
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+
+    public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
+
+    public class ChangingEventArgs : CancelEventArgs
+    {
+        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
+        public object OldValue { get; }
+        public object NewValue { get; set; }
+    }
+
+    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
+
+    public class RadioGroupItem
+    {
+        public RadioGroupItem() { }
+        public RadioGroupItem(object value, string description) { Value = value; this.description = description; }
+        internal Action Changed;
+        string description;
+        public object Value { get; set; }
+        public string Description { get { return description; } set { description = value; Changed?.Invoke(); } }
+    }
+
+    public class RadioGroupItemCollection : DevExpress.Utils.OwnedCollection<RadioGroupItem> { }
+
+    public class ComboBoxItemCollection : DevExpress.Utils.OwnedCollection<object> { }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    /// <summary>The settings of an editor; a BarEditItem shows its Edit through CreateEditor.</summary>
+    public class RepositoryItem : Component, ISupportInitialize
+    {
+        internal Action Changed;                      // tells the owning editor a setting changed
+        BorderStyles borderStyle;
+        public string Name { get; set; }
+        public bool AutoHeight { get; set; } = true;
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+        public BorderStyles BorderStyle { get { return borderStyle; } set { borderStyle = value; Changed?.Invoke(); } }
+        public event ChangingEventHandler EditValueChanging;
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        /// <summary>Raises EditValueChanging; false when cancelled, else value holds the (maybe changed) new value.</summary>
+        internal bool RaiseChanging(object editor, object oldValue, ref object value)
+        {
+            ChangingEventArgs e = new ChangingEventArgs(oldValue, value);
+            EditValueChanging?.Invoke(editor, e);
+            if (e.Cancel) return false;
+            value = e.NewValue;
+            return true;
+        }
+
+        internal virtual Control CreateEditor() { return new TextEdit(this as RepositoryItemTextEdit ?? new RepositoryItemTextEdit()); }
+    }
+
+    public class RepositoryItemTextEdit : RepositoryItem
+    {
+        internal override Control CreateEditor() { return new TextEdit(this); }
+    }
+
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
+    {
+        internal override Control CreateEditor() { return new MemoEdit(this); }
+    }
+
+    public class RepositoryItemMemoExEdit : RepositoryItemTextEdit
+    {
+        internal override Control CreateEditor() { return new MemoEdit(this); }
+    }
+
+    public class RepositoryItemHyperLinkEdit : RepositoryItemTextEdit { }
+
+    public class RepositoryItemComboBox : RepositoryItemTextEdit
+    {
+        public RepositoryItemComboBox() { Items.Changed = () => Changed?.Invoke(); }
+        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+        internal override Control CreateEditor() { return new ComboBoxEdit(this); }
+    }
+
+    public class RepositoryItemDateEdit : RepositoryItemTextEdit
+    {
+        internal override Control CreateEditor() { return new DateEdit(this); }
+    }
+
+    public class RepositoryItemTimeEdit : RepositoryItemTextEdit
+    {
+        internal override Control CreateEditor() { return new TimeEdit(this); }
+    }
+
+    public class RepositoryItemCheckEdit : RepositoryItem
+    {
+        public string Caption { get; set; }
+        internal override Control CreateEditor() { return new CheckEdit(this); }
+    }
+
+    public class RepositoryItemRadioGroup : RepositoryItem
+    {
+        public RepositoryItemRadioGroup()
+        {
+            Items.Changed = () => Changed?.Invoke();
+            Items.Added = item => item.Changed = () => Changed?.Invoke();
+        }
+        public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
+        internal override Control CreateEditor() { return new RadioGroup(this); }
+    }
+
+    public class RepositoryItemPictureEdit : RepositoryItem
+    {
+        PictureSizeMode sizeMode;
+        public PictureSizeMode SizeMode { get { return sizeMode; } set { sizeMode = value; Changed?.Invoke(); } }
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>What every editor offers to a BarEditItem that shows it.</summary>
+    internal interface IEditor
+    {
+        object EditValue { get; set; }
+        event EventHandler EditValueChanged;
+        void ShowValue(object value);                 // shows a value set from outside, raising nothing
+    }
+
+    internal static class EditorText
+    {
+        /// <summary>Reads typed text as a value of the type the editor held before (int stays int), else as text.</summary>
+        internal static object Parse(string text, object old)
+        {
+            if (old == null || old is string) return text;
+            try { return Convert.ChangeType(text, old.GetType(), CultureInfo.CurrentCulture); }
+            catch (Exception) { return text; }
+        }
+        internal static string Show(object value) { return value == null ? "" : Convert.ToString(value, CultureInfo.CurrentCulture); }
+    }
+
+    public class TextEdit : TextBox, IEditor
+    {
+        readonly RepositoryItemTextEdit properties;
+        object value;
+        bool showing;
+        public TextEdit() : this(new RepositoryItemTextEdit()) { }
+        internal TextEdit(RepositoryItemTextEdit properties) { this.properties = properties; }
+        public RepositoryItemTextEdit Properties { get { return properties; } }
+        public event EventHandler EditValueChanged;
+
+        public object EditValue
+        {
+            get { return value; }
+            set { Change(value); }
+        }
+
+        void Change(object newValue)
+        {
+            if (Equals(newValue, value)) return;
+            if (!properties.RaiseChanging(this, value, ref newValue)) { ShowValue(value); return; }
+            value = newValue;
+            ShowValue(value);
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        public void ShowValue(object v)
+        {
+            value = v;
+            string text = EditorText.Show(v);
+            if (base.Text == text) return;
+            showing = true;
+            try { base.Text = text; } finally { showing = false; }
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (!showing && EditorText.Show(value) != base.Text) Change(EditorText.Parse(base.Text, value));
+            base.OnTextChanged(e);
+        }
+    }
+
+    public class MemoEdit : TextEdit
+    {
+        public MemoEdit() : this(new RepositoryItemMemoEdit()) { }
+        internal MemoEdit(RepositoryItemTextEdit properties) : base(properties) { Multiline = true; ScrollBars = ScrollBars.Vertical; }
+    }
+
+    public class HyperLinkEdit : LinkLabel
+    {
+        public RepositoryItemHyperLinkEdit Properties { get; } = new RepositoryItemHyperLinkEdit();
+        public object EditValue { get { return Text; } set { Text = EditorText.Show(value); } }
+
+        protected override void OnLinkClicked(LinkLabelLinkClickedEventArgs e)
+        {
+            base.OnLinkClicked(e);
+            string link = Text.Contains("://") ? Text : "http://" + Text;
+            try { System.Diagnostics.Process.Start(link); } catch (Exception) { }
+        }
+    }
+
+    public class LabelControl : Label
+    {
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+        public new BorderStyles BorderStyle { get; set; }
+    }
+
+    public class SimpleButton : Button
+    {
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+    }
+
+    public class GroupControl : GroupBox { }
+
+    public class PanelControl : Panel { }
+
+    public class CheckEdit : CheckBox, IEditor
+    {
+        readonly RepositoryItemCheckEdit properties;
+        public CheckEdit() : this(new RepositoryItemCheckEdit()) { }
+        internal CheckEdit(RepositoryItemCheckEdit properties)
+        {
+            this.properties = properties;
+            AutoCheck = false;                        // a click goes through EditValueChanging first
+            if (properties.Caption != null) Text = properties.Caption;
+        }
+        public RepositoryItemCheckEdit Properties { get { return properties; } }
+        public event EventHandler EditValueChanged;
+
+        public new bool Checked { get { return base.Checked; } set { EditValue = value; } }
+
+        public object EditValue
+        {
+            get { return base.Checked; }
+            set
+            {
+                object newValue = value;
+                if (Equals(newValue, base.Checked)) return;
+                if (!properties.RaiseChanging(this, base.Checked, ref newValue)) return;
+                base.Checked = Convert.ToBoolean(newValue);
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public void ShowValue(object v) { base.Checked = v != null && Convert.ToBoolean(v); }
+
+        protected override void OnClick(EventArgs e)
+        {
+            EditValue = !base.Checked;
+            base.OnClick(e);
+        }
+    }
+
+    public class ComboBoxEdit : ComboBox, IEditor
+    {
+        readonly RepositoryItemComboBox properties;
+        object value;
+        bool showing;
+        public ComboBoxEdit() : this(new RepositoryItemComboBox()) { }
+        internal ComboBoxEdit(RepositoryItemComboBox properties)
+        {
+            this.properties = properties;
+            properties.Changed += FillItems;
+            FillItems();
+        }
+        public RepositoryItemComboBox Properties { get { return properties; } }
+        public event EventHandler EditValueChanged;
+
+        void FillItems()
+        {
+            showing = true;
+            try
+            {
+                Items.Clear();
+                foreach (object item in properties.Items) Items.Add(item);
+            }
+            finally { showing = false; }
+            ShowValue(value);
+        }
+
+        public object EditValue
+        {
+            get { return value; }
+            set { Change(value); }
+        }
+
+        void Change(object newValue)
+        {
+            if (Equals(newValue, value)) return;
+            if (!properties.RaiseChanging(this, value, ref newValue)) { ShowValue(value); return; }
+            ShowValue(newValue);
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        public void ShowValue(object v)
+        {
+            value = v;
+            showing = true;
+            try
+            {
+                int index = v == null ? -1 : Items.IndexOf(v);
+                SelectedIndex = index;
+                if (index < 0) Text = EditorText.Show(v);
+            }
+            finally { showing = false; }
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            if (!showing && SelectedIndex >= 0) Change(Items[SelectedIndex]);
+            base.OnSelectedIndexChanged(e);
+        }
+
+        protected override void OnTextUpdate(EventArgs e)
+        {
+            if (!showing) Change(Text);
+            base.OnTextUpdate(e);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) properties.Changed -= FillItems;
+            base.Dispose(disposing);
+        }
+    }
+
+    public class DateEdit : DateTimePicker, IEditor
+    {
+        internal readonly RepositoryItemTextEdit properties;
+        object value;
+        bool showing;
+        public DateEdit() : this(new RepositoryItemDateEdit()) { }
+        internal DateEdit(RepositoryItemTextEdit properties)
+        {
+            this.properties = properties;
+            Format = DateTimePickerFormat.Short;
+            ShowValue(null);
+        }
+        public RepositoryItemDateEdit Properties { get { return properties as RepositoryItemDateEdit; } }
+        public event EventHandler EditValueChanged;
+
+        public object EditValue
+        {
+            get { return value; }
+            set { Change(value); }
+        }
+
+        public DateTime DateTime
+        {
+            get { return value is DateTime ? (DateTime)value : DateTime.MinValue; }
+            set { EditValue = value; }
+        }
+
+        /// <summary>The text the editor shows; empty while it holds no date.</summary>
+        public override string Text { get { return value == null ? "" : base.Text; } set { base.Text = value; } }
+
+        void Change(object newValue)
+        {
+            if (Equals(newValue, value)) return;
+            if (!properties.RaiseChanging(this, value, ref newValue)) { ShowValue(value); return; }
+            ShowValue(newValue);
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        public void ShowValue(object v)
+        {
+            if (v is string && DateTime.TryParse((string)v, out DateTime parsed)) v = parsed;
+            value = v;
+            showing = true;
+            try
+            {
+                if (v is DateTime && (DateTime)v >= MinDate && (DateTime)v <= MaxDate) Value = (DateTime)v;
+                CustomFormat = " ";
+                Format = v == null ? DateTimePickerFormat.Custom : TimeFormat;
+            }
+            finally { showing = false; }
+        }
+
+        internal virtual DateTimePickerFormat TimeFormat { get { return DateTimePickerFormat.Short; } }
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            if (!showing) Change(Value);
+            base.OnValueChanged(e);
+        }
+    }
+
+    public class TimeEdit : DateEdit
+    {
+        public TimeEdit() : this(new RepositoryItemTimeEdit()) { }
+        internal TimeEdit(RepositoryItemTextEdit properties) : base(properties) { ShowUpDown = true; ShowValue(null); }
+        public new RepositoryItemTimeEdit Properties { get { return properties as RepositoryItemTimeEdit; } }
+        public DateTime Time { get { return DateTime; } set { DateTime = value; } }
+        internal override DateTimePickerFormat TimeFormat { get { return DateTimePickerFormat.Time; } }
+    }
+
+    /// <summary>Radio buttons, one per Properties.Items entry; EditValue is the chosen item's Value.</summary>
+    public class RadioGroup : FlowLayoutPanel, IEditor
+    {
+        readonly RepositoryItemRadioGroup properties;
+        object value;
+        bool showing;
+        public RadioGroup() : this(new RepositoryItemRadioGroup()) { }
+        internal RadioGroup(RepositoryItemRadioGroup properties)
+        {
+            this.properties = properties;
+            properties.Changed += FillButtons;
+            FillButtons();
+        }
+        public RepositoryItemRadioGroup Properties { get { return properties; } }
+        public event EventHandler EditValueChanged;
+        public event EventHandler SelectedIndexChanged;
+
+        void FillButtons()
+        {
+            showing = true;
+            try
+            {
+                while (Controls.Count > 0) Controls[0].Dispose();
+                for (int i = 0; i < properties.Items.Count; i++)
+                {
+                    RadioGroupItem item = properties.Items[i];
+                    RadioButton button = new RadioButton { Text = item.Description, AutoSize = true, AutoCheck = false, Tag = item };
+                    button.Click += delegate { Change(item.Value); };
+                    Controls.Add(button);
+                }
+            }
+            finally { showing = false; }
+            ShowValue(value);
+        }
+
+        public object EditValue
+        {
+            get { return value; }
+            set { Change(value); }
+        }
+
+        public int SelectedIndex
+        {
+            get
+            {
+                for (int i = 0; i < properties.Items.Count; i++) if (Equals(properties.Items[i].Value, value)) return i;
+                return -1;
+            }
+            set { EditValue = value >= 0 && value < properties.Items.Count ? properties.Items[value].Value : null; }
+        }
+
+        void Change(object newValue)
+        {
+            if (Equals(newValue, value)) return;
+            if (!properties.RaiseChanging(this, value, ref newValue)) return;
+            ShowValue(newValue);
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
+            SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        public void ShowValue(object v)
+        {
+            value = v;
+            foreach (Control c in Controls) ((RadioButton)c).Checked = Equals(((RadioGroupItem)c.Tag).Value, v);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) properties.Changed -= FillButtons;
+            base.Dispose(disposing);
+        }
+    }
+}
