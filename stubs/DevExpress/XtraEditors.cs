@@ -152,6 +152,29 @@ namespace DevExpress.XtraEditors.Repository
         internal override Control CreateEditor() { return new RadioGroup(this); }
     }
 
+    public class RepositoryItemSpinEdit : RepositoryItemTextEdit
+    {
+        internal override Control CreateEditor() { return new SpinEdit(this); }
+    }
+
+    public class RepositoryItemProgressBar : RepositoryItem
+    {
+        int minimum, maximum = 100, step = 10;
+        public int Minimum { get { return minimum; } set { minimum = value; Changed?.Invoke(); } }
+        public int Maximum { get { return maximum; } set { maximum = value; Changed?.Invoke(); } }
+        public int Step { get { return step; } set { step = value; Changed?.Invoke(); } }
+        internal override Control CreateEditor() { return new ProgressBarControl(this); }
+    }
+
+    public class RepositoryItemPopupContainerEdit : RepositoryItemTextEdit
+    {
+        string nullText = "";
+        PopupContainerControl popupControl;
+        public string NullText { get { return nullText; } set { nullText = value; Changed?.Invoke(); } }
+        public PopupContainerControl PopupControl { get { return popupControl; } set { popupControl = value; Changed?.Invoke(); } }
+        internal override Control CreateEditor() { return new PopupContainerEdit(this); }
+    }
+
     public class RepositoryItemPictureEdit : RepositoryItem
     {
         PictureSizeMode sizeMode;
@@ -506,6 +529,243 @@ namespace DevExpress.XtraEditors
         {
             if (disposing) properties.Changed -= FillButtons;
             base.Dispose(disposing);
+        }
+    }
+
+    public class PictureEdit : PictureBox
+    {
+        public PictureEdit()
+        {
+            Properties.Changed += delegate
+            {
+                SizeMode = Properties.SizeMode == PictureSizeMode.Zoom || Properties.SizeMode == PictureSizeMode.Squeeze ? PictureBoxSizeMode.Zoom
+                    : Properties.SizeMode == PictureSizeMode.Clip ? PictureBoxSizeMode.Normal : PictureBoxSizeMode.StretchImage;
+                BorderStyle = Properties.BorderStyle == BorderStyles.NoBorder ? BorderStyle.None : BorderStyle.FixedSingle;
+            };
+        }
+        public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
+
+        /// <summary>The picture: an Image, or the bytes of one.</summary>
+        public object EditValue
+        {
+            get { return Image; }
+            set { Image = value is byte[] ? Image.FromStream(new System.IO.MemoryStream((byte[])value)) : value as Image; }
+        }
+    }
+
+    /// <summary>A bar whose Properties give its range and step.</summary>
+    public class ProgressBarControl : ProgressBar, IEditor
+    {
+        readonly RepositoryItemProgressBar properties;
+        public ProgressBarControl() : this(new RepositoryItemProgressBar()) { }
+        internal ProgressBarControl(RepositoryItemProgressBar properties)
+        {
+            this.properties = properties;
+            properties.Changed += ApplyProperties;
+            ApplyProperties();
+        }
+        public RepositoryItemProgressBar Properties { get { return properties; } }
+        public event EventHandler EditValueChanged;
+
+        void ApplyProperties()
+        {
+            Minimum = Math.Min(properties.Minimum, properties.Maximum);
+            Maximum = properties.Maximum;
+            Step = properties.Step;
+        }
+
+        public object EditValue
+        {
+            get { return Value; }
+            set
+            {
+                object newValue = value;
+                if (!properties.RaiseChanging(this, Value, ref newValue)) return;
+                ShowValue(newValue);
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public void ShowValue(object v) { Value = Math.Max(Minimum, Math.Min(Maximum, v == null ? Minimum : Convert.ToInt32(v))); }
+
+        /// <summary>Goes back to the start of the range.</summary>
+        public void Reset() { Value = Minimum; }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) properties.Changed -= ApplyProperties;
+            base.Dispose(disposing);
+        }
+    }
+
+    /// <summary>A numeric up-down; its EditValue is a decimal.</summary>
+    public class SpinEdit : NumericUpDown, IEditor
+    {
+        readonly RepositoryItemSpinEdit properties;
+        bool showing;
+        public SpinEdit() : this(new RepositoryItemSpinEdit()) { }
+        internal SpinEdit(RepositoryItemSpinEdit properties)
+        {
+            this.properties = properties;
+            Minimum = decimal.MinValue;
+            Maximum = decimal.MaxValue;
+        }
+        public RepositoryItemSpinEdit Properties { get { return properties; } }
+        public event EventHandler EditValueChanged;
+        decimal shown;
+
+        public object EditValue
+        {
+            get { return Value; }
+            set { Change(value == null ? 0m : Convert.ToDecimal(value)); }
+        }
+
+        void Change(decimal newValue)
+        {
+            object v = newValue;
+            if (newValue == shown || !properties.RaiseChanging(this, shown, ref v)) { ShowValue(shown); return; }
+            ShowValue(v);
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        public void ShowValue(object v)
+        {
+            shown = v == null ? 0m : Convert.ToDecimal(v);
+            showing = true;
+            try { Value = shown; } finally { showing = false; }
+        }
+
+        protected override void OnValueChanged(EventArgs e)
+        {
+            if (!showing) Change(Value);
+            base.OnValueChanged(e);
+        }
+    }
+
+    /// <summary>A button painted in Color; a click opens the colour dialog.</summary>
+    public class ColorEdit : Button
+    {
+        Color color;
+        public ColorEdit() { Color = Color.Empty; }
+        public event EventHandler ColorChanged;
+        public event EventHandler EditValueChanged;
+        public object EditValue { get { return color; } set { Color = value is Color ? (Color)value : Color.Empty; } }
+
+        public Color Color
+        {
+            get { return color; }
+            set
+            {
+                bool changed = color != value;
+                color = value;
+                BackColor = value.IsEmpty ? SystemColors.Control : value;
+                Text = value.IsEmpty ? "" : value.IsNamedColor ? value.Name : string.Format("{0}, {1}, {2}", value.R, value.G, value.B);
+                if (!changed) return;
+                ColorChanged?.Invoke(this, EventArgs.Empty);
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            using (ColorDialog dialog = new ColorDialog { Color = color })
+                if (dialog.ShowDialog(FindForm()) == DialogResult.OK) Color = dialog.Color;
+        }
+    }
+
+    /// <summary>Two panels and a splitter. Horizontal puts the panels side by side; SplitterPosition is the first panel's size.</summary>
+    public class SplitContainerControl : SplitContainer, ISupportInitialize
+    {
+        int position;
+        public SplitContainerControl()
+        {
+            Orientation = Orientation.Vertical;
+            base.SplitterMoved += delegate { SplitterMoved?.Invoke(this, EventArgs.Empty); };
+        }
+        public new event EventHandler SplitterMoved;
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
+        public bool Horizontal
+        {
+            get { return Orientation == Orientation.Vertical; }
+            set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; SplitterPosition = position; }
+        }
+
+        public int SplitterPosition
+        {
+            get { return SplitterDistance; }
+            set
+            {
+                position = value;
+                int room = (Orientation == Orientation.Vertical ? Width : Height) - SplitterWidth - Panel2MinSize;
+                int distance = Math.Max(Panel1MinSize, Math.Min(value, room));
+                if (distance >= Panel1MinSize && distance != SplitterDistance) SplitterDistance = distance;
+            }
+        }
+    }
+
+    /// <summary>A panel that a PopupContainerEdit shows under itself when opened.</summary>
+    public class PopupContainerControl : Panel
+    {
+        public PopupContainerControl() { Visible = false; }
+    }
+
+    /// <summary>A button that opens Properties.PopupControl under itself; its text is NullText until a value is set.</summary>
+    public class PopupContainerEdit : Button, IEditor
+    {
+        readonly RepositoryItemPopupContainerEdit properties;
+        object value;
+        public PopupContainerEdit() : this(new RepositoryItemPopupContainerEdit()) { }
+        internal PopupContainerEdit(RepositoryItemPopupContainerEdit properties)
+        {
+            this.properties = properties;
+            properties.Changed += delegate { ShowValue(value); };
+            ShowValue(null);
+        }
+        public RepositoryItemPopupContainerEdit Properties { get { return properties; } }
+        public event EventHandler EditValueChanged;
+
+        public object EditValue
+        {
+            get { return value; }
+            set
+            {
+                object newValue = value;
+                if (Equals(newValue, this.value) || !properties.RaiseChanging(this, this.value, ref newValue)) return;
+                ShowValue(newValue);
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public void ShowValue(object v)
+        {
+            value = v;
+            Text = v == null ? properties.NullText : EditorText.Show(v);
+        }
+
+        /// <summary>Shows the popup control in a drop-down; closing it hides the control again.</summary>
+        public void ShowPopup()
+        {
+            PopupContainerControl popup = properties.PopupControl;
+            if (popup == null) return;
+            Control home = popup.Parent;
+            ToolStripDropDown dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+            dropDown.Items.Add(new ToolStripControlHost(popup) { AutoSize = false, Size = popup.Size, Margin = Padding.Empty });
+            dropDown.Closed += delegate
+            {
+                popup.Visible = false;
+                home?.Controls.Add(popup);           // back where the form put it (not disposed with the drop-down)
+            };
+            popup.Visible = true;
+            dropDown.Show(this, new Point(0, Height));
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            ShowPopup();
         }
     }
 }
