@@ -161,7 +161,7 @@ namespace ReadY
             EndeksIslemleri.HaberlesmeTipi haberlesmeTipi;
             if (string.Compare(haberlesmeSekli, "ETH", true) == 0)
             {
-                KonfigurasyonYap(konfigurasyonTipi, EndeksIslemleri.HaberlesmeTipi.Ethernet, new object[] { ip, ethport, sIPNo, hedefHizSabit, hedefhiz, hizKarsilastirmaZamani, iCallarexSayacID,fCarpan });
+                KonfigurasyonYap(konfigurasyonTipi, EndeksIslemleri.HaberlesmeTipi.ETH, new object[] { ip, ethport, sIPNo, hedefHizSabit, hedefhiz, hizKarsilastirmaZamani, iCallarexSayacID,fCarpan });
             }
             else if (string.Compare(haberlesmeSekli, "GPRS", true) == 0)
             {

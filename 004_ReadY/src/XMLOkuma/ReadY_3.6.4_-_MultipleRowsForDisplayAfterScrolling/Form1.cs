@@ -114,7 +114,7 @@ namespace ReadY
                 ilkSorgu = callarexCihazi.IlkSorguYolla(devicenetid);
                 callarexCihazi.IlkCevapOnaylama(ilkSorgu, haberlesmeTipi, parametreler);
 
-                if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.USB || haberlesmeTipi ==EndeksIslemleri.HaberlesmeTipi.SERIRS)
+                if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIOptik || haberlesmeTipi ==EndeksIslemleri.HaberlesmeTipi.SERIRS)
                 {
                     ((SerialPort)parametreler[3]).BaudRate = callarexCihazi.bulunanBaudRate;       //baudrate=bulunan baudRate
                     Thread.Sleep(100);

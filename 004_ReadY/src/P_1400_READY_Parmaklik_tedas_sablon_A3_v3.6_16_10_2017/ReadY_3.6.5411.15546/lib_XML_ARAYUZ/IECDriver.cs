@@ -13,6 +13,7 @@ namespace ReadY
 
         }
         #region Variables
+        public const char SOH = (char)0x01, STX = (char)0x02, ETX = (char)0x03, ACK = (char)0x06, CR = (char)0x0D, LF = (char)0x0A;
         public int bulunanBaudRate = 300;
         #endregion
 
@@ -301,6 +302,7 @@ namespace ReadY
             }
             if (cevap.Count % 2 == 0)
                 cevapstr += System.Convert.ToString((char)0x04);
+            cevapstr += ETX;
             return cevapstr;
 
         }

@@ -79,7 +79,7 @@ namespace ReadY
                 Console.WriteLine(serialPortMain.BaudRate);
                 exceptionOlustu = (bool)kohlerFormu.IlkCevapOnaylama(cevap, haberlesmeTipi, parametreler);
                 //baudrate 300 ile baglanip 9600 ile devam edilebilecegi için bunun kontrolu yapılıp gerekli duzenleme acilabilir.
-                if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERI ||
+                if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIOptik ||
                 haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
                 {
                     ((SerialPort)parametreler[3]).BaudRate = kohlerFormu.bulunanBaudRate;

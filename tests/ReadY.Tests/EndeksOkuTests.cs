@@ -1,0 +1,109 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace ReadY.Tests
+{
+    public class EndeksOkuTests
+    {
+        static string DilDosyasi()
+        {
+            string yol = Path.Combine(Path.GetTempPath(), "endeksoku_diller.xml");
+            File.WriteAllText(yol,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n" +
+                "<!DOCTYPE diller [<!ELEMENT diller ANY><!ELEMENT dil ANY><!ATTLIST dil id ID #REQUIRED TR CDATA #IMPLIED>]>\n" +
+                "<diller><dil id=\"readout_sIslemTarihi\" TR=\"Islem Tarihi (\"/><dil id=\"readout_sBaglaniliyor\" TR=\"Baglaniliyor\"/>" +
+                "<dil id=\"readout_sBaglandi\" TR=\"Baglandi\"/><dil id=\"readout_sBaglanamadi\" TR=\"Baglanamadi\"/>" +
+                "<dil id=\"readout_sPortAcilamadi\" TR=\"Port acilamadi\"/><dil id=\"main_sOkunurkenHataOlustu\" TR=\"okunurken hata olustu\"/></diller>");
+            return yol;
+        }
+
+        static object[] Eth(int port)
+        {
+            return new object[] { "127.0.0.1", port.ToString(), "", false, 9600, 0, "12345678" };
+        }
+
+        static int Port(TcpListener l) { return ((IPEndPoint)l.LocalEndpoint).Port; }
+
+        [Fact]
+        public void EndeksStandIndenOkunurVeEditorlereYerlesir()
+        {
+            var meter = MeterStandIn.Program.Start(0, new MeterStandIn.MeterState { Maker = "KHL" });
+            try
+            {
+                var endeks = new EndeksIslemleri("TR", DilDosyasi());
+                var z = new MemoEdit();
+                Assert.True(endeks.EndeksOku(z, "Kohler", EndeksIslemleri.HaberlesmeTipi.ETH, Eth(Port(meter))));
+                string[] satirlar = z.Lines;
+                Assert.StartsWith("Islem Tarihi (", satirlar[0]);
+                Assert.StartsWith("/KHL5", satirlar[4]);
+                Assert.Equal("\u00020.0.0(12345678)", satirlar[6]);
+                Assert.Equal("!", satirlar.Last());
+
+                // gostergelerin yerine (24, 26, 64, 66) GaugeControl yok: bos gecilir
+                object[] editorler = Enumerable.Range(0, 80).Select(i =>
+                    i == 24 || i == 26 || i == 64 || i == 66 ? null :
+                    i == 25 || i == 27 || i == 65 || i == 67 ? (object)new Label() : new TextEdit()).ToArray();
+                endeks.VerileriYerlestir(editorler);
+                Func<int, string> metin = i => ((Control)editorler[i]).Text;
+                Assert.Equal(new[] { "012345.678", "011728.394", "011111.110" }, new[] { metin(0), metin(1), metin(2) });
+                Assert.Equal("012.345", metin(18));
+                Assert.EndsWith("-01,10:15", metin(21));
+                Assert.Equal("9.00 %", metin(25));                     // (5.8.0 - EOB) / (1.8.0 - EOB)
+                Assert.Equal("12024.178", metin(28));                  // 1.8.0 - 2.8.0
+                Assert.Equal("000321.500", metin(40));
+                Assert.Equal("-12024.178", metin(68));                 // 2.8.0 - 1.8.0
+                Assert.Equal("-422.222", metin(76));                   // 6.8.0 - 8.8.0
+            }
+            finally { meter.Stop(); }
+        }
+
+        [Fact]
+        public void KimseDinlemiyorsaFalseVeMemoBaglanamadiDer()
+        {
+            var bos = new TcpListener(IPAddress.Loopback, 0);
+            bos.Start();
+            int port = Port(bos);
+            bos.Stop();
+            var z = new MemoEdit();
+            Assert.False(new EndeksIslemleri("TR", DilDosyasi()).EndeksOku(z, "Makel", EndeksIslemleri.HaberlesmeTipi.ETH, Eth(port)));
+            Assert.Contains("Baglanamadi", z.Lines);
+        }
+
+        [Fact]
+        public void BccYanlisBlokReddedilir()
+        {
+            // STX ... !CRLF ETX ve yanlis BCC gonderen bir sayac
+            var sahte = new TcpListener(IPAddress.Loopback, 0);
+            sahte.Start();
+            new Thread(() =>
+            {
+                using (TcpClient c = sahte.AcceptTcpClient())
+                {
+                    var s = c.GetStream();
+                    var r = new StreamReader(s, Encoding.ASCII);
+                    var w = new StreamWriter(s, Encoding.ASCII) { AutoFlush = true };
+                    r.ReadLine();
+                    w.Write("/MKL5X\r\n");
+                    r.ReadLine();
+                    w.Write("\u00021.8.0(000001.000*kWh)\r\n!\r\n\u0003\u0000");
+                    Thread.Sleep(500);
+                }
+            }) { IsBackground = true }.Start();
+            try
+            {
+                var z = new MemoEdit();
+                Assert.False(new EndeksIslemleri("TR", DilDosyasi()).EndeksOku(z, "Makel", EndeksIslemleri.HaberlesmeTipi.ETH, Eth(Port(sahte))));
+                Assert.Equal("BCC okunurken hata olustu", z.Lines.Last());
+            }
+            finally { sahte.Stop(); }
+        }
+    }
+}
