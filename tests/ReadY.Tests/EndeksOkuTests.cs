@@ -7,6 +7,8 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGauges.Win;
+using DevExpress.XtraGauges.Win.Gauges.Circular;
 using Xunit;
 
 namespace ReadY.Tests
@@ -30,6 +32,15 @@ namespace ReadY.Tests
             return new object[] { "127.0.0.1", port.ToString(), "", false, 9600, 0, "12345678" };
         }
 
+        static object Gosterge()
+        {
+            var gauge = new CircularGauge();
+            gauge.Scales.Add(new ArcScaleComponent());
+            var g = new GaugeControl();
+            g.Gauges.Add(gauge);
+            return g;
+        }
+
         static int Port(TcpListener l) { return ((IPEndPoint)l.LocalEndpoint).Port; }
 
         [Fact]
@@ -47,9 +58,8 @@ namespace ReadY.Tests
                 Assert.Equal("\u00020.0.0(12345678)", satirlar[6]);
                 Assert.Equal("!", satirlar.Last());
 
-                // gostergelerin yerine (24, 26, 64, 66) GaugeControl yok: bos gecilir
                 object[] editorler = Enumerable.Range(0, 80).Select(i =>
-                    i == 24 || i == 26 || i == 64 || i == 66 ? null :
+                    i == 24 || i == 26 || i == 64 || i == 66 ? Gosterge() :
                     i == 25 || i == 27 || i == 65 || i == 67 ? (object)new Label() : new TextEdit()).ToArray();
                 endeks.VerileriYerlestir(editorler);
                 Func<int, string> metin = i => ((Control)editorler[i]).Text;
@@ -57,6 +67,7 @@ namespace ReadY.Tests
                 Assert.Equal("012.345", metin(18));
                 Assert.EndsWith("-01,10:15", metin(21));
                 Assert.Equal("9.00 %", metin(25));                     // (5.8.0 - EOB) / (1.8.0 - EOB)
+                Assert.Equal(9f, ((CircularGauge)((GaugeControl)editorler[24]).Gauges[0]).Scales[0].Value);
                 Assert.Equal("12024.178", metin(28));                  // 1.8.0 - 2.8.0
                 Assert.Equal("000321.500", metin(40));
                 Assert.Equal("-12024.178", metin(68));                 // 2.8.0 - 1.8.0
