@@ -47,7 +47,7 @@ namespace ReadY {
 		
 		public VeriTabaniIslemleri() {
 			try {
-				String dataSource = System.Windows.Forms.Application.StartupPath + "\\ready.s3db";
+				String dataSource = System.Windows.Forms.Application.StartupPath + "/ready.s3db";
 				
 				this.db = new SQLiteDatabase(dataSource);
 				
@@ -144,7 +144,7 @@ namespace ReadY {
         {
             try
             {
-                string sql = String.Format("update sayaclar set LokasyonAdi='{0}', SayacTipi='{1}', SayacSeriNo='{2}', HaberlesmeSekli= '{3}', FizikselAdres='{4}', IPno='{5}', PortNo={6}, HizKarsilastirmaSuresi={7}, HedefHizSabit={8},	HedefHiz={9},	ComPort='{10}', BaslangicBaudHizi={11}, Carpan={12} where id ={13}", SqlMetni(lokasyonAdi), SqlMetni(sayacTipi), SqlMetni(sayacSeriNo), SqlMetni(haberlesmeSekli), SqlMetni(fizikselAdres), SqlMetni(ipNo), Convert.ToInt32(portNo), Convert.ToInt32(hizKarsilastirmaSuresi), Convert.ToInt32(hedefHizSabit), Convert.ToInt32(hedefHiz), SqlMetni(comPort), Convert.ToInt32(baslangicBaudHizi), Convert.ToInt32(carpan), (int)id);
+                string sql = String.Format("update sayaclar set LokasyonAdi='{0}', SayacTipi='{1}', SayacSeriNo='{2}', HaberlesmeSekli= '{3}', FizikselAdres='{4}', IPno='{5}', PortNo={6}, HizKarsilastirmaSuresi={7}, HedefHizSabit={8},	HedefHiz={9},	ComPort='{10}', BaslangicBaudHizi={11}, Carpan={12} where id ={13}", SqlMetni(lokasyonAdi), SqlMetni(sayacTipi), SqlMetni(sayacSeriNo), SqlMetni(haberlesmeSekli), SqlMetni(fizikselAdres), SqlMetni(ipNo), Convert.ToInt32(portNo), Convert.ToInt32(hizKarsilastirmaSuresi), Convert.ToInt32(hedefHizSabit), Convert.ToInt32(hedefHiz), SqlMetni(comPort), Convert.ToInt32(baslangicBaudHizi), Convert.ToString(carpan).Replace(',', '.'), (int)id);
                 Console.WriteLine(sql);
                 db.ExecuteNonQuery(sql);
             }
@@ -450,7 +450,7 @@ namespace ReadY {
                     }
                     catch (Exception exc)
                     {
-                       if (exc.Message.Contains("not unique")) {
+                       if (exc.Message.Contains("UNIQUE constraint failed")) {
                        	   log.Debug(exc.Message);
                            continue;
                        } else {
@@ -506,7 +506,7 @@ namespace ReadY {
                     }
                     catch (Exception exc)
                     {
-                       if (exc.Message.Contains("not unique")) {
+                       if (exc.Message.Contains("UNIQUE constraint failed")) {
                            log.Debug(exc.Message);
                            continue;
                        } else {
@@ -574,7 +574,7 @@ namespace ReadY {
                     }
                     catch (Exception exc)
                     {
-                       if (exc.Message.Contains("not unique")) {
+                       if (exc.Message.Contains("UNIQUE constraint failed")) {
                            log.Debug(exc.Message);
                            continue;
                        } else {
@@ -656,7 +656,7 @@ namespace ReadY {
                     }
                     catch (Exception exc)
                     {
-                       if (exc.Message.Contains("not unique")) {
+                       if (exc.Message.Contains("UNIQUE constraint failed")) {
                            log.Debug(exc.Message);
                            continue;
                        } else {
