@@ -553,7 +553,7 @@ namespace ReadY
                 }
             }
 
-            sonuc[29] = StandartArama(ref aktifveKombiRaporIcinHamData, "96.77.4", ParantezTipi.Tekli);
+            sonuc[29] = StandartArama(ref aktifveKombiRaporIcinHamData, "96.7.4", ParantezTipi.Tekli);
             sonuc[30] = GeriyeYonelikString(10);
 
             sonuc[31] = "";
@@ -579,7 +579,7 @@ namespace ReadY
                }
             }
 
-            sonuc[35] = StandartArama(ref aktifveKombiRaporIcinHamData, "96.77.5", ParantezTipi.Tekli);
+            sonuc[35] = StandartArama(ref aktifveKombiRaporIcinHamData, "96.7.5", ParantezTipi.Tekli);
             sonuc[36] = GeriyeYonelikString(10);
 
             sonuc[37] = "";
@@ -1090,6 +1090,7 @@ namespace ReadY
                 okunanDeger = memoEditSatirlari[i] + "\n";
                 i++;
             } while (i < memoEditSatirlari.Count && !(memoEditSatirlari[i].Contains('!') && memoEditSatirlari[i].Length == 1));
+            okunanDegerler.Add(okunanDeger);
 
             return okunanDegerler;
         }

@@ -154,12 +154,13 @@ namespace ReadY
             // 
             // radioGroupRapor
             // 
+            this.radioGroupRapor.EditValue = 0;
             this.radioGroupRapor.Location = new System.Drawing.Point(5, 23);
             this.radioGroupRapor.Name = "radioGroupRapor";
             this.radioGroupRapor.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "Standart Rapor"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "Tedaş Aktif Rapor"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "Tedaş Kombi Rapor")});
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Standart Rapor"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Tedaş Aktif Rapor"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Tedaş Kombi Rapor")});
             this.radioGroupRapor.Size = new System.Drawing.Size(181, 88);
             this.radioGroupRapor.TabIndex = 0;
             // 
