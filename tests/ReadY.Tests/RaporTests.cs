@@ -61,10 +61,11 @@ namespace ReadY.Tests
             string dosya = Application.StartupPath + "/Results/" + dosyaAdi;
             Assert.Equal(DialogResult.OK, Olustur(Okuma, raporTipi, dosya));
             Assert.StartsWith("%PDF-", File.ReadAllText(dosya));
+            string metin;
             using (PdfDocument pdf = PdfDocument.Open(dosya))
-            {
-                return string.Join("\n", pdf.GetPages().Select(p => p.Text));
-            }
+                metin = string.Join("\n", pdf.GetPages().Select(p => p.Text));
+            File.Delete(dosya);
+            return metin;
         }
 
         [Fact]
