@@ -275,7 +275,7 @@ namespace DevExpress.XtraEditors
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
     }
 
-    public class GroupControl : GroupBox { }
+    public class GroupControl : GroupBox, System.ComponentModel.ISupportInitialize { void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { } }
 
     public class PanelControl : Panel { }
 
