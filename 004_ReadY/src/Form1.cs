@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using log4net;
-using ReadY.Callarex;
+using static ReadY.Callarex;
 
 namespace ReadY
 {
@@ -161,7 +161,7 @@ namespace ReadY
             EndeksIslemleri.HaberlesmeTipi haberlesmeTipi;
             if (string.Compare(haberlesmeSekli, "ETH", true) == 0)
             {
-                KonfigurasyonYap(konfigurasyonTipi, EndeksIslemleri.HaberlesmeTipi.Ethernet, new object[] { ip, ethport, sIPNo, hedefHizSabit, hedefhiz, hizKarsilastirmaZamani, iCallarexSayacID,fCarpan });
+                KonfigurasyonYap(konfigurasyonTipi, EndeksIslemleri.HaberlesmeTipi.ETH, new object[] { ip, ethport, sIPNo, hedefHizSabit, hedefhiz, hizKarsilastirmaZamani, iCallarexSayacID,fCarpan });
             }
             else if (string.Compare(haberlesmeSekli, "GPRS", true) == 0)
             {
@@ -174,6 +174,36 @@ namespace ReadY
                 KonfigurasyonYap(konfigurasyonTipi, haberlesmeTipi, new object[] { sComPort, sIPNo, sBaslangicBaudHizi, serialPortMain, iCallarexSayacID, fCarpan });
             }
 
+        }
+
+        int DemandPeriyodSetle()
+        {
+            this.KonfigurasyonYap(KonfigurasyonTipi.DEMANDPERIYOD);
+            return 0;
+        }
+
+        int SifreSetle()
+        {
+            this.KonfigurasyonYap(KonfigurasyonTipi.SIFRE);
+            return 0;
+        }
+
+        int ManuelReset()
+        {
+            this.KonfigurasyonYap(KonfigurasyonTipi.MANUELRESET);
+            return 0;
+        }
+
+        int TarifeSetle()
+        {
+            this.KonfigurasyonYap(KonfigurasyonTipi.TARIFEYAZ);
+            return 0;
+        }
+
+        int TarifeOku()
+        {
+            this.KonfigurasyonYap(KonfigurasyonTipi.TARIFEOKU);
+            return 0;
         }
 
     }

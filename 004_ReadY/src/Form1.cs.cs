@@ -14,7 +14,6 @@ using DevExpress.XtraGauges.Core.Model;
 using System.Data;
 using DevExpress.XtraCharts;
 using System.Diagnostics;
-using ElsaLinNET;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using GemBox.Spreadsheet;

@@ -179,7 +179,7 @@ namespace ReadY
 
             writer.Flush();
 
-            if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIUSB || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
+            if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIOptik || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
             {
 
                 Thread.Sleep(250);

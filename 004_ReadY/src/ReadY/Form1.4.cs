@@ -2,22 +2,16 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DrariNix.XmlPdu;
-using DrariNix.EzIFHdlc;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors.Controls;
 using GemBox.Spreadsheet;
 using DevExpress.XtraGauges.Core.Model;
-using ReadY.Enums;
 
 
 namespace ReadY
 {
     public partial class Form1 : Form
     {
-        private enum OkumaSekli {
-            TekSefer,
-            Surekli
-        }
 
         private bool CheckSayacBilgileriForEndeksOkuma()
         {
@@ -165,11 +159,6 @@ namespace ReadY
             CizelgeEkle(CizelgeEklemeTipi.UserAdded);
         }
 
-        private enum CizelgeEklemeTipi
-        {
-            UserAdded,
-            SystemAdded
-        }
 
 
         private void CizelgeEkle(CizelgeEklemeTipi type)
@@ -390,11 +379,6 @@ namespace ReadY
             return cizelgeId;
         }
 
-        private enum YukProfiliSurekiOkumaSecenekleri
-        {
-            GundeBir,
-            AydaBir
-        }
 
         private void YukProfiliSurekiOkumaSecenek()
         {

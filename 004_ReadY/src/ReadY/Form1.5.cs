@@ -4,24 +4,17 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Threading;
-using LogSys;
 using System.Diagnostics;
 using DrariNix.EzHdlc;
-using CMDTTool;
 using log4net;
 using log4net.Config;
-using XMLPduClass;
 using System.Xml.XPath;
-using ElsaLinNET2;
 using DevExpress.XtraGauges.Base;
 using DevExpress.XtraGauges.Core.Base;
 using DevExpress.XtraEditors;
 
 namespace ReadY
 {
-    using ReadY.Babs;
-    using ReadY.Callarex;
-    using ReadY.NKK;
 
     public partial class Form1 : Form
     {

@@ -47,8 +47,8 @@ namespace ReadY
 
             try
             {
-                dilDosyasiLocation = Application.StartupPath + "\\dilpaketi\\diller.xml";
-                ayarlarDosyasiLocation = Application.StartupPath + "\\init\\Ayarlar.xml";
+                dilDosyasiLocation = Application.StartupPath + "/dilpaketi/diller.xml";
+                ayarlarDosyasiLocation = Application.StartupPath + "/init/Ayarlar.xml";
                 ayarlarDosyasi = new XmlDosyasi(ayarlarDosyasiLocation);
                 mevcutDilDosyasi = new XmlDosyasi(dilDosyasiLocation);
 
@@ -61,8 +61,8 @@ namespace ReadY
 
                 DiliYukle();
 
-                saveFileDialog1.InitialDirectory = Application.StartupPath + "\\Results";
-                openFileDialog1.InitialDirectory = Application.StartupPath + "\\Results";
+                saveFileDialog1.InitialDirectory = Application.StartupPath + "/Results";
+                openFileDialog1.InitialDirectory = Application.StartupPath + "/Results";
 
                 okumaSekli = OkumaSekli.Tek;
 
@@ -91,7 +91,7 @@ namespace ReadY
 
                 GrafikLayoutControl();
 
-                String veritabaniAdres = Application.StartupPath + "\\ready.s3db";
+                String veritabaniAdres = Application.StartupPath + "/ready.s3db";
                 db = new SQLiteDatabase(veritabaniAdres);
 
                 chartControl1.Dock = DockStyle.Fill;

@@ -19,14 +19,10 @@ using DevExpress.XtraGauges.Core.Drawing;
 using DevExpress.XtraGauges.Win.Gauges.State;
 using DevExpress.XtraGauges.Win.Gauges.Digital;
 using DevExpress.XtraGauges.Win.Base;
-using ElsaLinNETLib;
 using DrariNix.XmlPdu;
-using DrariNix.XmlPdu.PduAccessParameters;
-using XMLarayuz;
 using GemBox.Spreadsheet;
 using System.Threading;
 
-using ElsaLinNET2;
 
 using PrinterTEDAS;
 using System.Windows;
@@ -197,7 +193,7 @@ namespace ReadY
                 string cryptLastPhysicalAddressBookedFor = "";
                 string lastFourDigits = "";
 
-                if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERISM || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
+                if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIOptik || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
                 {
                   physicalAdrUserEntered = Convert.ToString(barEditItemPhysicalAddress.EditValue);
                   testPhysicalAdrSoFar = (string)parametreler[1];
@@ -217,7 +213,7 @@ namespace ReadY
 
                 if (testPhysicalAdrSoFar.Length < 1)
                 {
-                  if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERISM || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
+                  if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIOptik || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
                   {
                     // first try last 4 
                     parametreler[1] = lastFourDigits;   // parametreler[1] fizikadr
@@ -241,7 +237,7 @@ namespace ReadY
 
                     //first try last 4 actaris
 
-                    if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERISM || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
+                    if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIOptik || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
                     {
                       parametreler[1] = lastFourDigits;
                     }
@@ -258,7 +254,7 @@ namespace ReadY
                   if (!recordedMetersReadOk && Actaris.BaglantiHatasiFizikselAdrestenOlabilir)
                   {
                     // fiziksel adr 17 de olabiliyor
-                    if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERISM || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
+                    if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIOptik || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
                     {
                       parametreler[1] = "17";
                     }
@@ -297,7 +293,7 @@ namespace ReadY
                 string cryptLastPhysicalAddressBookedFor = "";
                 string lastFourDigits = "";
 
-                if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERISM || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
+                if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIOptik || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
                 {
                   physicalAdrUserEntered = Convert.ToString(barEditItemPhysicalAddress.EditValue);
                   testPhysicalAdrSoFar = (string)parametreler[1];
@@ -320,7 +316,7 @@ namespace ReadY
                   testPhysicalAdrSoFarINT += 1000;
                   string whatSent = testPhysicalAdrSoFarINT.ToString();
 
-                  if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERISM || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
+                  if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIOptik || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
                   {
                     // first try last 4 
                     parametreler[1] = whatSent;   // parametreler[1] fizikadr
@@ -346,7 +342,7 @@ namespace ReadY
 
                   if (testPhysicalAdrSoFar != whatSent)
                   {
-                    if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERISM || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
+                    if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIOptik || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
                     {
                       parametreler[1] = whatSent;
                     }

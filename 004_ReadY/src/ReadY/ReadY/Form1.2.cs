@@ -15,7 +15,6 @@ using DevExpress.Data.Mask;
 using DevExpress.XtraLayout;
 using System.Linq;
 using System.Data;
-using DrariNix.EzConvert;
 using System.Net.Sockets;
 using System.Xml.Serialization;
 using DevExpress.XtraPrinting;

@@ -11,9 +11,6 @@ using System.Security.Cryptography;
 using System.Security.Permissions;
 using System.Net.NetworkInformation;
 //DrariNix sınıfları
-using DrariNix.Communication;
-using DrariNix.Communication.HDLC;
-using DrariNix.Communication.HDLC.Structs;
 using ReadY;
 
 namespace ReadY

@@ -53,7 +53,7 @@ namespace ReadY
             /// </summary>
             AydaBir
         }
-        private static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
+        private readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
         private class YukProfiliGrafik
         {

@@ -1,13 +1,11 @@
 using System;
 using System.Windows.Forms;
 using System.IO.Ports;
-using DrariNix.Xml;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using System.Diagnostics;
-using ReadY.App_Code;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraCharts;
 using System.Reflection;
@@ -15,29 +13,19 @@ using DevExpress.XtraCharts.Printing;
 using DevExpress.XtraGauges;
 using DevExpress.XtraGauges.Core.Builders;
 using DevExpress.XtraLayout;
-using EzHdlc;
 using DevExpress.Utils;
-using XmlCaptainCallBack;
 using log4net;
 using DevExpress.XtraGauges.Win;
 using DevExpress.XtraGauges.Base;
 using System.Threading;
 using DevExpress.XtraLayout.Customization;
-using EndeksIslemleri;
-using HftEndeksIslemleri;
 using System.Security.AccessControl;
 using System.Security.Principal;
-using ElsaLinNET2;
 using GemBox.Spreadsheet;
 using DevExpress.XtraEditors.Repository;
-using CekilenEndeksGoster;
-using OlcumEkrani;
 using DevExpress.XtraSplashScreen;
-using MalZeme;
-using PlakaGostergesi;
 using System.Data.SQLite;
 using DevExpress.XtraPrinting;
-using RDListesi;
 using DevExpress.XtraCharts.Native;
 using DevExpress.XtraEditors.Controls;
 using PrinterTEDAS;
@@ -114,7 +102,7 @@ namespace ReadY
                 ilkSorgu = callarexCihazi.IlkSorguYolla(devicenetid);
                 callarexCihazi.IlkCevapOnaylama(ilkSorgu, haberlesmeTipi, parametreler);
 
-                if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.USB || haberlesmeTipi ==EndeksIslemleri.HaberlesmeTipi.SERIRS)
+                if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIOptik || haberlesmeTipi ==EndeksIslemleri.HaberlesmeTipi.SERIRS)
                 {
                     ((SerialPort)parametreler[3]).BaudRate = callarexCihazi.bulunanBaudRate;       //baudrate=bulunan baudRate
                     Thread.Sleep(100);

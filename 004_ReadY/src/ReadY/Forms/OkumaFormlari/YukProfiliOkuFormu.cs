@@ -49,9 +49,9 @@ namespace ReadY
             BarStaticItemInit(seciliDil);
 
 
-            memoEditSayacOkumaKaydi.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), string.Format("{0}{1})", sIslemTarihi, (DateTime)barEditItemBitisTarihi.EditValue));
+            z.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), string.Format("{0}{1})", sIslemTarihi, (DateTime)barEditItemBitisTarihi.EditValue));
             Thread.Sleep(1000);
-            memoEditSayacOkumaKaydi.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), sBaglaniliyor);
+            z.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), sBaglaniliyor);
             try
             {
                 kohlerFormu.SayaclaBaglantiKur(haberlesmeTipi, parametreler);
@@ -71,7 +71,7 @@ namespace ReadY
                 kohlerFormu.SayaclaBaglantiyiKes(haberlesmeTipi, parametreler);
                 return ExceptionAninda(sBaglanamadi, hata.Message, hata.StackTrace);
             }
-            memoEditSayacOkumaKaydi.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), sBaglandi);
+            z.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), sBaglandi);
             Thread.Sleep(1000);
             try
             {
@@ -79,7 +79,7 @@ namespace ReadY
                 Console.WriteLine(serialPortMain.BaudRate);
                 exceptionOlustu = (bool)kohlerFormu.IlkCevapOnaylama(cevap, haberlesmeTipi, parametreler);
                 //baudrate 300 ile baglanip 9600 ile devam edilebilecegi için bunun kontrolu yapılıp gerekli duzenleme acilabilir.
-                if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERI ||
+                if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIOptik ||
                 haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
                 {
                     ((SerialPort)parametreler[3]).BaudRate = kohlerFormu.bulunanBaudRate;
@@ -210,7 +210,7 @@ namespace ReadY
                 baslangicTarihi = (DateTime)parametreler[9];
             }
 
-            bool LandisSayacaLoginOlmus = endeksIslemleriFormu.LandisSayacaLoginOl(ref landisFormu, ref memoEditSayacOkumaKaydi, haberlesmeTipi, parametreler, EndeksIslemleri.MemoEditeYazmaSekli.Ters);
+            bool LandisSayacaLoginOlmus = endeksIslemleriFormu.LandisSayacaLoginOl(ref landisFormu, ref z, haberlesmeTipi, parametreler, EndeksIslemleri.MemoEditeYazmaSekli.Ters);
             if (!LandisSayacaLoginOlmus)
             {
                 this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), sActarisFizikselAdresBelirlenmemis);
@@ -346,7 +346,7 @@ namespace ReadY
                 baslangicTarihi = (DateTime)parametreler[9];
             }
 
-            bool ActarisSayacaLoginOlmus = endeksIslemleriFormu.ActarisSayacaLoginOl(ref actarisFormu, ref memoEditSayacOkumaKaydi, haberlesmeTipi, parametreler, aktifSayacSifresi, EndeksIslemleri.MemoEditeYazmaSekli.Ters);
+            bool ActarisSayacaLoginOlmus = endeksIslemleriFormu.ActarisSayacaLoginOl(ref actarisFormu, ref z, haberlesmeTipi, parametreler, aktifSayacSifresi, EndeksIslemleri.MemoEditeYazmaSekli.Ters);
             if (!ActarisSayacaLoginOlmus)
             {
                 this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), sActarisFizikselAdresBelirlenmemis);
@@ -453,7 +453,7 @@ namespace ReadY
 
         private void MemoEditeTersYaz(string yazilacak)
         {
-            string[] yeniCizgilerListesi = memoEditSayacOkumaKaydi.Lines;
+            string[] yeniCizgilerListesi = z.Lines;
             Array.Resize<string>(ref yeniCizgilerListesi, yeniCizgilerListesi.Length + 1);
             if (yeniCizgilerListesi.Length == 1)
             {
@@ -467,8 +467,8 @@ namespace ReadY
                 }
                 yeniCizgilerListesi[0] = yazilacak;
             }
-            memoEditSayacOkumaKaydi.Lines = yeniCizgilerListesi;
-            memoEditSayacOkumaKaydi.Update();
+            z.Lines = yeniCizgilerListesi;
+            z.Update();
         }
 
         private string[] yukProfiliOkunacakSayacListesiniAl()

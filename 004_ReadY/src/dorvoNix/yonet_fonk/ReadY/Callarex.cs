@@ -1073,7 +1073,7 @@ namespace ReadY
         /// 24 saatlik tarife dizisinden tarifenin degistigi saatleri iceren stringi olusturur.
         /// </summary>
         /// <param name="saatler"></param>
-        public static string TarifeSaatleriStringiOlustur(string[] saatler)
+        public static string TarifeSaatleriStringiOlustur(params string[] saatler)
         {
             string satirsonucu = "0000";
             string karsilastirilacak = saatler[0];
@@ -1099,7 +1099,7 @@ namespace ReadY
         /// Bu  fonksiyon demand'ın tarifelerini saatlerden yola cikarak bulur
         /// </summary>
         /// <param name="saatler"></param>
-        public static string TarifeDilimleriStringiOlustur(string[] saatler)
+        public static string TarifeDilimleriStringiOlustur(params string[] saatler)
         {
             string tarifelerDegeri = ""; 
             string karsilastirilacak = saatler[0];

@@ -83,7 +83,7 @@ namespace ReadY
                 string month = dtDegeri.Month + "";
                 VeriTabaniIslemleri.OSFDegerleri[,] OSFDegerlerDizisi = veriTabaniIslemleri.SayacVerileriniOSFSaatlikSorgula(secilenSayacId, year, month);
 
-                string resultsPath = System.Windows.Forms.Application.StartupPath + "\\Results\\" + lokasyonAdi.Replace(" ", "") + "-" + year + "-" + month + "-OSFFormu";
+                string resultsPath = System.Windows.Forms.Application.StartupPath + "/Results/" + lokasyonAdi.Replace(" ", "") + "-" + year + "-" + month + "-OSFFormu";
                 int currentRow = 0;
                 int currentCol = 0;
 
@@ -95,12 +95,12 @@ namespace ReadY
                 if (seciliDil.Equals("TR"))
                 {
                     resultsPath = resultsPath + "_TR";
-                    ef.LoadXls(System.Windows.Forms.Application.StartupPath + "\\init\\TEIAS SABLON_60_TR.xls");
+                    ef.LoadXls(System.Windows.Forms.Application.StartupPath + "/init/TEIAS SABLON_60_TR.xls");
                 }
                 else
                 {
                     resultsPath = resultsPath + "_ENG";
-                    ef.LoadXls(System.Windows.Forms.Application.StartupPath + "\\init\\TEIAS SABLON_60_ENG.xls");
+                    ef.LoadXls(System.Windows.Forms.Application.StartupPath + "/init/TEIAS SABLON_60_ENG.xls");
                 }
                 currentRow = 20;
                 currentCol = 1;
@@ -153,24 +153,24 @@ namespace ReadY
 
         private void MemoEditeYaz(string yazilacak)
         {
-            int selectionStart = memoEdit.SelectionStart;
-            string[] lines = memoEdit.Lines;
+            int selectionStart = z.SelectionStart;
+            string[] lines = z.Lines;
             Array.Resize(ref lines, lines.Length + 1);
 
             lines[lines.Length - 1] = yazilacak;
 
-            memoEdit.Lines = lines;
+            z.Lines = lines;
 
-            memoEdit.SelectionStart = selectionStart + yazilacak.Length + lines.Length;
-            memoEdit.ScrollToCaret();
-            memoEdit.Update();
+            z.SelectionStart = selectionStart + yazilacak.Length + lines.Length;
+            z.ScrollToCaret();
+            z.Update();
 
 
         }
         private void MemoEditSifirla()
         {
-            memoEdit.Lines = new string[] { "" };
-            memoEdit.Update();
+            z.Lines = new string[] { "" };
+            z.Update();
         }
 
 

@@ -38,7 +38,7 @@ namespace ReadY
         #region Sessiz Yük Profili Okuma      
 
         #region Metotlar
-        private void SessizOkuyucu(string[] okunacakSayacListesi)
+        private void YukProfiliSessizOku(string[] okunacakSayacListesi)
         {
             this.Invoke(new MemoEditSifirlaDelegate(MemoEditSifirla));
 
