@@ -34,7 +34,7 @@ namespace ReadY
         private int level;
         private int[] levelSayacSayilari = { 5, 10, 15, 20, 30, 40, 50, 70, 90, 0 };
 
-        private ElsaLin.ElsaLinNET2 elsaLinDll = null;
+        private ElsaLin.BelnoRex elsaLinDll = null;
 
         private const int DEMODAYS = 30;
         #endregion
@@ -68,7 +68,7 @@ namespace ReadY
 
             DiliAl(seciliDil, DilDosyasiLocation);
             log.Error("bbb");
-            elsaLinDll = new ElsaLin.ElsaLinNET2();
+            elsaLinDll = new ElsaLin.BelnoRex();
             log.Error("ccc");
             progressBarControlLisans.Reset();
             log.Error("ddd");
@@ -218,7 +218,7 @@ namespace ReadY
 
             ProgressBarLisansAdimAt(1);
 
-            int ret = elsaLinDll.InitElsaLin(Application.StartupPath + "\\aklisdos.ald", "MASTER_KEY_PLACEHOLDER", "USER_KEY_PLACEHOLDER", 0, 10);
+            int ret = elsaLinDll.InitElsaLin(Application.StartupPath + "/aklisdos.ald", "MASTER_KEY_PLACEHOLDER", "USER_KEY_PLACEHOLDER", 0, 10);
             if (ret != 0)
             {
                 ProgressBarLisansAdimAt(4);
