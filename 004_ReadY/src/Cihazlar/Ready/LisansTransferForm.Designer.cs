@@ -66,7 +66,7 @@ namespace ReadY
             // 
             // textEditFolder
             // 
-            this.textEditFolder.EditValue = "C:\\";
+            this.textEditFolder.EditValue = "/";
             this.textEditFolder.Location = new System.Drawing.Point(12, 346);
             this.textEditFolder.Name = "textEditFolder";
             this.textEditFolder.Size = new System.Drawing.Size(364, 20);
