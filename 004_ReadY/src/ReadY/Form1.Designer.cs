@@ -437,6 +437,18 @@ namespace ReadY
             this.repositoryItemComboBoxProfilOkumaGunu = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.barEditItemVeriSunumSecenekleri = new DevExpress.XtraBars.BarEditItem();
             this.printingSystem1 = new DevExpress.XtraPrinting.PrintingSystem();
+            this.circularGauge1 = new DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge();
+            this.arcScaleComponent1 = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent();
+            this.arcScaleNeedleComponent1 = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent();
+            this.circularGauge2 = new DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge();
+            this.arcScaleComponent2 = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent();
+            this.arcScaleNeedleComponent2 = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent();
+            this.circularGauge3 = new DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge();
+            this.arcScaleComponent3 = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent();
+            this.arcScaleNeedleComponent3 = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent();
+            this.circularGauge4 = new DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge();
+            this.arcScaleComponent4 = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent();
+            this.arcScaleNeedleComponent4 = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent();
             this.SuspendLayout();
             // ribbonControlMain
             this.ribbonControlMain.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
@@ -1200,6 +1212,38 @@ namespace ReadY
             this.labelTarife3.AutoSize = true;
             this.labelTarife2.AutoSize = true;
             this.labelTarife1.AutoSize = true;
+            // ultraGaugeRiImp: yüzde göstergesi
+            this.ultraGaugeRiImp.Size = new System.Drawing.Size(120, 120);
+            this.ultraGaugeRiImp.Gauges.Add(this.circularGauge1);
+            this.circularGauge1.Scales.Add(this.arcScaleComponent1);
+            this.circularGauge1.Needles.Add(this.arcScaleNeedleComponent1);
+            this.arcScaleNeedleComponent1.ArcScale = this.arcScaleComponent1;
+            this.arcScaleComponent1.MinValue = 0F;
+            this.arcScaleComponent1.MaxValue = 100F;
+            // ultraGaugeRcEXP: yüzde göstergesi
+            this.ultraGaugeRcEXP.Size = new System.Drawing.Size(120, 120);
+            this.ultraGaugeRcEXP.Gauges.Add(this.circularGauge2);
+            this.circularGauge2.Scales.Add(this.arcScaleComponent2);
+            this.circularGauge2.Needles.Add(this.arcScaleNeedleComponent2);
+            this.arcScaleNeedleComponent2.ArcScale = this.arcScaleComponent2;
+            this.arcScaleComponent2.MinValue = 0F;
+            this.arcScaleComponent2.MaxValue = 100F;
+            // ultraGaugeRcIMP: yüzde göstergesi
+            this.ultraGaugeRcIMP.Size = new System.Drawing.Size(120, 120);
+            this.ultraGaugeRcIMP.Gauges.Add(this.circularGauge3);
+            this.circularGauge3.Scales.Add(this.arcScaleComponent3);
+            this.circularGauge3.Needles.Add(this.arcScaleNeedleComponent3);
+            this.arcScaleNeedleComponent3.ArcScale = this.arcScaleComponent3;
+            this.arcScaleComponent3.MinValue = 0F;
+            this.arcScaleComponent3.MaxValue = 100F;
+            // ultraGaugeRiEXP: yüzde göstergesi
+            this.ultraGaugeRiEXP.Size = new System.Drawing.Size(120, 120);
+            this.ultraGaugeRiEXP.Gauges.Add(this.circularGauge4);
+            this.circularGauge4.Scales.Add(this.arcScaleComponent4);
+            this.circularGauge4.Needles.Add(this.arcScaleNeedleComponent4);
+            this.arcScaleNeedleComponent4.ArcScale = this.arcScaleComponent4;
+            this.arcScaleComponent4.MinValue = 0F;
+            this.arcScaleComponent4.MaxValue = 100F;
             this.chartControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.printableComponentLinkChart.Component = this.chartControl1;
             this.printableComponentLinkChart.PrintingSystem = this.printingSystem1;
