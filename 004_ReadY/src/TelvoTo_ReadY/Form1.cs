@@ -19,14 +19,10 @@ using DevExpress.XtraGauges.Core.Drawing;
 using DevExpress.XtraGauges.Win.Gauges.State;
 using DevExpress.XtraGauges.Win.Gauges.Digital;
 using DevExpress.XtraGauges.Win.Base;
-using ElsaLinNETLib;
 using DrariNix.XmlPdu;
-using DrariNix.XmlPdu.PduAccessParameters;
-using XMLarayuz;
 using GemBox.Spreadsheet;
 using System.Threading;
 
-using ElsaLinNET2;
 
 using PrinterTEDAS;
 using System.Windows;
