@@ -228,9 +228,11 @@ namespace MeterStandIn
                 r.Add(0xA1); r.Add((byte)(context ?? LnContext).Length); r.AddRange(context ?? LnContext);
                 r.AddRange(new byte[] { 0xA2, 0x03, 0x02, 0x01, (byte)(ok ? 0 : 1) });     // accepted / rejected-permanent
                 r.AddRange(new byte[] { 0xA3, 0x05, 0xA1, 0x03, 0x02, 0x01, (byte)(ok ? 0 : 13) });   // null / authentication-failure
-                if (ok)   // InitiateResponse: DLMS 6, conformance get + selective access, max PDU 0x01F4, VAA 0007
-                    r.AddRange(new byte[] { 0xBE, 0x10, 0x04, 0x0E, 0x08, 0x00, 0x06, 0x5F, 0x1F, 0x04, 0x00, 0x00, 0x18, 0x18,
+                if (ok)   // InitiateResponse: DLMS 6, conformance get + selective-access, max PDU 0x01F4, VAA 0007
+                    r.AddRange(new byte[] { 0xBE, 0x10, 0x04, 0x0E, 0x08, 0x00, 0x06, 0x5F, 0x1F, 0x04, 0x00, 0x00, 0x00, 0x14,
                         0x01, 0xF4, 0x00, 0x07 });
+                else      // ConfirmedServiceError: initiateError, initiate, other
+                    r.AddRange(new byte[] { 0xBE, 0x06, 0x04, 0x04, 0x0E, 0x01, 0x06, 0x00 });
                 r.Insert(0, (byte)r.Count);
                 r.Insert(0, 0x61);
                 return r.ToArray();

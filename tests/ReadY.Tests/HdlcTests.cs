@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using DrariNix.EzHdlc;
+using DrariNix.XmlPdu;
 using MeterStandIn;
 using Xunit;
 
@@ -13,22 +14,26 @@ namespace ReadY.Tests
 {
     public class HdlcTests
     {
-        // AARQ: LN context, LLS mechanism, calling-authentication-value = password, InitiateRequest
+        // AARQ: LN context, LLS mechanism, the password as calling-authentication-value
         static byte[] Aarq(string password)
         {
-            byte[] pw = Encoding.ASCII.GetBytes(password);
-            List<byte> auth = new List<byte> { 0x80 };
-            auth.AddRange(Len(pw.Length)); auth.AddRange(pw);
-            List<byte> body = new List<byte> { 0xA1, 0x09, 0x06, 0x07, 0x60, 0x85, 0x74, 0x05, 0x08, 0x01, 0x01,
-                0x8A, 0x02, 0x07, 0x80, 0x8B, 0x07, 0x60, 0x85, 0x74, 0x05, 0x08, 0x02, 0x01, 0xAC };
-            body.AddRange(Len(auth.Count)); body.AddRange(auth);
-            body.AddRange(new byte[] { 0xBE, 0x10, 0x04, 0x0E, 0x01, 0x00, 0x00, 0x00, 0x06, 0x5F, 0x1F, 0x04, 0x00, 0x00, 0x18, 0x18, 0xFF, 0xFF });
-            List<byte> aarq = new List<byte> { 0x60 };
-            aarq.AddRange(Len(body.Count)); aarq.AddRange(body);
-            return aarq.ToArray();
+            return XmlPduInterface.XmlToPdu(new StringBuilder("<AssociationRequest><ApplicationContextName Value=\"LN\" />"
+                + "<SenderACSERequirements Value=\"1\" /><MechanismName Value=\"LOW_SECURITY\" />"
+                + "<CallingAuthenticationValue Value=\"" + Utils.BytesToHexString(Encoding.ASCII.GetBytes(password)) + "\" />"
+                + "<InitiateRequest><ProposedDlmsVersionNumber Value=\"06\" /><ProposedConformance><ConformanceBit Name=\"Get\" />"
+                + "<ConformanceBit Name=\"SelectiveAccess\" /></ProposedConformance><ProposedMaxPduSize Value=\"FFFF\" />"
+                + "</InitiateRequest></AssociationRequest>")).ToArray();
         }
 
-        static byte[] Len(int n) { return n < 0x80 ? new[] { (byte)n } : new byte[] { 0x81, (byte)n }; }
+        // the same AARQ in bytes, with a password long enough for two information fields (XmlToPdu writes one-byte BER lengths)
+        static byte[] LongAarq(byte[] pw)
+        {
+            byte[] a = Aarq("");                            // ... AC 02 80 00 BE ...
+            int ac = Array.IndexOf(a, (byte)0xAC);
+            byte[] body = a.Skip(2).Take(ac - 2).Concat(new byte[] { 0xAC, 0x81, (byte)(pw.Length + 3), 0x80, 0x81, (byte)pw.Length })
+                .Concat(pw).Concat(a.Skip(ac + 4)).ToArray();
+            return new byte[] { 0x60, 0x81, (byte)body.Length }.Concat(body).ToArray();
+        }
 
         static byte[] DateTimeBytes(DateTime t)
         {
@@ -69,9 +74,8 @@ namespace ReadY.Tests
             {
                 link.Hdlc.Connect();
                 Assert.Equal(HDLCProtocolState.NRM, link.Hdlc.State);
-                byte[] aare = link.Hdlc.SendReceive(Aarq("12345678")).ToArray();
-                Assert.Equal(0x61, aare[0]);
-                Assert.Equal(new byte[] { 0xA2, 0x03, 0x02, 0x01, 0x00 }, aare.Skip(13).Take(5));   // accepted
+                string aare = XmlPduInterface.PduToXml(link.Hdlc.SendReceive(Aarq("12345678"))).ToString();
+                Assert.Contains("<AssociationResult Value=\"00\" />", aare);     // accepted
                 link.Hdlc.Poll();
                 byte[] serial = link.Hdlc.SendReceive(new byte[] { 0xC0, 0x01, 0xC1, 0x00, 0x01, 0x00, 0x00, 0x60, 0x01, 0x00, 0xFF, 0x02, 0x00 }).ToArray();
                 Assert.Equal(new byte[] { 0xC4, 0x01, 0xC1, 0x00, 0x09, 0x08 }.Concat(Encoding.ASCII.GetBytes("12345678")), serial);
@@ -89,8 +93,8 @@ namespace ReadY.Tests
             using (Link link = new Link(state, 6678))
             {
                 link.Hdlc.Connect();
-                byte[] aare = link.Hdlc.SendReceive(Aarq(state.Password)).ToArray();
-                Assert.Equal(0x00, aare[17]);               // accepted
+                string aare = XmlPduInterface.PduToXml(link.Hdlc.SendReceive(LongAarq(Encoding.ASCII.GetBytes(state.Password)))).ToString();
+                Assert.Contains("<AssociationResult Value=\"00\" />", aare);
                 Assert.Contains(link.Sent, f => (f[1] & 0x08) != 0);
 
                 DateTime day = state.Now.Date.AddDays(-1);
