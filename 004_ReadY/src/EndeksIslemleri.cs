@@ -283,5 +283,123 @@ namespace ReadY
             else satirlar.Add(yazilacak);
             z.Lines = satirlar.ToArray();
         }
+
+        /// <summary>
+        /// ITRON/Actaris sayacin endeksini DLMS ile okur (sifre ile). Memo IEC readout duzeninde yazilir: 0. satir islem tarihi,
+        /// 4. satir "/SLB5" ve seri no, 6. satirdan (STX ile baslar) "!" satirina kadar okunan degerler.
+        /// </summary>
+        public bool EndeksOkuActaris(MemoEdit z, HaberlesmeTipi haberlesmeTipi, object[] parametreler, string sifre)
+        {
+            Actaris actaris = new Actaris();
+            MemoEditeYaz(z, string.Format("{0}{1})", sIslemTarihi, DateTime.Now), MemoEditeYazmaSekli.Duz);
+            return ActarisSayacaLoginOl(ref actaris, ref z, haberlesmeTipi, parametreler, sifre, MemoEditeYazmaSekli.Duz)
+                && DLMSEndeksOku(z, actaris, haberlesmeTipi, parametreler, "SLB");
+        }
+
+        /// <summary>
+        /// Landis &amp; Gyr sayacin endeksini DLMS ile okur (sifresiz); memo EndeksOkuActaris'teki gibi, kimlik "/LGZ5".
+        /// </summary>
+        public bool EndeksOkuLandis(MemoEdit z, HaberlesmeTipi haberlesmeTipi, object[] parametreler)
+        {
+            Landis landis = new Landis();
+            MemoEditeYaz(z, string.Format("{0}{1})", sIslemTarihi, DateTime.Now), MemoEditeYazmaSekli.Duz);
+            return LandisSayacaLoginOl(ref landis, ref z, haberlesmeTipi, parametreler, MemoEditeYazmaSekli.Duz)
+                && DLMSEndeksOku(z, landis, haberlesmeTipi, parametreler, "LGZ");
+        }
+
+        /// <summary>
+        /// Actaris sayaca baglanir ve sifre ile oturum acar; olmazsa memoya yazar, baglantiyi kapatir ve false doner.
+        /// </summary>
+        internal bool ActarisSayacaLoginOl(ref Actaris actaris, ref MemoEdit z, HaberlesmeTipi haberlesmeTipi, object[] parametreler, string sifre, MemoEditeYazmaSekli sekil)
+        {
+            MemoEditeYaz(z, sBaglaniliyor, sekil);
+            try
+            {
+                actaris.SayacaBaglan(haberlesmeTipi, parametreler, sifre);
+            }
+            catch (Exception hata)
+            {
+                return DLMSBaglanamadi(z, actaris, haberlesmeTipi, hata, sekil);
+            }
+            MemoEditeYaz(z, sBaglandi, sekil);
+            return true;
+        }
+
+        /// <summary>
+        /// Landis sayaca baglanir ve oturum acar; olmazsa memoya yazar, baglantiyi kapatir ve false doner.
+        /// </summary>
+        internal bool LandisSayacaLoginOl(ref Landis landis, ref MemoEdit z, HaberlesmeTipi haberlesmeTipi, object[] parametreler, MemoEditeYazmaSekli sekil)
+        {
+            MemoEditeYaz(z, sBaglaniliyor, sekil);
+            try
+            {
+                landis.SayacaBaglan(haberlesmeTipi, parametreler);
+            }
+            catch (Exception hata)
+            {
+                return DLMSBaglanamadi(z, landis, haberlesmeTipi, hata, sekil);
+            }
+            MemoEditeYaz(z, sBaglandi, sekil);
+            return true;
+        }
+
+        public void VerileriYerlestirActaris(object[] editorler)
+        {
+            VerileriYerlestir(editorler);
+        }
+
+        public void VerileriYerlestirLandis(object[] editorler)
+        {
+            VerileriYerlestir(editorler);
+        }
+
+        private bool DLMSBaglanamadi(MemoEdit z, DLMSSayaci sayac, HaberlesmeTipi haberlesmeTipi, Exception hata, MemoEditeYazmaSekli sekil)
+        {
+            MemoEditeYaz(z, sBaglanamadi, sekil);
+            MemoEditeYaz(z, hata.Message, sekil);
+            try
+            {
+                sayac.SayaclaBaglantiyiKes(haberlesmeTipi);
+            }
+            catch (Exception)
+            {
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Oturum acilmis DLMS sayacin endeks satirlarini okur, memoya readout duzeninde yazar ve degerleri saklar.
+        /// </summary>
+        private bool DLMSEndeksOku(MemoEdit z, DLMSSayaci sayac, HaberlesmeTipi haberlesmeTipi, object[] parametreler, string uretici)
+        {
+            bool ethernet = haberlesmeTipi == HaberlesmeTipi.ETH || haberlesmeTipi == HaberlesmeTipi.GPRS;
+            try
+            {
+                List<string> satirlar = sayac.EndeksSatirlariOku();
+                sayac.SayaclaBaglantiyiKes(haberlesmeTipi);
+                MemoEditeYaz(z, "HDLC " + (ethernet ? parametreler[2] : parametreler[1]), MemoEditeYazmaSekli.Duz);
+                MemoEditeYaz(z, "/" + uretici + "5" + satirlar[0].Substring(6, satirlar[0].Length - 7), MemoEditeYazmaSekli.Duz);
+                MemoEditeYaz(z, "<AARE>", MemoEditeYazmaSekli.Duz);
+                satirlar[0] = IECDriver.STX + satirlar[0];
+                satirlar.Add("!");
+                foreach (string satir in satirlar)
+                    MemoEditeYaz(z, satir, MemoEditeYazmaSekli.Duz);
+                okunanEndeksDegerleri = SayacVeriIslemleri.OkunanEndeksDegerleriniDuzenle(new List<string>(satirlar));
+                return true;
+            }
+            catch (Exception hata)
+            {
+                MemoEditeYaz(z, sOkunurkenHataOlustu, MemoEditeYazmaSekli.Duz);
+                MemoEditeYaz(z, hata.Message, MemoEditeYazmaSekli.Duz);
+                try
+                {
+                    sayac.SayaclaBaglantiyiKes(haberlesmeTipi);
+                }
+                catch (Exception)
+                {
+                }
+                return false;
+            }
+        }
     }
 }

@@ -312,7 +312,11 @@ namespace MeterStandIn
                 return new DateTime(now.Year, now.Month, 1, 10, 0, 0).AddMinutes(State.DemandPeriod);
             }
 
-            static readonly string[] ProfileChannels = { "1.0.1.29.0.255", "1.0.2.29.0.255", "1.0.3.29.0.255", "1.0.4.29.0.255" };
+            /// <summary>Profile columns after the clock: active import / export, reactive import / export, and the reactive
+            /// quadrants Q1 (inductive) and Q4 (capacitive), which hold all the reactive energy here.</summary>
+            static readonly string[] ProfileChannels = { "1.0.1.29.0.255", "1.0.2.29.0.255", "1.0.3.29.0.255", "1.0.4.29.0.255",
+                "1.0.5.29.0.255", "1.0.8.29.0.255" };
+            static readonly int[] ProfileValueOf = { 0, 1, 2, 3, 2, 3 };
 
             static void CaptureObjects(List<byte> r)
             {
@@ -350,9 +354,9 @@ namespace MeterStandIn
                 foreach (DateTime c in times)
                 {
                     double[] v = State.ProfileValues(c);
-                    r.Add(0x02); r.Add((byte)(v.Length + 1));
+                    r.Add(0x02); r.Add((byte)(ProfileValueOf.Length + 1));
                     DateTimeValue(r, c);
-                    foreach (double x in v) DoubleLongUnsigned(r, (uint)Math.Round(x * 1000));
+                    foreach (int i in ProfileValueOf) DoubleLongUnsigned(r, (uint)Math.Round(v[i] * 1000));
                 }
                 return 0;
             }

@@ -106,7 +106,7 @@ namespace ReadY.Tests
                 byte[] buffer = link.Hdlc.SendReceive(get.ToArray()).ToArray();
                 Assert.Contains(link.Received, f => (f[1] & 0x08) != 0);
                 Assert.Equal(new byte[] { 0xC4, 0x01, 0xC1, 0x00, 0x01, 96 }, buffer.Take(6));
-                Assert.Equal(6 + 96 * 36, buffer.Length);
+                Assert.Equal(6 + 96 * 46, buffer.Length);
                 uint first = (uint)(buffer[23] << 24 | buffer[24] << 16 | buffer[25] << 8 | buffer[26]);
                 Assert.Equal((uint)Math.Round(state.ProfileValues(day)[0] * 1000), first);
                 link.Hdlc.Disconnect();
