@@ -173,6 +173,8 @@ namespace ReadY
                 if (haberlesmeSekli.Contains("RS")) haberlesmeTipi = EndeksIslemleri.HaberlesmeTipi.SERIRS;
                 KonfigurasyonYap(konfigurasyonTipi, haberlesmeTipi, new object[] { sComPort, sIPNo, sBaslangicBaudHizi, serialPortMain, iCallarexSayacID, fCarpan });
             }
+            this.Invoke(new KonfigurasyonButonlariniEnableDisableDelegate(KonfigurasyonButonlariniEnableDisable), true);
+            this.Invoke(new OkumaButonlariEnableDisableDelegate(OkumaButonlariEnableDisable), true);
 
         }
 

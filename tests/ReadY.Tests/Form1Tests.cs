@@ -21,6 +21,7 @@ namespace ReadY.Tests
     // Form1 reads its files from Application.StartupPath, which under the test host is the host's folder: each test
     // puts fresh copies of the shipped Ayarlar.xml, diller.xml and ready.s3db there (or backs them up when it is the
     // build's folder) and takes them away again.
+    [Collection("Form1")]
     public class Form1Tests : IDisposable
     {
         static readonly string Kaynak = AppDomain.CurrentDomain.BaseDirectory;
@@ -48,24 +49,24 @@ namespace ReadY.Tests
             }
         }
 
-        static T Alan<T>(object o, string ad)
+        internal static T Alan<T>(object o, string ad)
             => (T)o.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
-        static void Tikla(Form1 f, string ad) => Alan<BarItem>(f, ad).PerformClick();
+        internal static void Tikla(Form1 f, string ad) => Alan<BarItem>(f, ad).PerformClick();
 
-        static BarEditItem Duzen(Form1 f, string ad) => Alan<BarEditItem>(f, ad);
+        internal static BarEditItem Duzen(Form1 f, string ad) => Alan<BarEditItem>(f, ad);
 
         static string Ayar(string id) => new XmlDosyasi(Application.StartupPath + "/init/Ayarlar.xml").DegerAl(id);
 
-        static string Metin(string id) => new XmlDosyasi(Application.StartupPath + "/dilpaketi/diller.xml").DegerAl(id, "TR");
+        internal static string Metin(string id) => new XmlDosyasi(Application.StartupPath + "/dilpaketi/diller.xml").DegerAl(id, "TR");
 
-        static void Bekle(Func<bool> kosul)
+        internal static void Bekle(Func<bool> kosul)
         {
             for (int i = 0; i < 1500 && !kosul(); i++) { Application.DoEvents(); Thread.Sleep(20); }
         }
 
         // Opens the window as Program.Main does: the licence check runs and refuses, Load applies its rights.
-        static Form1 Ac()
+        internal static Form1 Ac()
         {
             Form1 f = new Form1();
             f.Show();
@@ -76,7 +77,7 @@ namespace ReadY.Tests
 
         // Runs a handler and answers each modal window it opens: message boxes with `cevap`, file dialogs with their
         // Save/Open button, any other window by closing it. Returns what each showed ("caption|text", or the title).
-        static List<string> Diyaloglarla(Action @is, DialogResult cevap = DialogResult.Yes)
+        internal static List<string> Diyaloglarla(Action @is, DialogResult cevap = DialogResult.Yes)
         {
             List<string> gorulen = new List<string>();
             System.Windows.Forms.Timer zaman = new System.Windows.Forms.Timer { Interval = 100 };
@@ -140,7 +141,7 @@ namespace ReadY.Tests
         }
 
         // Fills the meter-record fields of an ETH meter at 127.0.0.1:port.
-        static void SayacBilgileri(Form1 f, string lokasyon, string tip, int port)
+        internal static void SayacBilgileri(Form1 f, string lokasyon, string tip, int port)
         {
             Duzen(f, "barEditItemLokasyonAdi").EditValue = lokasyon;
             Duzen(f, "barEditItemSayacTipi").EditValue = tip;
@@ -154,7 +155,7 @@ namespace ReadY.Tests
             Duzen(f, "barEditItemHedefHiz").EditValue = "9600";
         }
 
-        static string[] Sayaclar(Form1 f)
+        internal static string[] Sayaclar(Form1 f)
             => Alan<RepositoryItemComboBox>(f, "repositoryItemComboBox7").Items.Cast<object>().Select(o => o.ToString()).ToArray();
 
         [Fact]

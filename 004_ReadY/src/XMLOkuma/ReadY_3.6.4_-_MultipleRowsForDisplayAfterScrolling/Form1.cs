@@ -195,7 +195,7 @@ namespace ReadY
                     
                     this.Invoke((System.Windows.Forms.MethodInvoker)delegate()
                     {
-                        demandPeriyot = "15";
+                        demandPeriyot = comboBoxDemandPeriyodSecimi.SelectedItem.ToString();
                     });
 
                     konfigurasyonBasarili = callarexCihazi.DemandPeriyotSetEt(demandPeriyot);

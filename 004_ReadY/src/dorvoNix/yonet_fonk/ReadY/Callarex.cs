@@ -1082,7 +1082,7 @@ namespace ReadY
                 if (saatler[i] != karsilastirilacak)
                 {
                     karsilastirilacak = saatler[i];
-                    if (i + 1 < 10)
+                    if (i < 10)
                         satirsonucu += string.Format("0{0}00",i);
                     else
                         satirsonucu += string.Format("{0}00", i);
