@@ -20,7 +20,8 @@ namespace ReadY.Tests
     // where a handler needs a page or item that licence hides, the test shows it as a licensed user would see it.
     // Form1 reads its files from Application.StartupPath, which under the test host is the host's folder: each test
     // puts fresh copies of the shipped Ayarlar.xml, diller.xml and ready.s3db there (or backs them up when it is the
-    // build's folder) and takes them away again.
+    // build's folder) and takes them away again; test classes that share those files join the collection "Program klasoru".
+    [Collection("Program klasoru")]
     public class Form1Tests : IDisposable
     {
         static readonly string Kaynak = AppDomain.CurrentDomain.BaseDirectory;

@@ -26,6 +26,10 @@ namespace ReadY
             System.Windows.Forms.FlowLayoutPanel flowXtraTabPageCallarexKonfigurasyon1 = new System.Windows.Forms.FlowLayoutPanel();
             System.Windows.Forms.FlowLayoutPanel flowXtraTabPageCallarexKonfigurasyon2 = new System.Windows.Forms.FlowLayoutPanel();
             System.Windows.Forms.FlowLayoutPanel flowPopupContainerControl1 = new System.Windows.Forms.FlowLayoutPanel();
+            System.Windows.Forms.Label bosluk1 = new System.Windows.Forms.Label();
+            System.Windows.Forms.Label bosluk2 = new System.Windows.Forms.Label();
+            System.Windows.Forms.Label bosluk3 = new System.Windows.Forms.Label();
+            System.Windows.Forms.Label bosluk4 = new System.Windows.Forms.Label();
             this.ribbonControlMain = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.ribbonPageSeri = new DevExpress.XtraBars.Ribbon.RibbonPage();
             this.ribbonPageGroupFastRead = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
@@ -449,6 +453,44 @@ namespace ReadY
             this.circularGauge4 = new DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge();
             this.arcScaleComponent4 = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent();
             this.arcScaleNeedleComponent4 = new DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent();
+            this.labelControlMevcut180 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcut181 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcut182 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcut183 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcut580 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcut880 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevuct160 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcut280 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcut281 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcut282 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcut283 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcut680 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcut780 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcut260 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutEOB180 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutEOB181 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutEOB182 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutEOB183 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutEOB580 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutEOB880 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutNET180 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutNET181 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutNET182 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutNET183 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutNET580 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutNET880 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutEOB280 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutEOB281 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutEOB282 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutEOB283 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutEOB680 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutEOB780 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutNET280 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutNET281 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutNET282 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutNET283 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutNET680 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlMevcutNET780 = new DevExpress.XtraEditors.LabelControl();
             this.SuspendLayout();
             // ribbonControlMain
             this.ribbonControlMain.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
@@ -820,12 +862,19 @@ namespace ReadY
             flowXtraTabPageTuketimMevcut.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.labelControlMevcut160Tarih,
             this.textEditMevcut160Tarih,
+            this.labelControlMevcut180,
             this.textEditMevcut180,
+            this.labelControlMevcut181,
             this.textEditMevcut181,
+            this.labelControlMevcut182,
             this.textEditMevcut182,
+            this.labelControlMevcut183,
             this.textEditMevcut183,
+            this.labelControlMevcut580,
             this.textEditMevcut580,
+            this.labelControlMevcut880,
             this.textEditMevcut880,
+            this.labelControlMevuct160,
             this.textEditMevcut160,
             this.ultraGaugeRiImp,
             this.labelRiIMPAciklama,
@@ -834,6 +883,7 @@ namespace ReadY
             this.labelRcEXPAciklama,
             this.labelRcEXPDeger});
             flowXtraTabPageTuketimMevcut.SetFlowBreak(this.textEditMevcut160Tarih, true);
+            flowXtraTabPageTuketimMevcut.SetFlowBreak(this.textEditMevcut183, true);
             flowXtraTabPageTuketimMevcut.SetFlowBreak(this.textEditMevcut160, true);
             flowXtraTabPageTuketimMevcut.SetFlowBreak(this.labelRiIMPDeger, true);
             this.xtraTabPageTuketimMevcut.Controls.Add(flowXtraTabPageTuketimMevcut);
@@ -842,12 +892,19 @@ namespace ReadY
             flowXtraTabPageUretimMevcut.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.labelControlMevcut260Tarih,
             this.textEditMevcut260Tarih,
+            this.labelControlMevcut280,
             this.textEditMevcut280,
+            this.labelControlMevcut281,
             this.textEditMevcut281,
+            this.labelControlMevcut282,
             this.textEditMevcut282,
+            this.labelControlMevcut283,
             this.textEditMevcut283,
+            this.labelControlMevcut680,
             this.textEditMevcut680,
+            this.labelControlMevcut780,
             this.textEditMevcut780,
+            this.labelControlMevcut260,
             this.textEditMevcut260,
             this.ultraGaugeRiEXP,
             this.labelRiEXPAciklama,
@@ -856,12 +913,20 @@ namespace ReadY
             this.labelRcIMPAciklama,
             this.labelRcIMPDeger});
             flowXtraTabPageUretimMevcut.SetFlowBreak(this.textEditMevcut260Tarih, true);
+            flowXtraTabPageUretimMevcut.SetFlowBreak(this.textEditMevcut283, true);
             flowXtraTabPageUretimMevcut.SetFlowBreak(this.textEditMevcut260, true);
             flowXtraTabPageUretimMevcut.SetFlowBreak(this.labelRiEXPDeger, true);
             this.xtraTabPageUretimMevcut.Controls.Add(flowXtraTabPageUretimMevcut);
             flowGroupControlIMPEndeksDegerler.Dock = System.Windows.Forms.DockStyle.Fill;
             flowGroupControlIMPEndeksDegerler.AutoScroll = true;
             flowGroupControlIMPEndeksDegerler.Controls.AddRange(new System.Windows.Forms.Control[] {
+            bosluk1,
+            this.labelControlMevcutEOB180,
+            this.labelControlMevcutEOB181,
+            this.labelControlMevcutEOB182,
+            this.labelControlMevcutEOB183,
+            this.labelControlMevcutEOB580,
+            this.labelControlMevcutEOB880,
             this.labelMevcutEOBDegerleri,
             this.textEditMevcutEOB180,
             this.textEditMevcutEOB181,
@@ -869,10 +934,6 @@ namespace ReadY
             this.textEditMevcutEOB183,
             this.textEditMevcutEOB580,
             this.textEditMevcutEOB880,
-            this.labelMevcutEOB160,
-            this.textEditMevcutEOB160,
-            this.labelMevcutEOBTarih,
-            this.textEditMevcutEOBTarih,
             this.labelBironcekiEOBDegerleri,
             this.textEditBironcekiEOB180,
             this.textEditBironcekiEOB181,
@@ -880,17 +941,30 @@ namespace ReadY
             this.textEditBironcekiEOB183,
             this.textEditBironcekiEOB580,
             this.textEditBironcekiEOB880,
+            this.labelMevcutEOB160,
+            this.textEditMevcutEOB160,
+            this.labelMevcutEOBTarih,
+            this.textEditMevcutEOBTarih,
             this.labelBironcekiEOB160,
             this.textEditBironcekiEOB160,
             this.labelBironcekiEOBTarih,
             this.textEditBironcekiEOBTarih});
+            flowGroupControlIMPEndeksDegerler.SetFlowBreak(this.labelControlMevcutEOB880, true);
             flowGroupControlIMPEndeksDegerler.SetFlowBreak(this.textEditMevcutEOB880, true);
-            flowGroupControlIMPEndeksDegerler.SetFlowBreak(this.textEditMevcutEOBTarih, true);
             flowGroupControlIMPEndeksDegerler.SetFlowBreak(this.textEditBironcekiEOB880, true);
+            flowGroupControlIMPEndeksDegerler.SetFlowBreak(this.textEditMevcutEOBTarih, true);
+            flowGroupControlIMPEndeksDegerler.SetFlowBreak(this.textEditBironcekiEOBTarih, true);
             this.groupControlIMPEndeksDegerler.Controls.Add(flowGroupControlIMPEndeksDegerler);
             flowGroupControlIMPNetDegerler.Dock = System.Windows.Forms.DockStyle.Fill;
             flowGroupControlIMPNetDegerler.AutoScroll = true;
             flowGroupControlIMPNetDegerler.Controls.AddRange(new System.Windows.Forms.Control[] {
+            bosluk2,
+            this.labelControlMevcutNET180,
+            this.labelControlMevcutNET181,
+            this.labelControlMevcutNET182,
+            this.labelControlMevcutNET183,
+            this.labelControlMevcutNET580,
+            this.labelControlMevcutNET880,
             this.labelMevcutNETDegerleri,
             this.textEditMevcutNET180,
             this.textEditMevcutNET181,
@@ -905,11 +979,20 @@ namespace ReadY
             this.textEditBironcekiNET183,
             this.textEditBironcekiNET580,
             this.textEditBironcekiNET880});
+            flowGroupControlIMPNetDegerler.SetFlowBreak(this.labelControlMevcutNET880, true);
             flowGroupControlIMPNetDegerler.SetFlowBreak(this.textEditMevcutNET880, true);
+            flowGroupControlIMPNetDegerler.SetFlowBreak(this.textEditBironcekiNET880, true);
             this.groupControlIMPNetDegerler.Controls.Add(flowGroupControlIMPNetDegerler);
             flowGroupControlEXPEndeksDegerler.Dock = System.Windows.Forms.DockStyle.Fill;
             flowGroupControlEXPEndeksDegerler.AutoScroll = true;
             flowGroupControlEXPEndeksDegerler.Controls.AddRange(new System.Windows.Forms.Control[] {
+            bosluk3,
+            this.labelControlMevcutEOB280,
+            this.labelControlMevcutEOB281,
+            this.labelControlMevcutEOB282,
+            this.labelControlMevcutEOB283,
+            this.labelControlMevcutEOB680,
+            this.labelControlMevcutEOB780,
             this.labelMevcutEOBDegerleriEXP,
             this.textEditMevcutEOB280,
             this.textEditMevcutEOB281,
@@ -917,10 +1000,6 @@ namespace ReadY
             this.textEditMevcutEOB283,
             this.textEditMevcutEOB680,
             this.textEditMevcutEOB780,
-            this.labelMevcutEOB260,
-            this.textEditMevcutEOB260,
-            this.labelMevcutEOBTarihEXP,
-            this.textEditMevcutEOBTarihEXP,
             this.labelBironcekiEOBDegerleriEXP,
             this.textEditBironcekiEOB280,
             this.textEditBironcekiEOB281,
@@ -928,17 +1007,30 @@ namespace ReadY
             this.textEditBironcekiEOB283,
             this.textEditBironcekiEOB680,
             this.textEditBironcekiEOB780,
+            this.labelMevcutEOB260,
+            this.textEditMevcutEOB260,
+            this.labelMevcutEOBTarihEXP,
+            this.textEditMevcutEOBTarihEXP,
             this.labelBironcekiEOB260,
             this.textEditBironcekiEOB260,
             this.labelBironcekiEOBTarihEXP,
             this.textEditBironcekiEOBTarihEXP});
+            flowGroupControlEXPEndeksDegerler.SetFlowBreak(this.labelControlMevcutEOB780, true);
             flowGroupControlEXPEndeksDegerler.SetFlowBreak(this.textEditMevcutEOB780, true);
-            flowGroupControlEXPEndeksDegerler.SetFlowBreak(this.textEditMevcutEOBTarihEXP, true);
             flowGroupControlEXPEndeksDegerler.SetFlowBreak(this.textEditBironcekiEOB780, true);
+            flowGroupControlEXPEndeksDegerler.SetFlowBreak(this.textEditMevcutEOBTarihEXP, true);
+            flowGroupControlEXPEndeksDegerler.SetFlowBreak(this.textEditBironcekiEOBTarihEXP, true);
             this.groupControlEXPEndeksDegerler.Controls.Add(flowGroupControlEXPEndeksDegerler);
             flowGroupControlEXPNetDegerler.Dock = System.Windows.Forms.DockStyle.Fill;
             flowGroupControlEXPNetDegerler.AutoScroll = true;
             flowGroupControlEXPNetDegerler.Controls.AddRange(new System.Windows.Forms.Control[] {
+            bosluk4,
+            this.labelControlMevcutNET280,
+            this.labelControlMevcutNET281,
+            this.labelControlMevcutNET282,
+            this.labelControlMevcutNET283,
+            this.labelControlMevcutNET680,
+            this.labelControlMevcutNET780,
             this.labelMevcutNETDegerleriEXP,
             this.textEditMevcutNET280,
             this.textEditMevcutNET281,
@@ -953,7 +1045,9 @@ namespace ReadY
             this.textEditBironcekiNET283,
             this.textEditBironcekiNET680,
             this.textEditBironcekiNET780});
+            flowGroupControlEXPNetDegerler.SetFlowBreak(this.labelControlMevcutNET780, true);
             flowGroupControlEXPNetDegerler.SetFlowBreak(this.textEditMevcutNET780, true);
+            flowGroupControlEXPNetDegerler.SetFlowBreak(this.textEditBironcekiNET780, true);
             this.groupControlEXPNetDegerler.Controls.Add(flowGroupControlEXPNetDegerler);
             flowXtraTabPageYukProfiliAnaliz.Dock = System.Windows.Forms.DockStyle.Fill;
             flowXtraTabPageYukProfiliAnaliz.AutoScroll = true;
@@ -1183,14 +1277,6 @@ namespace ReadY
             this.labelRiIMPAciklama.AutoSize = true;
             this.labelRcEXPDeger.AutoSize = true;
             this.labelRiIMPDeger.AutoSize = true;
-            this.labelBironcekiEOBTarih.AutoSize = true;
-            this.labelBironcekiEOB160.AutoSize = true;
-            this.labelMevcutEOBTarih.AutoSize = true;
-            this.labelMevcutEOB160.AutoSize = true;
-            this.labelMevcutEOBDegerleri.AutoSize = true;
-            this.labelBironcekiEOBDegerleri.AutoSize = true;
-            this.labelMevcutNETDegerleri.AutoSize = true;
-            this.labelBironcekiNETDegerleri.AutoSize = true;
             this.labelAnalizEdilecekSayac.AutoSize = true;
             this.labelYeniSifreTekrar.AutoSize = true;
             this.labelYeniSifre.AutoSize = true;
@@ -1200,18 +1286,226 @@ namespace ReadY
             this.labelRiEXPAciklama.AutoSize = true;
             this.labelRcIMPDeger.AutoSize = true;
             this.labelRiEXPDeger.AutoSize = true;
-            this.labelMevcutNETDegerleriEXP.AutoSize = true;
-            this.labelBironcekiNETDegerleriEXP.AutoSize = true;
-            this.labelBironcekiEOBTarihEXP.AutoSize = true;
-            this.labelBironcekiEOB260.AutoSize = true;
-            this.labelMevcutEOBTarihEXP.AutoSize = true;
-            this.labelMevcutEOB260.AutoSize = true;
-            this.labelMevcutEOBDegerleriEXP.AutoSize = true;
-            this.labelBironcekiEOBDegerleriEXP.AutoSize = true;
             this.labelTarife4.AutoSize = true;
             this.labelTarife3.AutoSize = true;
             this.labelTarife2.AutoSize = true;
             this.labelTarife1.AutoSize = true;
+            bosluk1.Width = 90;
+            bosluk2.Width = 90;
+            bosluk3.Width = 90;
+            bosluk4.Width = 90;
+            this.textEditMevcut160.Width = 72;
+            this.textEditMevcut880.Width = 72;
+            this.textEditMevcut580.Width = 72;
+            this.textEditMevcut183.Width = 72;
+            this.textEditMevcut182.Width = 72;
+            this.textEditMevcut181.Width = 72;
+            this.textEditMevcut180.Width = 72;
+            this.textEditBironcekiEOB160.Width = 72;
+            this.textEditBironcekiEOB880.Width = 72;
+            this.textEditBironcekiEOB580.Width = 72;
+            this.textEditBironcekiEOB183.Width = 72;
+            this.textEditBironcekiEOB182.Width = 72;
+            this.textEditBironcekiEOB181.Width = 72;
+            this.textEditBironcekiEOB180.Width = 72;
+            this.textEditMevcutEOB880.Width = 72;
+            this.textEditMevcutEOB580.Width = 72;
+            this.textEditMevcutEOB183.Width = 72;
+            this.textEditMevcutEOB182.Width = 72;
+            this.textEditMevcutEOB181.Width = 72;
+            this.textEditMevcutEOB180.Width = 72;
+            this.textEditMevcutEOB160.Width = 72;
+            this.textEditBironcekiNET880.Width = 72;
+            this.textEditBironcekiNET580.Width = 72;
+            this.textEditBironcekiNET183.Width = 72;
+            this.textEditBironcekiNET182.Width = 72;
+            this.textEditBironcekiNET181.Width = 72;
+            this.textEditBironcekiNET180.Width = 72;
+            this.textEditMevcutNET880.Width = 72;
+            this.textEditMevcutNET580.Width = 72;
+            this.textEditMevcutNET183.Width = 72;
+            this.textEditMevcutNET182.Width = 72;
+            this.textEditMevcutNET181.Width = 72;
+            this.textEditMevcutNET180.Width = 72;
+            this.textEditMevcut260.Width = 72;
+            this.textEditMevcut780.Width = 72;
+            this.textEditMevcut680.Width = 72;
+            this.textEditMevcut283.Width = 72;
+            this.textEditMevcut282.Width = 72;
+            this.textEditMevcut281.Width = 72;
+            this.textEditMevcut280.Width = 72;
+            this.textEditBironcekiNET780.Width = 72;
+            this.textEditBironcekiNET680.Width = 72;
+            this.textEditBironcekiNET283.Width = 72;
+            this.textEditBironcekiNET282.Width = 72;
+            this.textEditBironcekiNET281.Width = 72;
+            this.textEditBironcekiNET280.Width = 72;
+            this.textEditMevcutNET780.Width = 72;
+            this.textEditMevcutNET680.Width = 72;
+            this.textEditMevcutNET283.Width = 72;
+            this.textEditMevcutNET282.Width = 72;
+            this.textEditMevcutNET281.Width = 72;
+            this.textEditMevcutNET280.Width = 72;
+            this.textEditBironcekiEOB260.Width = 72;
+            this.textEditBironcekiEOB780.Width = 72;
+            this.textEditBironcekiEOB680.Width = 72;
+            this.textEditBironcekiEOB283.Width = 72;
+            this.textEditBironcekiEOB282.Width = 72;
+            this.textEditBironcekiEOB281.Width = 72;
+            this.textEditBironcekiEOB280.Width = 72;
+            this.textEditMevcutEOB780.Width = 72;
+            this.textEditMevcutEOB680.Width = 72;
+            this.textEditMevcutEOB283.Width = 72;
+            this.textEditMevcutEOB282.Width = 72;
+            this.textEditMevcutEOB281.Width = 72;
+            this.textEditMevcutEOB280.Width = 72;
+            this.textEditMevcutEOB260.Width = 72;
+            this.labelControlMevcut180.AutoSize = false;
+            this.labelControlMevcut180.Width = 40;
+            this.labelControlMevcut180.Text = "1.8.0";
+            this.labelControlMevcut181.AutoSize = false;
+            this.labelControlMevcut181.Width = 40;
+            this.labelControlMevcut181.Text = "1.8.1";
+            this.labelControlMevcut182.AutoSize = false;
+            this.labelControlMevcut182.Width = 40;
+            this.labelControlMevcut182.Text = "1.8.2";
+            this.labelControlMevcut183.AutoSize = false;
+            this.labelControlMevcut183.Width = 40;
+            this.labelControlMevcut183.Text = "1.8.3";
+            this.labelControlMevcut580.AutoSize = false;
+            this.labelControlMevcut580.Width = 40;
+            this.labelControlMevcut580.Text = "5.8.0";
+            this.labelControlMevcut880.AutoSize = false;
+            this.labelControlMevcut880.Width = 40;
+            this.labelControlMevcut880.Text = "8.8.0";
+            this.labelControlMevuct160.AutoSize = false;
+            this.labelControlMevuct160.Width = 40;
+            this.labelControlMevuct160.Text = "1.6.0";
+            this.labelControlMevcut280.AutoSize = false;
+            this.labelControlMevcut280.Width = 40;
+            this.labelControlMevcut280.Text = "2.8.0";
+            this.labelControlMevcut281.AutoSize = false;
+            this.labelControlMevcut281.Width = 40;
+            this.labelControlMevcut281.Text = "2.8.1";
+            this.labelControlMevcut282.AutoSize = false;
+            this.labelControlMevcut282.Width = 40;
+            this.labelControlMevcut282.Text = "2.8.2";
+            this.labelControlMevcut283.AutoSize = false;
+            this.labelControlMevcut283.Width = 40;
+            this.labelControlMevcut283.Text = "2.8.3";
+            this.labelControlMevcut680.AutoSize = false;
+            this.labelControlMevcut680.Width = 40;
+            this.labelControlMevcut680.Text = "6.8.0";
+            this.labelControlMevcut780.AutoSize = false;
+            this.labelControlMevcut780.Width = 40;
+            this.labelControlMevcut780.Text = "7.8.0";
+            this.labelControlMevcut260.AutoSize = false;
+            this.labelControlMevcut260.Width = 40;
+            this.labelControlMevcut260.Text = "2.6.0";
+            this.labelControlMevcutEOB180.AutoSize = false;
+            this.labelControlMevcutEOB180.Width = 72;
+            this.labelControlMevcutEOB180.Text = "1.8.0";
+            this.labelControlMevcutEOB181.AutoSize = false;
+            this.labelControlMevcutEOB181.Width = 72;
+            this.labelControlMevcutEOB181.Text = "1.8.1";
+            this.labelControlMevcutEOB182.AutoSize = false;
+            this.labelControlMevcutEOB182.Width = 72;
+            this.labelControlMevcutEOB182.Text = "1.8.2";
+            this.labelControlMevcutEOB183.AutoSize = false;
+            this.labelControlMevcutEOB183.Width = 72;
+            this.labelControlMevcutEOB183.Text = "1.8.3";
+            this.labelControlMevcutEOB580.AutoSize = false;
+            this.labelControlMevcutEOB580.Width = 72;
+            this.labelControlMevcutEOB580.Text = "5.8.0";
+            this.labelControlMevcutEOB880.AutoSize = false;
+            this.labelControlMevcutEOB880.Width = 72;
+            this.labelControlMevcutEOB880.Text = "8.8.0";
+            this.labelMevcutEOBDegerleri.AutoSize = false;
+            this.labelMevcutEOBDegerleri.Width = 90;
+            this.labelBironcekiEOBDegerleri.AutoSize = false;
+            this.labelBironcekiEOBDegerleri.Width = 90;
+            this.labelMevcutEOB160.AutoSize = false;
+            this.labelMevcutEOB160.Width = 90;
+            this.labelMevcutEOBTarih.AutoSize = false;
+            this.labelMevcutEOBTarih.Width = 90;
+            this.labelBironcekiEOB160.AutoSize = false;
+            this.labelBironcekiEOB160.Width = 90;
+            this.labelBironcekiEOBTarih.AutoSize = false;
+            this.labelBironcekiEOBTarih.Width = 90;
+            this.labelControlMevcutNET180.AutoSize = false;
+            this.labelControlMevcutNET180.Width = 72;
+            this.labelControlMevcutNET180.Text = "1.8.0";
+            this.labelControlMevcutNET181.AutoSize = false;
+            this.labelControlMevcutNET181.Width = 72;
+            this.labelControlMevcutNET181.Text = "1.8.1";
+            this.labelControlMevcutNET182.AutoSize = false;
+            this.labelControlMevcutNET182.Width = 72;
+            this.labelControlMevcutNET182.Text = "1.8.2";
+            this.labelControlMevcutNET183.AutoSize = false;
+            this.labelControlMevcutNET183.Width = 72;
+            this.labelControlMevcutNET183.Text = "1.8.3";
+            this.labelControlMevcutNET580.AutoSize = false;
+            this.labelControlMevcutNET580.Width = 72;
+            this.labelControlMevcutNET580.Text = "5.8.0";
+            this.labelControlMevcutNET880.AutoSize = false;
+            this.labelControlMevcutNET880.Width = 72;
+            this.labelControlMevcutNET880.Text = "8.8.0";
+            this.labelMevcutNETDegerleri.AutoSize = false;
+            this.labelMevcutNETDegerleri.Width = 90;
+            this.labelBironcekiNETDegerleri.AutoSize = false;
+            this.labelBironcekiNETDegerleri.Width = 90;
+            this.labelControlMevcutEOB280.AutoSize = false;
+            this.labelControlMevcutEOB280.Width = 72;
+            this.labelControlMevcutEOB280.Text = "2.8.0";
+            this.labelControlMevcutEOB281.AutoSize = false;
+            this.labelControlMevcutEOB281.Width = 72;
+            this.labelControlMevcutEOB281.Text = "2.8.1";
+            this.labelControlMevcutEOB282.AutoSize = false;
+            this.labelControlMevcutEOB282.Width = 72;
+            this.labelControlMevcutEOB282.Text = "2.8.2";
+            this.labelControlMevcutEOB283.AutoSize = false;
+            this.labelControlMevcutEOB283.Width = 72;
+            this.labelControlMevcutEOB283.Text = "2.8.3";
+            this.labelControlMevcutEOB680.AutoSize = false;
+            this.labelControlMevcutEOB680.Width = 72;
+            this.labelControlMevcutEOB680.Text = "6.8.0";
+            this.labelControlMevcutEOB780.AutoSize = false;
+            this.labelControlMevcutEOB780.Width = 72;
+            this.labelControlMevcutEOB780.Text = "7.8.0";
+            this.labelMevcutEOBDegerleriEXP.AutoSize = false;
+            this.labelMevcutEOBDegerleriEXP.Width = 90;
+            this.labelBironcekiEOBDegerleriEXP.AutoSize = false;
+            this.labelBironcekiEOBDegerleriEXP.Width = 90;
+            this.labelMevcutEOB260.AutoSize = false;
+            this.labelMevcutEOB260.Width = 90;
+            this.labelMevcutEOBTarihEXP.AutoSize = false;
+            this.labelMevcutEOBTarihEXP.Width = 90;
+            this.labelBironcekiEOB260.AutoSize = false;
+            this.labelBironcekiEOB260.Width = 90;
+            this.labelBironcekiEOBTarihEXP.AutoSize = false;
+            this.labelBironcekiEOBTarihEXP.Width = 90;
+            this.labelControlMevcutNET280.AutoSize = false;
+            this.labelControlMevcutNET280.Width = 72;
+            this.labelControlMevcutNET280.Text = "2.8.0";
+            this.labelControlMevcutNET281.AutoSize = false;
+            this.labelControlMevcutNET281.Width = 72;
+            this.labelControlMevcutNET281.Text = "2.8.1";
+            this.labelControlMevcutNET282.AutoSize = false;
+            this.labelControlMevcutNET282.Width = 72;
+            this.labelControlMevcutNET282.Text = "2.8.2";
+            this.labelControlMevcutNET283.AutoSize = false;
+            this.labelControlMevcutNET283.Width = 72;
+            this.labelControlMevcutNET283.Text = "2.8.3";
+            this.labelControlMevcutNET680.AutoSize = false;
+            this.labelControlMevcutNET680.Width = 72;
+            this.labelControlMevcutNET680.Text = "6.8.0";
+            this.labelControlMevcutNET780.AutoSize = false;
+            this.labelControlMevcutNET780.Width = 72;
+            this.labelControlMevcutNET780.Text = "7.8.0";
+            this.labelMevcutNETDegerleriEXP.AutoSize = false;
+            this.labelMevcutNETDegerleriEXP.Width = 90;
+            this.labelBironcekiNETDegerleriEXP.AutoSize = false;
+            this.labelBironcekiNETDegerleriEXP.Width = 90;
             // ultraGaugeRiImp: yüzde göstergesi
             this.ultraGaugeRiImp.Size = new System.Drawing.Size(120, 120);
             this.ultraGaugeRiImp.Gauges.Add(this.circularGauge1);
