@@ -101,7 +101,14 @@ namespace DevExpress.XtraBars
             link.Control.Visible = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
         }
 
-        internal void Refresh() { foreach (BarItemLink link in Links) Show(link); }
+        internal void Refresh() { foreach (BarItemLink link in Links) OnUiThread(link.Control, () => Show(link)); }
+
+        /// <summary>Runs a change of a control on the thread that owns it (the program sets items from its reading threads too).</summary>
+        internal static void OnUiThread(Control control, Action change)
+        {
+            if (control != null && control.IsHandleCreated && control.InvokeRequired) control.BeginInvoke((MethodInvoker)(() => change()));
+            else change();
+        }
     }
 
     public class BarButtonItem : BarItem
@@ -181,7 +188,7 @@ namespace DevExpress.XtraBars
             {
                 if (Equals(editValue, value)) return;
                 editValue = value;
-                foreach (BarItemLink link in Links) EditorOf(link)?.ShowValue(value);
+                foreach (BarItemLink link in Links) OnUiThread(link.Control, () => EditorOf(link)?.ShowValue(value));
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
@@ -263,7 +270,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPage SelectedPage
         {
             get { return tabs.SelectedTab?.Tag as RibbonPage; }
-            set { if (value != null && value.Visible && value.Ribbon == this) tabs.SelectedTab = value.Tab; }
+            set { if (value != null && value.Visible && value.Ribbon == this) BarItem.OnUiThread(tabs, () => tabs.SelectedTab = value.Tab); }
         }
 
         /// <summary>Shows the visible pages in their order, keeping the selected one where it can.</summary>
@@ -314,7 +321,7 @@ namespace DevExpress.XtraBars.Ribbon
         public bool Visible
         {
             get { return visible; }
-            set { visible = value; Ribbon?.ShowPages(); }
+            set { visible = value; if (Ribbon != null) BarItem.OnUiThread(Ribbon, Ribbon.ShowPages); }
         }
     }
 
@@ -335,7 +342,7 @@ namespace DevExpress.XtraBars.Ribbon
         public string Name { get; set; }
         public string Text { get { return Box.Text; } set { Box.Text = value; } }
         bool visible = true;
-        public bool Visible { get { return visible; } set { visible = value; Box.Visible = value; } }
+        public bool Visible { get { return visible; } set { visible = value; BarItem.OnUiThread(Box, () => Box.Visible = value); } }
         public bool ShowCaptionButton { get; set; }
     }
 

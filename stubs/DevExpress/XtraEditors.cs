@@ -137,7 +137,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
-        public string Caption { get; set; }
+        string caption;
+        public string Caption { get { return caption; } set { caption = value; Changed?.Invoke(); } }
         internal override Control CreateEditor() { return new CheckEdit(this); }
     }
 
@@ -275,9 +276,17 @@ namespace DevExpress.XtraEditors
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
     }
 
-    public class GroupControl : GroupBox { }
+    public class GroupControl : GroupBox, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
 
-    public class PanelControl : Panel { }
+    public class PanelControl : Panel, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
 
     public class CheckEdit : CheckBox, IEditor
     {
@@ -287,7 +296,16 @@ namespace DevExpress.XtraEditors
         {
             this.properties = properties;
             AutoCheck = false;                        // a click goes through EditValueChanging first
-            if (properties.Caption != null) Text = properties.Caption;
+            properties.Changed += ShowCaption;
+            ShowCaption();
+        }
+
+        void ShowCaption() { if (properties.Caption != null) Text = properties.Caption; }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) properties.Changed -= ShowCaption;
+            base.Dispose(disposing);
         }
         public RepositoryItemCheckEdit Properties { get { return properties; } }
         public event EventHandler EditValueChanged;
@@ -707,7 +725,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A panel that a PopupContainerEdit shows under itself when opened.</summary>
-    public class PopupContainerControl : Panel
+    public class PopupContainerControl : PanelControl
     {
         public PopupContainerControl() { Visible = false; }
     }

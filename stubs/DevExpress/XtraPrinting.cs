@@ -101,7 +101,7 @@ namespace DevExpress.XtraPrinting
             if (control == null) return;
             if (control is ChartControl)
             {
-                printingSystem.Pages.Add(((ChartControl)control).ToBitmap(new Size(1600, 1000)));
+                printingSystem.Pages.Add(((ChartControl)control).ToBitmap(new Size(1100, 700)));
                 return;
             }
             Bitmap bitmap = new Bitmap(Math.Max(control.Width, 1), Math.Max(control.Height, 1));
