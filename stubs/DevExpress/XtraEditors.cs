@@ -695,12 +695,19 @@ namespace DevExpress.XtraEditors
     /// <summary>Two panels and a splitter. Horizontal puts the panels side by side; SplitterPosition is the first panel's size.</summary>
     public class SplitContainerControl : SplitContainer, ISupportInitialize
     {
-        int position;
+        int position;                                 // the position asked for, kept while the control is too small for it
+        bool applying;
+
         public SplitContainerControl()
         {
             Orientation = Orientation.Vertical;
-            base.SplitterMoved += delegate { SplitterMoved?.Invoke(this, EventArgs.Empty); };
+            base.SplitterMoved += delegate
+            {
+                if (!applying) position = SplitterDistance;
+                SplitterMoved?.Invoke(this, EventArgs.Empty);
+            };
         }
+
         public new event EventHandler SplitterMoved;
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
@@ -708,19 +715,28 @@ namespace DevExpress.XtraEditors
         public bool Horizontal
         {
             get { return Orientation == Orientation.Vertical; }
-            set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; SplitterPosition = position; }
+            set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; Apply(); }
         }
 
         public int SplitterPosition
         {
             get { return SplitterDistance; }
-            set
-            {
-                position = value;
-                int room = (Orientation == Orientation.Vertical ? Width : Height) - SplitterWidth - Panel2MinSize;
-                int distance = Math.Max(Panel1MinSize, Math.Min(value, room));
-                if (distance >= Panel1MinSize && distance != SplitterDistance) SplitterDistance = distance;
-            }
+            set { position = value; Apply(); }
+        }
+
+        void Apply()
+        {
+            int room = (Orientation == Orientation.Vertical ? Width : Height) - SplitterWidth - Panel2MinSize;
+            int distance = Math.Max(Panel1MinSize, Math.Min(position, room));
+            if (position <= 0 || distance == SplitterDistance || distance > room) return;
+            applying = true;
+            try { SplitterDistance = distance; } finally { applying = false; }
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            Apply();
         }
     }
 
