@@ -58,13 +58,19 @@ namespace DevExpress.XtraBars
 
     public abstract class BarItem : Component
     {
-        string caption;
+        string caption, name;
         bool enabled = true;
         BarItemVisibility visibility = BarItemVisibility.Always;
         internal readonly List<BarItemLink> Links = new List<BarItemLink>();
 
-        public string Name { get; set; }
         public int Id { get; set; }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; foreach (BarItemLink link in Links) link.Control.Name = value; }
+        }
+
         public string Caption { get { return caption; } set { caption = value; Refresh(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; Refresh(); } }
         public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; Refresh(); } }

@@ -482,7 +482,7 @@ namespace DevExpress.XtraEditors
     {
         readonly RepositoryItemRadioGroup properties;
         object value;
-        bool showing;
+        int index = -1;                               // kept apart from the value: several items may hold the same value
         public RadioGroup() : this(new RepositoryItemRadioGroup()) { }
         internal RadioGroup(RepositoryItemRadioGroup properties)
         {
@@ -496,52 +496,61 @@ namespace DevExpress.XtraEditors
 
         void FillButtons()
         {
-            showing = true;
-            try
+            while (Controls.Count > 0) Controls[0].Dispose();
+            for (int i = 0; i < properties.Items.Count; i++)
             {
-                while (Controls.Count > 0) Controls[0].Dispose();
-                for (int i = 0; i < properties.Items.Count; i++)
-                {
-                    RadioGroupItem item = properties.Items[i];
-                    RadioButton button = new RadioButton { Text = item.Description, AutoSize = true, AutoCheck = false, Tag = item };
-                    button.Click += delegate { Change(item.Value); };
-                    Controls.Add(button);
-                }
+                int at = i;
+                RadioButton button = new RadioButton { Text = properties.Items[i].Description, AutoSize = true, AutoCheck = false };
+                button.Click += delegate { SelectedIndex = at; };
+                Controls.Add(button);
             }
-            finally { showing = false; }
             ShowValue(value);
+        }
+
+        int IndexOf(object v)
+        {
+            if (index >= 0 && index < properties.Items.Count && Equals(properties.Items[index].Value, v)) return index;
+            for (int i = 0; i < properties.Items.Count; i++) if (Equals(properties.Items[i].Value, v)) return i;
+            return -1;
         }
 
         public object EditValue
         {
             get { return value; }
-            set { Change(value); }
+            set { Choose(IndexOf(value), value); }
         }
 
         public int SelectedIndex
         {
-            get
-            {
-                for (int i = 0; i < properties.Items.Count; i++) if (Equals(properties.Items[i].Value, value)) return i;
-                return -1;
-            }
-            set { EditValue = value >= 0 && value < properties.Items.Count ? properties.Items[value].Value : null; }
+            get { return index; }
+            set { Choose(value, value >= 0 && value < properties.Items.Count ? properties.Items[value].Value : null); }
         }
 
-        void Change(object newValue)
+        void Choose(int newIndex, object newValue)
         {
-            if (Equals(newValue, value)) return;
-            if (!properties.RaiseChanging(this, value, ref newValue)) return;
-            ShowValue(newValue);
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
+            if (!Equals(newValue, value))
+            {
+                object asked = newValue;
+                if (!properties.RaiseChanging(this, value, ref newValue)) return;
+                if (!Equals(asked, newValue)) newIndex = IndexOf(newValue);     // the handler chose another value
+            }
+            else if (newIndex == index) return;
+            bool changed = !Equals(newValue, value);
+            value = newValue;
+            index = newIndex;
+            Check();
+            if (changed) EditValueChanged?.Invoke(this, EventArgs.Empty);
             SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public void ShowValue(object v)
         {
+            index = IndexOf(v);
             value = v;
-            foreach (Control c in Controls) ((RadioButton)c).Checked = Equals(((RadioGroupItem)c.Tag).Value, v);
+            Check();
         }
+
+        void Check() { for (int i = 0; i < Controls.Count; i++) ((RadioButton)Controls[i]).Checked = i == index; }
 
         protected override void Dispose(bool disposing)
         {
