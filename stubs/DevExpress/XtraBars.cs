@@ -263,7 +263,19 @@ namespace DevExpress.XtraBars.Ribbon
             Controls.Add(tabs);
             Pages.Added = page => { page.Ribbon = this; ShowPages(); };
             Pages.Removed = page => { page.Ribbon = null; ShowPages(); };
-            tabs.SelectedIndexChanged += delegate { SelectedPageChanged?.Invoke(this, EventArgs.Empty); };
+            tabs.SelectedIndexChanged += delegate { CheckSelection(); };
+        }
+
+        RibbonPage shownPage;                         // the page SelectedPageChanged last told of
+        bool initializing;
+
+        /// <summary>Raises SelectedPageChanged when another page is selected (the tab strip tells only once it has a window).</summary>
+        void CheckSelection()
+        {
+            RibbonPage now = SelectedPage;
+            if (now == shownPage) return;
+            shownPage = now;
+            if (!initializing) SelectedPageChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public RibbonPageCollection Pages { get; } = new RibbonPageCollection();
@@ -276,7 +288,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPage SelectedPage
         {
             get { return tabs.SelectedTab?.Tag as RibbonPage; }
-            set { if (value != null && value.Visible && value.Ribbon == this) BarItem.OnUiThread(tabs, () => tabs.SelectedTab = value.Tab); }
+            set { if (value != null && value.Visible && value.Ribbon == this) BarItem.OnUiThread(tabs, () => { tabs.SelectedTab = value.Tab; CheckSelection(); }); }
         }
 
         /// <summary>Shows the visible pages in their order, keeping the selected one where it can.</summary>
@@ -298,10 +310,11 @@ namespace DevExpress.XtraBars.Ribbon
             }
             tabs.ResumeLayout();
             if (selected != null && selected.Visible) SelectedPage = selected;
+            CheckSelection();
         }
 
-        public void BeginInit() { }
-        public void EndInit() { }
+        public void BeginInit() { initializing = true; }
+        public void EndInit() { initializing = false; shownPage = SelectedPage; }
     }
 
     public class RibbonPage : Component
