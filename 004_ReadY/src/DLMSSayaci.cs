@@ -97,6 +97,14 @@ namespace ReadY
         }
 
         /// <summary>
+        /// HDLC baglantisi kurulu mu (oturum acilamasa da)
+        /// </summary>
+        public bool HDLCBagli
+        {
+            get { return hdlc != null && hdlc.State == HDLCProtocolState.NRM; }
+        }
+
+        /// <summary>
         /// Oturumu kapatir (RLRQ), HDLC baglantisini keser (DISC) ve portu / TCP baglantisini kapatir.
         /// </summary>
         public void SayaclaBaglantiyiKes(EndeksIslemleri.HaberlesmeTipi haberlesmeTipi)

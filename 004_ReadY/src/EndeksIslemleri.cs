@@ -35,6 +35,8 @@ namespace ReadY
         private string sBaglanamadi;
         private string sPortAcilamadi;
         private string sOkunurkenHataOlustu;
+        private string sSayacaLoginOlundu;
+        private string sSayacaLoginOlunamadi;
 
         /// <summary>
         /// Son okumada SayacVeriIslemleri.OkunanEndeksDegerleriniDuzenle'nin cikardigi degerler.
@@ -51,6 +53,8 @@ namespace ReadY
             sBaglanamadi = dil.DegerAl("readout_sBaglanamadi", seciliDil);
             sPortAcilamadi = dil.DegerAl("readout_sPortAcilamadi", seciliDil);
             sOkunurkenHataOlustu = dil.DegerAl("main_sOkunurkenHataOlustu", seciliDil);
+            sSayacaLoginOlundu = dil.DegerAl("readout_sSayacaLoginOlundu", seciliDil);
+            sSayacaLoginOlunamadi = dil.DegerAl("readout_sSayacaLoginOlunamadi", seciliDil);
         }
 
         /// <summary>
@@ -286,7 +290,7 @@ namespace ReadY
 
         /// <summary>
         /// ITRON/Actaris sayacin endeksini DLMS ile okur (sifre ile). Memo IEC readout duzeninde yazilir: 0. satir islem tarihi,
-        /// 4. satir "/SLB5" ve seri no, 6. satirdan (STX ile baslar) "!" satirina kadar okunan degerler.
+        /// 4. satir "/SLB5" ve seri no, 5. satir fiziksel adres, 6. satirdan (STX ile baslar) "!" satirina kadar okunan degerler.
         /// </summary>
         public bool EndeksOkuActaris(MemoEdit z, HaberlesmeTipi haberlesmeTipi, object[] parametreler, string sifre)
         {
@@ -322,6 +326,7 @@ namespace ReadY
                 return DLMSBaglanamadi(z, actaris, haberlesmeTipi, hata, sekil);
             }
             MemoEditeYaz(z, sBaglandi, sekil);
+            MemoEditeYaz(z, sSayacaLoginOlundu, sekil);
             return true;
         }
 
@@ -340,6 +345,7 @@ namespace ReadY
                 return DLMSBaglanamadi(z, landis, haberlesmeTipi, hata, sekil);
             }
             MemoEditeYaz(z, sBaglandi, sekil);
+            MemoEditeYaz(z, sSayacaLoginOlundu, sekil);
             return true;
         }
 
@@ -355,8 +361,16 @@ namespace ReadY
 
         private bool DLMSBaglanamadi(MemoEdit z, DLMSSayaci sayac, HaberlesmeTipi haberlesmeTipi, Exception hata, MemoEditeYazmaSekli sekil)
         {
-            MemoEditeYaz(z, sBaglanamadi, sekil);
-            MemoEditeYaz(z, hata.Message, sekil);
+            if (sayac.HDLCBagli)
+            {
+                MemoEditeYaz(z, sBaglandi, sekil);
+                MemoEditeYaz(z, sSayacaLoginOlunamadi, sekil);
+            }
+            else
+            {
+                MemoEditeYaz(z, sBaglanamadi, sekil);
+                MemoEditeYaz(z, hata.Message, sekil);
+            }
             try
             {
                 sayac.SayaclaBaglantiyiKes(haberlesmeTipi);
@@ -377,9 +391,8 @@ namespace ReadY
             {
                 List<string> satirlar = sayac.EndeksSatirlariOku();
                 sayac.SayaclaBaglantiyiKes(haberlesmeTipi);
-                MemoEditeYaz(z, "HDLC " + (ethernet ? parametreler[2] : parametreler[1]), MemoEditeYazmaSekli.Duz);
                 MemoEditeYaz(z, "/" + uretici + "5" + satirlar[0].Substring(6, satirlar[0].Length - 7), MemoEditeYazmaSekli.Duz);
-                MemoEditeYaz(z, "<AARE>", MemoEditeYazmaSekli.Duz);
+                MemoEditeYaz(z, "HDLC " + (ethernet ? parametreler[2] : parametreler[1]), MemoEditeYazmaSekli.Duz);
                 satirlar[0] = IECDriver.STX + satirlar[0];
                 satirlar.Add("!");
                 foreach (string satir in satirlar)

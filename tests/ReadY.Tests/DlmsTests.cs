@@ -22,7 +22,8 @@ namespace ReadY.Tests
                 "<!DOCTYPE diller [<!ELEMENT diller ANY><!ELEMENT dil ANY><!ATTLIST dil id ID #REQUIRED TR CDATA #IMPLIED>]>\n" +
                 "<diller><dil id=\"readout_sIslemTarihi\" TR=\"Islem Tarihi (\"/><dil id=\"readout_sBaglaniliyor\" TR=\"Baglaniliyor\"/>" +
                 "<dil id=\"readout_sBaglandi\" TR=\"Baglandi\"/><dil id=\"readout_sBaglanamadi\" TR=\"Baglanamadi\"/>" +
-                "<dil id=\"readout_sPortAcilamadi\" TR=\"Port acilamadi\"/><dil id=\"main_sOkunurkenHataOlustu\" TR=\"okunurken hata olustu\"/></diller>");
+                "<dil id=\"readout_sPortAcilamadi\" TR=\"Port acilamadi\"/><dil id=\"main_sOkunurkenHataOlustu\" TR=\"okunurken hata olustu\"/>" +
+                "<dil id=\"readout_sSayacaLoginOlundu\" TR=\"Login olundu\"/><dil id=\"readout_sSayacaLoginOlunamadi\" TR=\"Login olunamadi\"/></diller>");
             return yol;
         }
 
@@ -137,11 +138,12 @@ namespace ReadY.Tests
                 var z = new MemoEdit();
                 Assert.False(endeks.EndeksOkuActaris(z, EndeksIslemleri.HaberlesmeTipi.ETH, Eth(meter, "1234"), "12345678"));
                 Assert.True(Actaris.BaglantiHatasiFizikselAdrestenOlabilir);
+                Assert.Equal("Baglanamadi", z.Lines[2]);
 
                 z = new MemoEdit();
                 Assert.False(endeks.EndeksOkuActaris(z, EndeksIslemleri.HaberlesmeTipi.ETH, Eth(meter, "5678"), "00000000"));
                 Assert.False(Actaris.BaglantiHatasiFizikselAdrestenOlabilir);
-                Assert.Equal(new[] { "Baglanamadi", "Sayac oturumu reddetti (AARE)" }, z.Lines.Skip(2));
+                Assert.Equal(new[] { "Baglandi", "Login olunamadi" }, z.Lines.Skip(2));
             }
             finally { meter.Stop(); }
         }

@@ -23,7 +23,8 @@ namespace ReadY.Tests
                 "<!DOCTYPE diller [<!ELEMENT diller ANY><!ELEMENT dil ANY><!ATTLIST dil id ID #REQUIRED TR CDATA #IMPLIED>]>\n" +
                 "<diller><dil id=\"readout_sIslemTarihi\" TR=\"Islem Tarihi (\"/><dil id=\"readout_sBaglaniliyor\" TR=\"Baglaniliyor\"/>" +
                 "<dil id=\"readout_sBaglandi\" TR=\"Baglandi\"/><dil id=\"readout_sBaglanamadi\" TR=\"Baglanamadi\"/>" +
-                "<dil id=\"readout_sPortAcilamadi\" TR=\"Port acilamadi\"/><dil id=\"main_sOkunurkenHataOlustu\" TR=\"okunurken hata olustu\"/></diller>");
+                "<dil id=\"readout_sPortAcilamadi\" TR=\"Port acilamadi\"/><dil id=\"main_sOkunurkenHataOlustu\" TR=\"okunurken hata olustu\"/>" +
+                "<dil id=\"readout_sSayacaLoginOlundu\" TR=\"Login olundu\"/><dil id=\"readout_sSayacaLoginOlunamadi\" TR=\"Login olunamadi\"/></diller>");
             return yol;
         }
 
