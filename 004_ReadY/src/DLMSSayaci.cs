@@ -9,8 +9,6 @@ using System.Xml;
 using DrariNix.EzHdlc;
 using DrariNix.XmlPdu;
 
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("ReadY.Tests")]
-
 namespace ReadY
 {
     /// <summary>
