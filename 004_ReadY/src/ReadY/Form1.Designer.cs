@@ -807,7 +807,7 @@ namespace ReadY
             this.barEditItemVeriSunumSecenekleri.Edit = this.repositoryItemPopupContainerEditVeriSunumSecenekleri;
             this.repositoryItemRadioGroup3.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(true, ""), new DevExpress.XtraEditors.Controls.RadioGroupItem(false, "") });
             this.repositoryItemRadioGroupOptikRS.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(true, ""), new DevExpress.XtraEditors.Controls.RadioGroupItem(false, "") });
-            this.repositoryItemRadioGroupProfilOkumaSecenekleri.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "1/1"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "1/7"), new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "1/30") });
+            this.repositoryItemRadioGroupProfilOkumaSecenekleri.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Günlük"), new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "Haftalık"), new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "Aylık") });
             this.repositoryItemComboBox3.Items.AddRange(new object[] { "300", "600", "1200", "2400", "4800", "9600", "19200" });
             this.repositoryItemComboBox5.Items.AddRange(new object[] { "300", "600", "1200", "2400", "4800", "9600", "19200" });
             this.repositoryItemComboBox4.Items.AddRange(new object[] { "50", "100", "250", "500", "1000" });
@@ -816,9 +816,14 @@ namespace ReadY
             this.barEditItemContinuousRead.EditValue = false;
             this.barEditItemOptikyadaRS.EditValue = true;
             this.barEditItemProfilOkumaSecenekRadioButonlari.EditValue = 0;
-            this.barEditItemDenemeSayisi.EditValue = "3";
-            this.barEditItemOkunacakKayitGunSayisi.EditValue = "1";
-            this.barEditItemSayacCarpani.EditValue = "1";
+            this.barCheckItemETH.Caption = "ETH";
+            this.barCheckItemGPRS.Caption = "GPRS";
+            this.barCheckItemSayacKayitETH.Caption = "ETH";
+            this.barCheckItemSayacKayitGPRS.Caption = "GPRS";
+            this.barStaticItemProfilOkumaSecenekleri.Caption = "Okuma Sıklığı";
+            this.barStaticItemOkumaSaati.Caption = "Okuma Saati";
+            this.barStaticItemOkumaGunu.Caption = "Okuma Günü";
+            this.barEditItemOkumaListesi.Caption = "Okuma Listesi";
             this.comboBoxDemandPeriyodSecimi.Properties.Items.AddRange(new object[] { "15", "30", "60" });
             // splitContainerControlMain: solda/üstte değerler, sağda/altta okuma kaydı (z)
             this.splitContainerControlMain.Dock = System.Windows.Forms.DockStyle.Fill;
