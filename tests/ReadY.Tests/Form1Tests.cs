@@ -218,11 +218,15 @@ namespace ReadY.Tests
             Form1 f = Ac();
             try
             {
-                // the ETH reading page, as a licence with ETH reading shows it
+                // the ETH reading page, as a licence with ETH reading shows it; an IEC meter record at the stand-in's port, picked
                 Alan<RibbonPage>(f, "ribbonPageETHGPRS").Visible = true;
-                Alan<RibbonControl>(f, "ribbonControlMain").SelectedPage = Alan<RibbonPage>(f, "ribbonPageETHGPRS");
-                Alan<BarCheckItem>(f, "barCheckItemETH").Checked = true;
-                SayacBilgileri(f, "Trafo", "Kohler", ((IPEndPoint)meter.LocalEndpoint).Port);
+                Alan<BarItem>(f, "barCheckItemSayacKayitETH").Visibility = BarItemVisibility.Always;
+                Alan<VeriTabaniIslemleri>(f, "veriTabaniIslemleri").YeniSayacEkle("Trafo", "Kohler", "12345678", "ETH", "", "127.0.0.1",
+                    ((IPEndPoint)meter.LocalEndpoint).Port.ToString(), "0", false, "9600", "0", "0", "1");
+                typeof(Form1).GetMethod("TumSayaclariSorgula", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                Assert.Same(Alan<RibbonPage>(f, "ribbonPageETHGPRS"), Alan<RibbonControl>(f, "ribbonControlMain").SelectedPage);
+                Assert.True(Alan<BarCheckItem>(f, "barCheckItemETH").Checked);
+                Assert.Equal("Kohler", Duzen(f, "barEditItemSayacTipi").EditValue);
 
                 Tikla(f, "barButtonItemFastOku");
                 Bekle(() => !Alan<Thread>(f, "t").IsAlive);
