@@ -9,8 +9,6 @@ using System.Xml;
 using DrariNix.EzHdlc;
 using DrariNix.XmlPdu;
 
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("ReadY.Tests")]
-
 namespace ReadY
 {
     /// <summary>
@@ -94,6 +92,14 @@ namespace ReadY
             XmlNode sonuc = aare.SelectSingleNode("//AssociationResult");
             if (sonuc == null || sonuc.Attributes["Value"].Value != "00")
                 throw new Exception("Sayac oturumu reddetti (AARE)");
+        }
+
+        /// <summary>
+        /// HDLC baglantisi kurulu mu (oturum acilamasa da)
+        /// </summary>
+        public bool HDLCBagli
+        {
+            get { return hdlc != null && hdlc.State == HDLCProtocolState.NRM; }
         }
 
         /// <summary>

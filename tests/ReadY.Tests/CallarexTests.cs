@@ -17,7 +17,7 @@ namespace ReadY.Tests
     // The window, its files beside the test host and its dialog answering are Form1Tests' (same collection, so the
     // two never hold the window or those files at once). As there, the licence refuses (level 0); the tests show the
     // meter-record and Callarex pages as a licensed user would see them.
-    [Collection("Form1")]
+    [Collection("Program klasoru")]
     public class CallarexTests : IDisposable
     {
         readonly Form1Tests dosyalar = new Form1Tests();

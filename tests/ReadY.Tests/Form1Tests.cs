@@ -20,8 +20,8 @@ namespace ReadY.Tests
     // where a handler needs a page or item that licence hides, the test shows it as a licensed user would see it.
     // Form1 reads its files from Application.StartupPath, which under the test host is the host's folder: each test
     // puts fresh copies of the shipped Ayarlar.xml, diller.xml and ready.s3db there (or backs them up when it is the
-    // build's folder) and takes them away again.
-    [Collection("Form1")]
+    // build's folder) and takes them away again; test classes that share those files join the collection "Program klasoru".
+    [Collection("Program klasoru")]
     public class Form1Tests : IDisposable
     {
         static readonly string Kaynak = AppDomain.CurrentDomain.BaseDirectory;
@@ -218,11 +218,15 @@ namespace ReadY.Tests
             Form1 f = Ac();
             try
             {
-                // the ETH reading page, as a licence with ETH reading shows it
+                // the ETH reading page, as a licence with ETH reading shows it; an IEC meter record at the stand-in's port, picked
                 Alan<RibbonPage>(f, "ribbonPageETHGPRS").Visible = true;
-                Alan<RibbonControl>(f, "ribbonControlMain").SelectedPage = Alan<RibbonPage>(f, "ribbonPageETHGPRS");
-                Alan<BarCheckItem>(f, "barCheckItemETH").Checked = true;
-                SayacBilgileri(f, "Trafo", "Kohler", ((IPEndPoint)meter.LocalEndpoint).Port);
+                Alan<BarItem>(f, "barCheckItemSayacKayitETH").Visibility = BarItemVisibility.Always;
+                Alan<VeriTabaniIslemleri>(f, "veriTabaniIslemleri").YeniSayacEkle("Trafo", "Kohler", "12345678", "ETH", "", "127.0.0.1",
+                    ((IPEndPoint)meter.LocalEndpoint).Port.ToString(), "0", false, "9600", "0", "0", "1");
+                typeof(Form1).GetMethod("TumSayaclariSorgula", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                Assert.Same(Alan<RibbonPage>(f, "ribbonPageETHGPRS"), Alan<RibbonControl>(f, "ribbonControlMain").SelectedPage);
+                Assert.True(Alan<BarCheckItem>(f, "barCheckItemETH").Checked);
+                Assert.Equal("Kohler", Duzen(f, "barEditItemSayacTipi").EditValue);
 
                 Tikla(f, "barButtonItemFastOku");
                 Bekle(() => !Alan<Thread>(f, "t").IsAlive);
