@@ -310,6 +310,7 @@ namespace DevExpress.XtraBars.Ribbon
             }
             tabs.ResumeLayout();
             if (selected != null && selected.Visible) SelectedPage = selected;
+            foreach (Control tab in tabs.TabPages) tab.Visible = tab == tabs.SelectedTab;   // Mono leaves a page hidden once its neighbours are taken out
             CheckSelection();
         }
 
