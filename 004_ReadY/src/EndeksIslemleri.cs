@@ -155,7 +155,7 @@ namespace ReadY
 
                 if (etx != IECDriver.ETX || !IECDriver.BccKontrolEt(cevap, bcc))
                 {
-                    MemoEditeYaz(z, "BCC " + sOkunurkenHataOlustu, MemoEditeYazmaSekli.Duz);
+                    MemoEditeYaz(z, "BCC" + sOkunurkenHataOlustu, MemoEditeYazmaSekli.Duz);
                     return false;
                 }
                 okunanEndeksDegerleri = SayacVeriIslemleri.OkunanEndeksDegerleriniDuzenle(cevap.GetRange(1, cevap.Count - 1));

@@ -14,19 +14,6 @@ namespace ReadY.Tests
 {
     public class DlmsTests
     {
-        static string DilDosyasi()
-        {
-            string yol = Path.Combine(Path.GetTempPath(), "dlms_diller.xml");
-            File.WriteAllText(yol,
-                "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n" +
-                "<!DOCTYPE diller [<!ELEMENT diller ANY><!ELEMENT dil ANY><!ATTLIST dil id ID #REQUIRED TR CDATA #IMPLIED>]>\n" +
-                "<diller><dil id=\"readout_sIslemTarihi\" TR=\"Islem Tarihi (\"/><dil id=\"readout_sBaglaniliyor\" TR=\"Baglaniliyor\"/>" +
-                "<dil id=\"readout_sBaglandi\" TR=\"Baglandi\"/><dil id=\"readout_sBaglanamadi\" TR=\"Baglanamadi\"/>" +
-                "<dil id=\"readout_sPortAcilamadi\" TR=\"Port acilamadi\"/><dil id=\"main_sOkunurkenHataOlustu\" TR=\"okunurken hata olustu\"/>" +
-                "<dil id=\"readout_sSayacaLoginOlundu\" TR=\"Login olundu\"/><dil id=\"readout_sSayacaLoginOlunamadi\" TR=\"Login olunamadi\"/></diller>");
-            return yol;
-        }
-
         // ETH: [0] ip, [1] port, [2] fiziksel adres, [3] sabit hiz, [4] hedef baud, [5] bekleme, [6] seri no
         static object[] Eth(System.Net.Sockets.TcpListener meter, string adres)
         {
@@ -50,7 +37,7 @@ namespace ReadY.Tests
             var meter = MeterStandIn.Program.Start(0, new MeterState());
             try
             {
-                var endeks = new EndeksIslemleri("TR", DilDosyasi());
+                var endeks = new EndeksIslemleri("TR", EndeksOkuTests.DilDosyasi());
                 var z = new MemoEdit();
                 object[] editorler = Enumerable.Range(0, 80).Select(i =>
                     i == 24 || i == 26 || i == 64 || i == 66 ? Gosterge() :
@@ -66,7 +53,7 @@ namespace ReadY.Tests
                     endeks.VerileriYerlestirLandis(editorler);
                 }
                 string[] satirlar = z.Lines;
-                Assert.StartsWith("Islem Tarihi (", satirlar[0]);
+                Assert.StartsWith("İşlem Tarihi (", satirlar[0]);
                 Assert.Equal(kimlik, satirlar[4]);
                 Assert.Equal("\u00020.0.0(12345678)", satirlar[6]);
                 Assert.Equal("!", satirlar.Last());
@@ -91,7 +78,7 @@ namespace ReadY.Tests
             var meter = MeterStandIn.Program.Start(0, state);
             try
             {
-                var endeks = new EndeksIslemleri("TR", DilDosyasi());
+                var endeks = new EndeksIslemleri("TR", EndeksOkuTests.DilDosyasi());
                 var z = new MemoEdit();
                 var tip = EndeksIslemleri.HaberlesmeTipi.ETH;
                 DLMSSayaci sayac;
@@ -134,16 +121,16 @@ namespace ReadY.Tests
             var meter = MeterStandIn.Program.Start(0, new MeterState());
             try
             {
-                var endeks = new EndeksIslemleri("TR", DilDosyasi());
+                var endeks = new EndeksIslemleri("TR", EndeksOkuTests.DilDosyasi());
                 var z = new MemoEdit();
                 Assert.False(endeks.EndeksOkuActaris(z, EndeksIslemleri.HaberlesmeTipi.ETH, Eth(meter, "1234"), "12345678"));
                 Assert.True(Actaris.BaglantiHatasiFizikselAdrestenOlabilir);
-                Assert.Equal("Baglanamadi", z.Lines[2]);
+                Assert.Equal("Bağlanamadı.", z.Lines[2]);
 
                 z = new MemoEdit();
                 Assert.False(endeks.EndeksOkuActaris(z, EndeksIslemleri.HaberlesmeTipi.ETH, Eth(meter, "5678"), "00000000"));
                 Assert.False(Actaris.BaglantiHatasiFizikselAdrestenOlabilir);
-                Assert.Equal(new[] { "Baglandi", "Login olunamadi" }, z.Lines.Skip(2));
+                Assert.Equal(new[] { "Bağlandı.", "Sayaca login olunamadı." }, z.Lines.Skip(2));
             }
             finally { meter.Stop(); }
         }

@@ -15,17 +15,10 @@ namespace ReadY.Tests
 {
     public class EndeksOkuTests
     {
-        static string DilDosyasi()
+        // the language file the build ships next to the program
+        internal static string DilDosyasi()
         {
-            string yol = Path.Combine(Path.GetTempPath(), "endeksoku_diller.xml");
-            File.WriteAllText(yol,
-                "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n" +
-                "<!DOCTYPE diller [<!ELEMENT diller ANY><!ELEMENT dil ANY><!ATTLIST dil id ID #REQUIRED TR CDATA #IMPLIED>]>\n" +
-                "<diller><dil id=\"readout_sIslemTarihi\" TR=\"Islem Tarihi (\"/><dil id=\"readout_sBaglaniliyor\" TR=\"Baglaniliyor\"/>" +
-                "<dil id=\"readout_sBaglandi\" TR=\"Baglandi\"/><dil id=\"readout_sBaglanamadi\" TR=\"Baglanamadi\"/>" +
-                "<dil id=\"readout_sPortAcilamadi\" TR=\"Port acilamadi\"/><dil id=\"main_sOkunurkenHataOlustu\" TR=\"okunurken hata olustu\"/>" +
-                "<dil id=\"readout_sSayacaLoginOlundu\" TR=\"Login olundu\"/><dil id=\"readout_sSayacaLoginOlunamadi\" TR=\"Login olunamadi\"/></diller>");
-            return yol;
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dilpaketi/diller.xml");
         }
 
         static object[] Eth(int port)
@@ -54,7 +47,7 @@ namespace ReadY.Tests
                 var z = new MemoEdit();
                 Assert.True(endeks.EndeksOku(z, "Kohler", EndeksIslemleri.HaberlesmeTipi.ETH, Eth(Port(meter))));
                 string[] satirlar = z.Lines;
-                Assert.StartsWith("Islem Tarihi (", satirlar[0]);
+                Assert.StartsWith("İşlem Tarihi (", satirlar[0]);
                 Assert.StartsWith("/KHL5", satirlar[4]);
                 Assert.Equal("\u00020.0.0(12345678)", satirlar[6]);
                 Assert.Equal("!", satirlar.Last());
@@ -86,7 +79,7 @@ namespace ReadY.Tests
             bos.Stop();
             var z = new MemoEdit();
             Assert.False(new EndeksIslemleri("TR", DilDosyasi()).EndeksOku(z, "Makel", EndeksIslemleri.HaberlesmeTipi.ETH, Eth(port)));
-            Assert.Contains("Baglanamadi", z.Lines);
+            Assert.Contains("Bağlanamadı.", z.Lines);
         }
 
         [Fact]
@@ -113,7 +106,7 @@ namespace ReadY.Tests
             {
                 var z = new MemoEdit();
                 Assert.False(new EndeksIslemleri("TR", DilDosyasi()).EndeksOku(z, "Makel", EndeksIslemleri.HaberlesmeTipi.ETH, Eth(Port(sahte))));
-                Assert.Equal("BCC okunurken hata olustu", z.Lines.Last());
+                Assert.Equal("BCC okunurken hata oluştu.", z.Lines.Last());
             }
             finally { sahte.Stop(); }
         }

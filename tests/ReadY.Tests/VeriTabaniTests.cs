@@ -44,19 +44,10 @@ namespace ReadY.Tests
             return new YukProfiliKaydi { KayitTarihi = zaman, ImpActiveIndex = imp, ExpActiveIndex = exp };
         }
 
-        // the language file DiliYukle reads (dilpaketi/diller.xml's form): each caption named after its column
+        // the shipped language file: its TR captions are the column aliases of the queries
         private void DilYukle()
         {
-            string[] adlar = { "SayacTarihZamani", "OkumaTarihZamani", "AktifEnerjiIndeks", "KapasitifEnerjiIndeks", "InduktifEnerjiIndeks",
-                "EXPAktifEnerjiIndeks", "IMPKapasitifEnerjiIndeks", "EXPInduktifEnerjiIndeks", "V1", "V2", "V3", "I1", "I2", "I3",
-                "AktifEnerji", "ExpAktifEnerji", "KapasitifEnerji", "InduktifEnerji", "DeAktifEnerji", "DeKapasitifEnerji",
-                "DeInduktifEnerji", "Durum", "IMPAktifEnerjiAvrg", "EXPAktifEnerjiAvrg", "IMPReaktifEnerjiAvrg", "EXPReaktifEnerjiAvrg" };
-            string xml = "<!DOCTYPE diller [<!ELEMENT diller ANY><!ELEMENT d EMPTY><!ATTLIST d id ID #REQUIRED TR CDATA #IMPLIED>]><diller>";
-            foreach (string ad in adlar)
-                xml += "<d id=\"veritabani_s" + ad + "\" TR=\"" + ad + "\"/>";
-            string dosya = Path.Combine(klasor, "diller.xml");
-            File.WriteAllText(dosya, xml + "</diller>");
-            vt.setDilDosyasiLocation(dosya);
+            vt.setDilDosyasiLocation(EndeksOkuTests.DilDosyasi());
             vt.DiliYukle("TR");
         }
 
