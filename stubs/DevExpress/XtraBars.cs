@@ -58,13 +58,19 @@ namespace DevExpress.XtraBars
 
     public abstract class BarItem : Component
     {
-        string caption;
+        string caption, name;
         bool enabled = true;
         BarItemVisibility visibility = BarItemVisibility.Always;
         internal readonly List<BarItemLink> Links = new List<BarItemLink>();
 
-        public string Name { get; set; }
         public int Id { get; set; }
+
+        public string Name
+        {
+            get { return name; }
+            set { name = value; foreach (BarItemLink link in Links) link.Control.Name = value; }
+        }
+
         public string Caption { get { return caption; } set { caption = value; Refresh(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; Refresh(); } }
         public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; Refresh(); } }
@@ -101,7 +107,14 @@ namespace DevExpress.XtraBars
             link.Control.Visible = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
         }
 
-        internal void Refresh() { foreach (BarItemLink link in Links) Show(link); }
+        internal void Refresh() { foreach (BarItemLink link in Links) OnUiThread(link.Control, () => Show(link)); }
+
+        /// <summary>Runs a change of a control on the thread that owns it (the program sets items from its reading threads too).</summary>
+        internal static void OnUiThread(Control control, Action change)
+        {
+            if (control != null && control.IsHandleCreated && control.InvokeRequired) control.BeginInvoke((MethodInvoker)(() => change()));
+            else change();
+        }
     }
 
     public class BarButtonItem : BarItem
@@ -181,7 +194,7 @@ namespace DevExpress.XtraBars
             {
                 if (Equals(editValue, value)) return;
                 editValue = value;
-                foreach (BarItemLink link in Links) EditorOf(link)?.ShowValue(value);
+                foreach (BarItemLink link in Links) OnUiThread(link.Control, () => EditorOf(link)?.ShowValue(value));
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
@@ -250,7 +263,19 @@ namespace DevExpress.XtraBars.Ribbon
             Controls.Add(tabs);
             Pages.Added = page => { page.Ribbon = this; ShowPages(); };
             Pages.Removed = page => { page.Ribbon = null; ShowPages(); };
-            tabs.SelectedIndexChanged += delegate { SelectedPageChanged?.Invoke(this, EventArgs.Empty); };
+            tabs.SelectedIndexChanged += delegate { CheckSelection(); };
+        }
+
+        RibbonPage shownPage;                         // the page SelectedPageChanged last told of
+        bool initializing;
+
+        /// <summary>Raises SelectedPageChanged when another page is selected (the tab strip tells only once it has a window).</summary>
+        void CheckSelection()
+        {
+            RibbonPage now = SelectedPage;
+            if (now == shownPage) return;
+            shownPage = now;
+            if (!initializing) SelectedPageChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public RibbonPageCollection Pages { get; } = new RibbonPageCollection();
@@ -263,7 +288,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPage SelectedPage
         {
             get { return tabs.SelectedTab?.Tag as RibbonPage; }
-            set { if (value != null && value.Visible && value.Ribbon == this) tabs.SelectedTab = value.Tab; }
+            set { if (value != null && value.Visible && value.Ribbon == this) BarItem.OnUiThread(tabs, () => { tabs.SelectedTab = value.Tab; CheckSelection(); }); }
         }
 
         /// <summary>Shows the visible pages in their order, keeping the selected one where it can.</summary>
@@ -285,10 +310,12 @@ namespace DevExpress.XtraBars.Ribbon
             }
             tabs.ResumeLayout();
             if (selected != null && selected.Visible) SelectedPage = selected;
+            foreach (Control tab in tabs.TabPages) tab.Visible = tab == tabs.SelectedTab;   // Mono leaves a page hidden once its neighbours are taken out
+            CheckSelection();
         }
 
-        public void BeginInit() { }
-        public void EndInit() { }
+        public void BeginInit() { initializing = true; }
+        public void EndInit() { initializing = false; shownPage = SelectedPage; }
     }
 
     public class RibbonPage : Component
@@ -314,7 +341,7 @@ namespace DevExpress.XtraBars.Ribbon
         public bool Visible
         {
             get { return visible; }
-            set { visible = value; Ribbon?.ShowPages(); }
+            set { visible = value; if (Ribbon != null) BarItem.OnUiThread(Ribbon, Ribbon.ShowPages); }
         }
     }
 
@@ -335,7 +362,7 @@ namespace DevExpress.XtraBars.Ribbon
         public string Name { get; set; }
         public string Text { get { return Box.Text; } set { Box.Text = value; } }
         bool visible = true;
-        public bool Visible { get { return visible; } set { visible = value; Box.Visible = value; } }
+        public bool Visible { get { return visible; } set { visible = value; BarItem.OnUiThread(Box, () => Box.Visible = value); } }
         public bool ShowCaptionButton { get; set; }
     }
 

@@ -137,7 +137,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
-        public string Caption { get; set; }
+        string caption;
+        public string Caption { get { return caption; } set { caption = value; Changed?.Invoke(); } }
         internal override Control CreateEditor() { return new CheckEdit(this); }
     }
 
@@ -275,9 +276,17 @@ namespace DevExpress.XtraEditors
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
     }
 
-    public class GroupControl : GroupBox, System.ComponentModel.ISupportInitialize { void System.ComponentModel.ISupportInitialize.BeginInit() { } void System.ComponentModel.ISupportInitialize.EndInit() { } }
+    public class GroupControl : GroupBox, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
 
-    public class PanelControl : Panel { }
+    public class PanelControl : Panel, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
 
     public class CheckEdit : CheckBox, IEditor
     {
@@ -287,7 +296,16 @@ namespace DevExpress.XtraEditors
         {
             this.properties = properties;
             AutoCheck = false;                        // a click goes through EditValueChanging first
-            if (properties.Caption != null) Text = properties.Caption;
+            properties.Changed += ShowCaption;
+            ShowCaption();
+        }
+
+        void ShowCaption() { if (properties.Caption != null) Text = properties.Caption; }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) properties.Changed -= ShowCaption;
+            base.Dispose(disposing);
         }
         public RepositoryItemCheckEdit Properties { get { return properties; } }
         public event EventHandler EditValueChanged;
@@ -464,7 +482,7 @@ namespace DevExpress.XtraEditors
     {
         readonly RepositoryItemRadioGroup properties;
         object value;
-        bool showing;
+        int index = -1;                               // kept apart from the value: several items may hold the same value
         public RadioGroup() : this(new RepositoryItemRadioGroup()) { }
         internal RadioGroup(RepositoryItemRadioGroup properties)
         {
@@ -478,52 +496,61 @@ namespace DevExpress.XtraEditors
 
         void FillButtons()
         {
-            showing = true;
-            try
+            while (Controls.Count > 0) Controls[0].Dispose();
+            for (int i = 0; i < properties.Items.Count; i++)
             {
-                while (Controls.Count > 0) Controls[0].Dispose();
-                for (int i = 0; i < properties.Items.Count; i++)
-                {
-                    RadioGroupItem item = properties.Items[i];
-                    RadioButton button = new RadioButton { Text = item.Description, AutoSize = true, AutoCheck = false, Tag = item };
-                    button.Click += delegate { Change(item.Value); };
-                    Controls.Add(button);
-                }
+                int at = i;
+                RadioButton button = new RadioButton { Text = properties.Items[i].Description, AutoSize = true, AutoCheck = false };
+                button.Click += delegate { SelectedIndex = at; };
+                Controls.Add(button);
             }
-            finally { showing = false; }
             ShowValue(value);
+        }
+
+        int IndexOf(object v)
+        {
+            if (index >= 0 && index < properties.Items.Count && Equals(properties.Items[index].Value, v)) return index;
+            for (int i = 0; i < properties.Items.Count; i++) if (Equals(properties.Items[i].Value, v)) return i;
+            return -1;
         }
 
         public object EditValue
         {
             get { return value; }
-            set { Change(value); }
+            set { Choose(IndexOf(value), value); }
         }
 
         public int SelectedIndex
         {
-            get
-            {
-                for (int i = 0; i < properties.Items.Count; i++) if (Equals(properties.Items[i].Value, value)) return i;
-                return -1;
-            }
-            set { EditValue = value >= 0 && value < properties.Items.Count ? properties.Items[value].Value : null; }
+            get { return index; }
+            set { Choose(value, value >= 0 && value < properties.Items.Count ? properties.Items[value].Value : null); }
         }
 
-        void Change(object newValue)
+        void Choose(int newIndex, object newValue)
         {
-            if (Equals(newValue, value)) return;
-            if (!properties.RaiseChanging(this, value, ref newValue)) return;
-            ShowValue(newValue);
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
+            if (!Equals(newValue, value))
+            {
+                object asked = newValue;
+                if (!properties.RaiseChanging(this, value, ref newValue)) return;
+                if (!Equals(asked, newValue)) newIndex = IndexOf(newValue);     // the handler chose another value
+            }
+            else if (newIndex == index) return;
+            bool changed = !Equals(newValue, value);
+            value = newValue;
+            index = newIndex;
+            Check();
+            if (changed) EditValueChanged?.Invoke(this, EventArgs.Empty);
             SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public void ShowValue(object v)
         {
+            index = IndexOf(v);
             value = v;
-            foreach (Control c in Controls) ((RadioButton)c).Checked = Equals(((RadioGroupItem)c.Tag).Value, v);
+            Check();
         }
+
+        void Check() { for (int i = 0; i < Controls.Count; i++) ((RadioButton)Controls[i]).Checked = i == index; }
 
         protected override void Dispose(bool disposing)
         {
@@ -677,12 +704,19 @@ namespace DevExpress.XtraEditors
     /// <summary>Two panels and a splitter. Horizontal puts the panels side by side; SplitterPosition is the first panel's size.</summary>
     public class SplitContainerControl : SplitContainer, ISupportInitialize
     {
-        int position;
+        int position;                                 // the position asked for, kept while the control is too small for it
+        bool applying;
+
         public SplitContainerControl()
         {
             Orientation = Orientation.Vertical;
-            base.SplitterMoved += delegate { SplitterMoved?.Invoke(this, EventArgs.Empty); };
+            base.SplitterMoved += delegate
+            {
+                if (!applying) position = SplitterDistance;
+                SplitterMoved?.Invoke(this, EventArgs.Empty);
+            };
         }
+
         public new event EventHandler SplitterMoved;
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
@@ -690,24 +724,33 @@ namespace DevExpress.XtraEditors
         public bool Horizontal
         {
             get { return Orientation == Orientation.Vertical; }
-            set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; SplitterPosition = position; }
+            set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; Apply(); }
         }
 
         public int SplitterPosition
         {
             get { return SplitterDistance; }
-            set
-            {
-                position = value;
-                int room = (Orientation == Orientation.Vertical ? Width : Height) - SplitterWidth - Panel2MinSize;
-                int distance = Math.Max(Panel1MinSize, Math.Min(value, room));
-                if (distance >= Panel1MinSize && distance != SplitterDistance) SplitterDistance = distance;
-            }
+            set { position = value; Apply(); }
+        }
+
+        void Apply()
+        {
+            int room = (Orientation == Orientation.Vertical ? Width : Height) - SplitterWidth - Panel2MinSize;
+            int distance = Math.Max(Panel1MinSize, Math.Min(position, room));
+            if (position <= 0 || distance == SplitterDistance || distance > room) return;
+            applying = true;
+            try { SplitterDistance = distance; } finally { applying = false; }
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            Apply();
         }
     }
 
     /// <summary>A panel that a PopupContainerEdit shows under itself when opened.</summary>
-    public class PopupContainerControl : Panel
+    public class PopupContainerControl : PanelControl
     {
         public PopupContainerControl() { Visible = false; }
     }

@@ -228,9 +228,11 @@ namespace MeterStandIn
                 r.Add(0xA1); r.Add((byte)(context ?? LnContext).Length); r.AddRange(context ?? LnContext);
                 r.AddRange(new byte[] { 0xA2, 0x03, 0x02, 0x01, (byte)(ok ? 0 : 1) });     // accepted / rejected-permanent
                 r.AddRange(new byte[] { 0xA3, 0x05, 0xA1, 0x03, 0x02, 0x01, (byte)(ok ? 0 : 13) });   // null / authentication-failure
-                if (ok)   // InitiateResponse: DLMS 6, conformance get + selective access, max PDU 0x01F4, VAA 0007
-                    r.AddRange(new byte[] { 0xBE, 0x10, 0x04, 0x0E, 0x08, 0x00, 0x06, 0x5F, 0x1F, 0x04, 0x00, 0x00, 0x18, 0x18,
+                if (ok)   // InitiateResponse: DLMS 6, conformance get + selective-access, max PDU 0x01F4, VAA 0007
+                    r.AddRange(new byte[] { 0xBE, 0x10, 0x04, 0x0E, 0x08, 0x00, 0x06, 0x5F, 0x1F, 0x04, 0x00, 0x00, 0x00, 0x14,
                         0x01, 0xF4, 0x00, 0x07 });
+                else      // ConfirmedServiceError: initiateError, initiate, other
+                    r.AddRange(new byte[] { 0xBE, 0x06, 0x04, 0x04, 0x0E, 0x01, 0x06, 0x00 });
                 r.Insert(0, (byte)r.Count);
                 r.Insert(0, 0x61);
                 return r.ToArray();
@@ -310,7 +312,11 @@ namespace MeterStandIn
                 return new DateTime(now.Year, now.Month, 1, 10, 0, 0).AddMinutes(State.DemandPeriod);
             }
 
-            static readonly string[] ProfileChannels = { "1.0.1.29.0.255", "1.0.2.29.0.255", "1.0.3.29.0.255", "1.0.4.29.0.255" };
+            /// <summary>Profile columns after the clock: active import / export, reactive import / export, and the reactive
+            /// quadrants Q1 (inductive) and Q4 (capacitive), which hold all the reactive energy here.</summary>
+            static readonly string[] ProfileChannels = { "1.0.1.29.0.255", "1.0.2.29.0.255", "1.0.3.29.0.255", "1.0.4.29.0.255",
+                "1.0.5.29.0.255", "1.0.8.29.0.255" };
+            static readonly int[] ProfileValueOf = { 0, 1, 2, 3, 2, 3 };
 
             static void CaptureObjects(List<byte> r)
             {
@@ -348,9 +354,9 @@ namespace MeterStandIn
                 foreach (DateTime c in times)
                 {
                     double[] v = State.ProfileValues(c);
-                    r.Add(0x02); r.Add((byte)(v.Length + 1));
+                    r.Add(0x02); r.Add((byte)(ProfileValueOf.Length + 1));
                     DateTimeValue(r, c);
-                    foreach (double x in v) DoubleLongUnsigned(r, (uint)Math.Round(x * 1000));
+                    foreach (int i in ProfileValueOf) DoubleLongUnsigned(r, (uint)Math.Round(v[i] * 1000));
                 }
                 return 0;
             }
