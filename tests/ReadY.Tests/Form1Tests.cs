@@ -26,7 +26,7 @@ namespace ReadY.Tests
     {
         static readonly string Kaynak = AppDomain.CurrentDomain.BaseDirectory;
         static readonly bool Ayri = Path.GetFullPath(Application.StartupPath).TrimEnd('/') != Path.GetFullPath(Kaynak).TrimEnd('/');
-        static readonly string[] Dosyalar = { "init/Ayarlar.xml", "dilpaketi/diller.xml", "ready.s3db" };
+        static readonly string[] Dosyalar = { "init/Ayarlar.xml", "dilpaketi/diller.xml", "ready.s3db", "init/TEIAS SABLON_60_TR.xls" };
 
         public Form1Tests()
         {
