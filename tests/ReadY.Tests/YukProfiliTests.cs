@@ -16,6 +16,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using MeterStandIn;
 using NPOI.HSSF.UserModel;
+using UglyToad.PdfPig;
 using Xunit;
 using static ReadY.Tests.Form1Tests;
 
@@ -72,28 +73,26 @@ namespace ReadY.Tests
         }
 
         // Reads the load profile of the picked meter with barButtonItemYukProfiliOku; `arada` runs while it reads.
-        List<string> ProfilOku(Func<bool> arada = null)
+        void ProfilOku(Func<bool> arada = null)
         {
-            List<string> gorulen = Diyaloglarla(() =>
+            Assert.Empty(Diyaloglarla(() =>
             {
                 Tikla(f, "barButtonItemYukProfiliOku");
                 Bekle(() => (arada == null || arada()) && !Alan<Thread>(f, "threadSessizOkuyucu").IsAlive);
-            });
+            }));
             Application.DoEvents();
-            return gorulen;
         }
 
         static DataTable Kayitlar(int sayacId)
             => new SQLiteDatabase(Application.StartupPath + "/ready.s3db").GetDataTable("SELECT * FROM SayacVerileri WHERE SayacId=" + sayacId + " ORDER BY SayacTarihZamani");
 
-        // A Makel meter with two days of profile read into the database, picked for analysis; returns its id.
-        int KayitliVeri()
+        // A Makel meter with two days of profile read into the database, picked for analysis.
+        void KayitliVeri()
         {
-            int id = SayacEkle("Makel");
+            SayacEkle("Makel");
             Tarihler(DateTime.Today.AddDays(-2), DateTime.Today);
             ProfilOku();
             Alan<ComboBoxEdit>(f, "comboBoxEditAnalizEdilecekSayaclar").EditValue = Alan<ComboBoxEdit>(f, "comboBoxEditAnalizEdilecekSayaclar").Properties.Items.Cast<object>().Last();
-            return id;
         }
 
         [Fact]
@@ -120,7 +119,7 @@ namespace ReadY.Tests
         }
 
         // Each IEC maker's layout: every record the stand-in holds for the range, at its capture time, with its energy
-        // in the column that maker's records fill.
+        // in the column that maker's records fill (Kohler: the newest 8 records, the count its schedule asks for).
         [Theory]
         [InlineData("Makel", "MKL", "AktifEnerjiIndeks", 2 * 96)]
         [InlineData("Elster", "ELS", "AktifEnerjiIndeks", 2 * 96)]
@@ -137,11 +136,11 @@ namespace ReadY.Tests
 
             DataTable t = Kayitlar(id);
             Assert.Equal(adet, t.Rows.Count);
-            foreach (DataRow r in t.Rows)
+            for (int i = 0; i < t.Rows.Count; i++)
             {
-                DateTime zaman = (DateTime)r["SayacTarihZamani"];
-                Assert.Equal(0, zaman.Minute % st.ProfilePeriod);
-                Assert.Equal(st.ProfileValues(zaman)[0], (double)r[kolon], 3);
+                DateTime zaman = (DateTime)t.Rows[i]["SayacTarihZamani"];
+                if (i > 0) Assert.Equal(TimeSpan.FromMinutes(st.ProfilePeriod), zaman - (DateTime)t.Rows[i - 1]["SayacTarihZamani"]);
+                Assert.Equal(st.ProfileValues(zaman)[0], (double)t.Rows[i][kolon], 3);
             }
             if (tip != "Kohler")
                 Assert.Equal(new[] { DateTime.Today.AddDays(-2).AddMinutes(15), DateTime.Today },
@@ -184,7 +183,7 @@ namespace ReadY.Tests
         [Fact]
         public void VerilerGrideAyrintiliVeSaatlikGelirExceleAktarilir()
         {
-            int id = KayitliVeri();
+            KayitliVeri();
             DataGridView grid = Alan<DataGridView>(f, "dataGridViewData");
 
             Alan<CheckEdit>(f, "checkEditAyrintilar").Checked = true;
@@ -245,7 +244,11 @@ namespace ReadY.Tests
             // the handler opens the PDF it wrote with Process.Start: this machine has no viewer for it
             Assert.Equal(new[] { "Save As" }, Diyaloglarla(() => Assert.Throws<Win32Exception>(() => Tikla(f, "barButtonItemGrafikSave"))));
             string dosya = Alan<SaveFileDialog>(f, "saveFileDialog1").FileName;
-            try { Assert.Equal("%PDF", new string(File.ReadAllText(dosya).Take(4).ToArray())); }
+            try
+            {
+                using (PdfDocument pdf = PdfDocument.Open(dosya))
+                    Assert.Single(pdf.GetPage(1).GetImages());
+            }
             finally { File.Delete(dosya); }
         }
     }
