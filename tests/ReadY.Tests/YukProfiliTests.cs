@@ -241,8 +241,8 @@ namespace ReadY.Tests
             Assert.Equal(26, grafik.Series.Count);
             Assert.Equal(2 * 96, ((IList)grafik.Series[0].DataSource).Count);
 
-            // the handler opens the PDF it wrote with Process.Start: this machine has no viewer for it
-            Assert.Equal(new[] { "Save As" }, Diyaloglarla(() => Assert.Throws<Win32Exception>(() => Tikla(f, "barButtonItemGrafikSave"))));
+            // the handler then opens the PDF it wrote with Process.Start, which throws where no viewer is installed (here)
+            Assert.Equal(new[] { "Save As" }, Diyaloglarla(() => { try { Tikla(f, "barButtonItemGrafikSave"); } catch (Win32Exception) { } }));
             string dosya = Alan<SaveFileDialog>(f, "saveFileDialog1").FileName;
             try
             {
