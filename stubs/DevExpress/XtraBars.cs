@@ -347,8 +347,8 @@ namespace DevExpress.XtraBars.Ribbon
 
     public class RibbonPageGroup : Component
     {
-        internal readonly GroupBox Box = new GroupBox { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Dock = DockStyle.Left };
-        readonly FlowLayoutPanel flow = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, MaximumSize = new Size(0, 110) };
+        internal readonly GroupBox Box = new GroupBox { Width = 220, Height = 120 };
+        readonly FlowLayoutPanel flow = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
 
         public RibbonPageGroup()
         {
