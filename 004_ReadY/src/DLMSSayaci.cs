@@ -40,29 +40,10 @@ namespace ReadY
         /// </summary>
         protected void Baglan(EndeksIslemleri.HaberlesmeTipi haberlesmeTipi, object[] parametreler, ushort istemciAdresi, string sifre)
         {
-            Stream akis;
             string fizikselAdres;
 
             fizikselAdresHatasi = false;
-            if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.ETH || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.GPRS)
-            {
-                tcpClient = new TcpClient((string)parametreler[0], Convert.ToInt32((string)parametreler[1]));
-                tcpClient.ReceiveTimeout = 3000;
-                akis = tcpClient.GetStream();
-                fizikselAdres = (string)parametreler[2];
-            }
-            else
-            {
-                serialPort = (SerialPort)parametreler[3];
-                serialPort.Close();
-                serialPort.PortName = (string)parametreler[0];
-                serialPort.BaudRate = (int)parametreler[2];
-                serialPort.ReadTimeout = 500;
-                serialPort.Open();
-                serialPort.DiscardInBuffer();
-                akis = serialPort.BaseStream;
-                fizikselAdres = (string)parametreler[1];
-            }
+            Stream akis = EndeksIslemleri.BaglantiAc(haberlesmeTipi, parametreler, 3000, 500, ref tcpClient, ref serialPort, out fizikselAdres);
 
             HDLCParameters hdlcParametreleri = new HDLCParameters();
             hdlcParametreleri.ClientMACAddress = istemciAdresi;
@@ -109,7 +90,7 @@ namespace ReadY
         {
             try
             {
-                if (hdlc != null && hdlc.State == HDLCProtocolState.NRM)
+                if (HDLCBagli)
                 {
                     Gonder("<ReleaseRequest></ReleaseRequest>");
                     hdlc.Disconnect();
@@ -117,8 +98,7 @@ namespace ReadY
             }
             finally
             {
-                if (tcpClient != null) tcpClient.Close();
-                if (serialPort != null && serialPort.IsOpen) serialPort.Close();
+                EndeksIslemleri.BaglantiyiKes(tcpClient, serialPort);
             }
         }
 

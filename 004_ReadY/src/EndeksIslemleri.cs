@@ -77,25 +77,7 @@ namespace ReadY
             MemoEditeYaz(z, sBaglaniliyor, MemoEditeYazmaSekli.Duz);
             try
             {
-                if (ethernet)
-                {
-                    tcpClient = new TcpClient((string)parametreler[0], Convert.ToInt32((string)parametreler[1]));
-                    tcpClient.ReceiveTimeout = 8000;
-                    akis = tcpClient.GetStream();
-                    adres = (string)parametreler[2];
-                }
-                else
-                {
-                    serialPort = (SerialPort)parametreler[3];
-                    serialPort.Close();
-                    serialPort.PortName = (string)parametreler[0];
-                    serialPort.BaudRate = (int)parametreler[2];
-                    serialPort.ReadTimeout = 8000;
-                    serialPort.Open();
-                    serialPort.DiscardInBuffer();
-                    akis = serialPort.BaseStream;
-                    adres = (string)parametreler[1];
-                }
+                akis = BaglantiAc(haberlesmeTipi, parametreler, 8000, 8000, ref tcpClient, ref serialPort, out adres);
             }
             catch (Exception hata)
             {
@@ -112,7 +94,7 @@ namespace ReadY
                 StreamWriter writer = new StreamWriter(akis, Encoding.ASCII);
                 writer.AutoFlush = true;
 
-                char[] istek = adres != null && adres.Length > 0 ? IECDriver.RequestMessage(adres) : IECDriver.RequestMessage();
+                char[] istek = adres.Length > 0 ? IECDriver.RequestMessage(adres) : IECDriver.RequestMessage();
                 writer.Write(istek);
                 MemoEditeYaz(z, new string(istek).TrimEnd(), MemoEditeYazmaSekli.Duz);
                 string kimlik = reader.ReadLine();
@@ -263,7 +245,32 @@ namespace ReadY
                 ((Control)editor).Text = metin;
         }
 
-        private static void BaglantiyiKes(TcpClient tcpClient, SerialPort serialPort)
+        /// <summary>
+        /// Parametrelerin tarif ettigi TCP baglantisini ya da seri portu acar, akisini ve fiziksel adresi verir; bekleme sureleri ms.
+        /// Seri: [0] port, [1] fiziksel adres, [2] baud, [3] SerialPort. ETH/GPRS: [0] ip, [1] port, [2] fiziksel adres.
+        /// </summary>
+        internal static Stream BaglantiAc(HaberlesmeTipi haberlesmeTipi, object[] parametreler, int tcpBekleme, int seriBekleme,
+            ref TcpClient tcpClient, ref SerialPort serialPort, out string adres)
+        {
+            if (haberlesmeTipi == HaberlesmeTipi.ETH || haberlesmeTipi == HaberlesmeTipi.GPRS)
+            {
+                tcpClient = new TcpClient((string)parametreler[0], Convert.ToInt32((string)parametreler[1]));
+                tcpClient.ReceiveTimeout = tcpBekleme;
+                adres = (string)parametreler[2];
+                return tcpClient.GetStream();
+            }
+            serialPort = (SerialPort)parametreler[3];
+            serialPort.Close();
+            serialPort.PortName = (string)parametreler[0];
+            serialPort.BaudRate = (int)parametreler[2];
+            serialPort.ReadTimeout = seriBekleme;
+            serialPort.Open();
+            serialPort.DiscardInBuffer();
+            adres = (string)parametreler[1];
+            return serialPort.BaseStream;
+        }
+
+        internal static void BaglantiyiKes(TcpClient tcpClient, SerialPort serialPort)
         {
             if (tcpClient != null) tcpClient.Close();
             if (serialPort != null && serialPort.IsOpen) serialPort.Close();
