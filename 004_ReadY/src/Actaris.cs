@@ -8,22 +8,8 @@ namespace ReadY
     /// </summary>
     class Actaris : DLMSSayaci
     {
-        /// <summary>
-        /// Son baglantida sayac denenen fiziksel adreste cevap vermediyse true: cagiran baska adresle tekrar dener.
-        /// </summary>
-        public static bool BaglantiHatasiFizikselAdrestenOlabilir;
-
-        public void SayacaBaglan(EndeksIslemleri.HaberlesmeTipi haberlesmeTipi, object[] parametreler, string sifre)
+        public Actaris() : base(1)
         {
-            BaglantiHatasiFizikselAdrestenOlabilir = false;
-            try
-            {
-                Baglan(haberlesmeTipi, parametreler, 1, sifre ?? "");
-            }
-            finally
-            {
-                BaglantiHatasiFizikselAdrestenOlabilir = fizikselAdresHatasi;
-            }
         }
 
         /// <summary>

@@ -30,19 +30,29 @@ namespace ReadY
         private List<string> kayitSablonu = new List<string>();
         private List<int> kayitUsleri = new List<int>();
 
-        /// <summary>Son baglanti denemesinde sayac denenen fiziksel adreste cevap vermediyse true</summary>
-        protected bool fizikselAdresHatasi;
+        /// <summary>HDLC istemci adresi</summary>
+        private ushort istemciAdresi;
+
+        /// <summary>
+        /// Son baglantida sayac denenen fiziksel adreste cevap vermediyse true: cagiran baska adresle tekrar dener.
+        /// </summary>
+        public static bool BaglantiHatasiFizikselAdrestenOlabilir;
+
+        protected DLMSSayaci(ushort istemciAdresi)
+        {
+            this.istemciAdresi = istemciAdresi;
+        }
 
         /// <summary>
         /// Parametrelerin tarif ettigi port ya da TCP uzerinden sayaca HDLC ile baglanir ve oturum acar (AARQ / AARE).
         /// Seri: [0] port, [1] fiziksel adres, [2] baud, [3] SerialPort. ETH/GPRS: [0] ip, [1] port, [2] fiziksel adres.
         /// sifre null ise sifresiz (en dusuk guvenlik), degilse dusuk seviye guvenlik (LLS) ile.
         /// </summary>
-        protected void Baglan(EndeksIslemleri.HaberlesmeTipi haberlesmeTipi, object[] parametreler, ushort istemciAdresi, string sifre)
+        public void SayacaBaglan(EndeksIslemleri.HaberlesmeTipi haberlesmeTipi, object[] parametreler, string sifre)
         {
             string fizikselAdres;
 
-            fizikselAdresHatasi = false;
+            BaglantiHatasiFizikselAdrestenOlabilir = false;
             Stream akis = EndeksIslemleri.BaglantiAc(haberlesmeTipi, parametreler, 3000, 500, ref tcpClient, ref serialPort, out fizikselAdres);
 
             HDLCParameters hdlcParametreleri = new HDLCParameters();
@@ -58,7 +68,7 @@ namespace ReadY
             catch (Exception)
             {
                 // sayac bu adreste SNRM'ye cevap vermedi
-                fizikselAdresHatasi = true;
+                BaglantiHatasiFizikselAdrestenOlabilir = true;
                 throw;
             }
 

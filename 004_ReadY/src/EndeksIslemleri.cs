@@ -323,37 +323,15 @@ namespace ReadY
         /// </summary>
         internal bool ActarisSayacaLoginOl(ref Actaris actaris, ref MemoEdit z, HaberlesmeTipi haberlesmeTipi, object[] parametreler, string sifre, MemoEditeYazmaSekli sekil)
         {
-            MemoEditeYaz(z, sBaglaniliyor, sekil);
-            try
-            {
-                actaris.SayacaBaglan(haberlesmeTipi, parametreler, sifre);
-            }
-            catch (Exception hata)
-            {
-                return DLMSBaglanamadi(z, actaris, haberlesmeTipi, hata, sekil);
-            }
-            MemoEditeYaz(z, sBaglandi, sekil);
-            MemoEditeYaz(z, sSayacaLoginOlundu, sekil);
-            return true;
+            return DLMSSayacaLoginOl(actaris, z, haberlesmeTipi, parametreler, sifre, sekil);
         }
 
         /// <summary>
-        /// Landis sayaca baglanir ve oturum acar; olmazsa memoya yazar, baglantiyi kapatir ve false doner.
+        /// Landis sayaca baglanir ve sifresiz oturum acar; olmazsa memoya yazar, baglantiyi kapatir ve false doner.
         /// </summary>
         internal bool LandisSayacaLoginOl(ref Landis landis, ref MemoEdit z, HaberlesmeTipi haberlesmeTipi, object[] parametreler, MemoEditeYazmaSekli sekil)
         {
-            MemoEditeYaz(z, sBaglaniliyor, sekil);
-            try
-            {
-                landis.SayacaBaglan(haberlesmeTipi, parametreler);
-            }
-            catch (Exception hata)
-            {
-                return DLMSBaglanamadi(z, landis, haberlesmeTipi, hata, sekil);
-            }
-            MemoEditeYaz(z, sBaglandi, sekil);
-            MemoEditeYaz(z, sSayacaLoginOlundu, sekil);
-            return true;
+            return DLMSSayacaLoginOl(landis, z, haberlesmeTipi, parametreler, null, sekil);
         }
 
         public void VerileriYerlestirActaris(object[] editorler)
@@ -366,26 +344,37 @@ namespace ReadY
             VerileriYerlestir(editorler);
         }
 
-        private bool DLMSBaglanamadi(MemoEdit z, DLMSSayaci sayac, HaberlesmeTipi haberlesmeTipi, Exception hata, MemoEditeYazmaSekli sekil)
+        private bool DLMSSayacaLoginOl(DLMSSayaci sayac, MemoEdit z, HaberlesmeTipi haberlesmeTipi, object[] parametreler, string sifre, MemoEditeYazmaSekli sekil)
         {
-            if (sayac.HDLCBagli)
-            {
-                MemoEditeYaz(z, sBaglandi, sekil);
-                MemoEditeYaz(z, sSayacaLoginOlunamadi, sekil);
-            }
-            else
-            {
-                MemoEditeYaz(z, sBaglanamadi, sekil);
-                MemoEditeYaz(z, hata.Message, sekil);
-            }
+            MemoEditeYaz(z, sBaglaniliyor, sekil);
             try
             {
-                sayac.SayaclaBaglantiyiKes(haberlesmeTipi);
+                sayac.SayacaBaglan(haberlesmeTipi, parametreler, sifre);
             }
-            catch (Exception)
+            catch (Exception hata)
             {
+                if (sayac.HDLCBagli)
+                {
+                    MemoEditeYaz(z, sBaglandi, sekil);
+                    MemoEditeYaz(z, sSayacaLoginOlunamadi, sekil);
+                }
+                else
+                {
+                    MemoEditeYaz(z, sBaglanamadi, sekil);
+                    MemoEditeYaz(z, hata.Message, sekil);
+                }
+                try
+                {
+                    sayac.SayaclaBaglantiyiKes(haberlesmeTipi);
+                }
+                catch (Exception)
+                {
+                }
+                return false;
             }
-            return false;
+            MemoEditeYaz(z, sBaglandi, sekil);
+            MemoEditeYaz(z, sSayacaLoginOlundu, sekil);
+            return true;
         }
 
         /// <summary>

@@ -7,22 +7,8 @@ namespace ReadY
     /// </summary>
     class Landis : DLMSSayaci
     {
-        /// <summary>
-        /// Son baglantida sayac denenen fiziksel adreste cevap vermediyse true: cagiran baska adresle tekrar dener.
-        /// </summary>
-        public static bool BaglantiHatasiFizikselAdrestenOlabilir;
-
-        public void SayacaBaglan(EndeksIslemleri.HaberlesmeTipi haberlesmeTipi, object[] parametreler)
+        public Landis() : base(16)
         {
-            BaglantiHatasiFizikselAdrestenOlabilir = false;
-            try
-            {
-                Baglan(haberlesmeTipi, parametreler, 16, null);
-            }
-            finally
-            {
-                BaglantiHatasiFizikselAdrestenOlabilir = fizikselAdresHatasi;
-            }
         }
 
         /// <summary>
