@@ -171,7 +171,6 @@ namespace ReadY
         public void VerileriYerlestir(object[] editorler)
         {
             List<string> d = okunanEndeksDegerleri;
-            if (d.Count < 44) return;
             // d[0..17] cekis endeksleri, d[18..20] 1.6.0, d[21..22] 0.1.2*, d[23..40] veris endeksleri, d[41..43] 2.6.0;
             // uclulerde +12 ikinci reaktif (5.8.0 / 6.8.0), +15 ucuncu (8.8.0 / 7.8.0)
             TarafiYerlestir(editorler, 0, d, 0, 18, 23, 12, 15);
@@ -237,11 +236,8 @@ namespace ReadY
         {
             GaugeControl gosterge = editor as GaugeControl;
             if (gosterge != null)
-            {
-                if (gosterge.Gauges.Count > 0 && ((CircularGauge)gosterge.Gauges[0]).Scales.Count > 0)
-                    ((CircularGauge)gosterge.Gauges[0]).Scales[0].Value = (float)gostergeDegeri;
-            }
-            else if (editor is Control)
+                ((CircularGauge)gosterge.Gauges[0]).Scales[0].Value = (float)gostergeDegeri;
+            else
                 ((Control)editor).Text = metin;
         }
 
