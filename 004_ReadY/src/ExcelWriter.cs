@@ -24,7 +24,7 @@ namespace ReadY
         public void ExcelOlustur(DataTable tablo)
         {
             HSSFWorkbook workbook = new HSSFWorkbook();
-            ISheet sheet = workbook.CreateSheet(String.IsNullOrEmpty(tablo.TableName) ? "Sheet1" : tablo.TableName);
+            ISheet sheet = workbook.CreateSheet("Sheet1");
 
             IRow baslik = sheet.CreateRow(0);
             for (int j = 0; j < tablo.Columns.Count; j++)
