@@ -8,6 +8,7 @@ using System.Text;
 using System.Xml;
 using DrariNix.EzHdlc;
 using DrariNix.XmlPdu;
+using DrariNix.XmlPdu.Infra;
 
 namespace ReadY
 {
@@ -75,7 +76,7 @@ namespace ReadY
             string guvenlik = "";
             if (sifre != null)
                 guvenlik = "<SenderACSERequirements Value=\"1\" /><MechanismName Value=\"LOW_SECURITY\" /><CallingAuthenticationValue Value=\""
-                    + BitConverter.ToString(Encoding.ASCII.GetBytes(sifre)).Replace("-", "") + "\" />";
+                    + Misc.visibleStrtoHexStr(new StringBuilder(sifre)) + "\" />";
             XmlDocument aare = Gonder("<AssociationRequest><ApplicationContextName Value=\"LN\" />" + guvenlik
                 + "<InitiateRequest><ProposedDlmsVersionNumber Value=\"06\" /><ProposedConformance><ConformanceBit Name=\"Get\" />"
                 + "<ConformanceBit Name=\"SelectiveAccess\" /></ProposedConformance><ProposedMaxPduSize Value=\"FFFF\" /></InitiateRequest>"
@@ -260,11 +261,7 @@ namespace ReadY
 
         private static byte[] HexByte(XmlNode deger)
         {
-            string hex = deger.Attributes["Value"].Value;
-            byte[] sonuc = new byte[hex.Length / 2];
-            for (int i = 0; i < sonuc.Length; i++)
-                sonuc[i] = Convert.ToByte(hex.Substring(2 * i, 2), 16);
-            return sonuc;
+            return Misc.hexStrToByteArray(new StringBuilder(deger.Attributes["Value"].Value));
         }
 
         /// <summary>COSEM date-time (12 bayt): yil, ay, gun, haftanin gunu, saat, dakika, saniye, ...; FF belirtilmemis</summary>
