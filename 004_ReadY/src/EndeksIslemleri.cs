@@ -389,7 +389,7 @@ namespace ReadY
                 satirlar.Add("!");
                 foreach (string satir in satirlar)
                     MemoEditeYaz(z, satir, MemoEditeYazmaSekli.Duz);
-                okunanEndeksDegerleri = SayacVeriIslemleri.OkunanEndeksDegerleriniDuzenle(new List<string>(satirlar));
+                okunanEndeksDegerleri = SayacVeriIslemleri.OkunanEndeksDegerleriniDuzenle(satirlar);
                 return true;
             }
             catch (Exception hata)
