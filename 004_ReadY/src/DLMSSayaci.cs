@@ -8,6 +8,7 @@ using System.Text;
 using System.Xml;
 using DrariNix.EzHdlc;
 using DrariNix.XmlPdu;
+using DrariNix.XmlPdu.Infra;
 
 namespace ReadY
 {
@@ -30,39 +31,30 @@ namespace ReadY
         private List<string> kayitSablonu = new List<string>();
         private List<int> kayitUsleri = new List<int>();
 
-        /// <summary>Son baglanti denemesinde sayac denenen fiziksel adreste cevap vermediyse true</summary>
-        protected bool fizikselAdresHatasi;
+        /// <summary>HDLC istemci adresi</summary>
+        private ushort istemciAdresi;
+
+        /// <summary>
+        /// Son baglantida sayac denenen fiziksel adreste cevap vermediyse true: cagiran baska adresle tekrar dener.
+        /// </summary>
+        public static bool BaglantiHatasiFizikselAdrestenOlabilir;
+
+        protected DLMSSayaci(ushort istemciAdresi)
+        {
+            this.istemciAdresi = istemciAdresi;
+        }
 
         /// <summary>
         /// Parametrelerin tarif ettigi port ya da TCP uzerinden sayaca HDLC ile baglanir ve oturum acar (AARQ / AARE).
         /// Seri: [0] port, [1] fiziksel adres, [2] baud, [3] SerialPort. ETH/GPRS: [0] ip, [1] port, [2] fiziksel adres.
         /// sifre null ise sifresiz (en dusuk guvenlik), degilse dusuk seviye guvenlik (LLS) ile.
         /// </summary>
-        protected void Baglan(EndeksIslemleri.HaberlesmeTipi haberlesmeTipi, object[] parametreler, ushort istemciAdresi, string sifre)
+        public void SayacaBaglan(EndeksIslemleri.HaberlesmeTipi haberlesmeTipi, object[] parametreler, string sifre)
         {
-            Stream akis;
             string fizikselAdres;
 
-            fizikselAdresHatasi = false;
-            if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.ETH || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.GPRS)
-            {
-                tcpClient = new TcpClient((string)parametreler[0], Convert.ToInt32((string)parametreler[1]));
-                tcpClient.ReceiveTimeout = 3000;
-                akis = tcpClient.GetStream();
-                fizikselAdres = (string)parametreler[2];
-            }
-            else
-            {
-                serialPort = (SerialPort)parametreler[3];
-                serialPort.Close();
-                serialPort.PortName = (string)parametreler[0];
-                serialPort.BaudRate = (int)parametreler[2];
-                serialPort.ReadTimeout = 500;
-                serialPort.Open();
-                serialPort.DiscardInBuffer();
-                akis = serialPort.BaseStream;
-                fizikselAdres = (string)parametreler[1];
-            }
+            BaglantiHatasiFizikselAdrestenOlabilir = false;
+            Stream akis = EndeksIslemleri.BaglantiAc(haberlesmeTipi, parametreler, 3000, 500, ref tcpClient, ref serialPort, out fizikselAdres);
 
             HDLCParameters hdlcParametreleri = new HDLCParameters();
             hdlcParametreleri.ClientMACAddress = istemciAdresi;
@@ -77,14 +69,14 @@ namespace ReadY
             catch (Exception)
             {
                 // sayac bu adreste SNRM'ye cevap vermedi
-                fizikselAdresHatasi = true;
+                BaglantiHatasiFizikselAdrestenOlabilir = true;
                 throw;
             }
 
             string guvenlik = "";
             if (sifre != null)
                 guvenlik = "<SenderACSERequirements Value=\"1\" /><MechanismName Value=\"LOW_SECURITY\" /><CallingAuthenticationValue Value=\""
-                    + BitConverter.ToString(Encoding.ASCII.GetBytes(sifre)).Replace("-", "") + "\" />";
+                    + Misc.visibleStrtoHexStr(new StringBuilder(sifre)) + "\" />";
             XmlDocument aare = Gonder("<AssociationRequest><ApplicationContextName Value=\"LN\" />" + guvenlik
                 + "<InitiateRequest><ProposedDlmsVersionNumber Value=\"06\" /><ProposedConformance><ConformanceBit Name=\"Get\" />"
                 + "<ConformanceBit Name=\"SelectiveAccess\" /></ProposedConformance><ProposedMaxPduSize Value=\"FFFF\" /></InitiateRequest>"
@@ -109,7 +101,7 @@ namespace ReadY
         {
             try
             {
-                if (hdlc != null && hdlc.State == HDLCProtocolState.NRM)
+                if (HDLCBagli)
                 {
                     Gonder("<ReleaseRequest></ReleaseRequest>");
                     hdlc.Disconnect();
@@ -117,8 +109,7 @@ namespace ReadY
             }
             finally
             {
-                if (tcpClient != null) tcpClient.Close();
-                if (serialPort != null && serialPort.IsOpen) serialPort.Close();
+                EndeksIslemleri.BaglantiyiKes(tcpClient, serialPort);
             }
         }
 
@@ -270,11 +261,7 @@ namespace ReadY
 
         private static byte[] HexByte(XmlNode deger)
         {
-            string hex = deger.Attributes["Value"].Value;
-            byte[] sonuc = new byte[hex.Length / 2];
-            for (int i = 0; i < sonuc.Length; i++)
-                sonuc[i] = Convert.ToByte(hex.Substring(2 * i, 2), 16);
-            return sonuc;
+            return Misc.hexStrToByteArray(new StringBuilder(deger.Attributes["Value"].Value));
         }
 
         /// <summary>COSEM date-time (12 bayt): yil, ay, gun, haftanin gunu, saat, dakika, saniye, ...; FF belirtilmemis</summary>

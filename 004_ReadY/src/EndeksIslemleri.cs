@@ -77,25 +77,7 @@ namespace ReadY
             MemoEditeYaz(z, sBaglaniliyor, MemoEditeYazmaSekli.Duz);
             try
             {
-                if (ethernet)
-                {
-                    tcpClient = new TcpClient((string)parametreler[0], Convert.ToInt32((string)parametreler[1]));
-                    tcpClient.ReceiveTimeout = 8000;
-                    akis = tcpClient.GetStream();
-                    adres = (string)parametreler[2];
-                }
-                else
-                {
-                    serialPort = (SerialPort)parametreler[3];
-                    serialPort.Close();
-                    serialPort.PortName = (string)parametreler[0];
-                    serialPort.BaudRate = (int)parametreler[2];
-                    serialPort.ReadTimeout = 8000;
-                    serialPort.Open();
-                    serialPort.DiscardInBuffer();
-                    akis = serialPort.BaseStream;
-                    adres = (string)parametreler[1];
-                }
+                akis = BaglantiAc(haberlesmeTipi, parametreler, 8000, 8000, ref tcpClient, ref serialPort, out adres);
             }
             catch (Exception hata)
             {
@@ -112,7 +94,7 @@ namespace ReadY
                 StreamWriter writer = new StreamWriter(akis, Encoding.ASCII);
                 writer.AutoFlush = true;
 
-                char[] istek = adres != null && adres.Length > 0 ? IECDriver.RequestMessage(adres) : IECDriver.RequestMessage();
+                char[] istek = adres.Length > 0 ? IECDriver.RequestMessage(adres) : IECDriver.RequestMessage();
                 writer.Write(istek);
                 MemoEditeYaz(z, new string(istek).TrimEnd(), MemoEditeYazmaSekli.Duz);
                 string kimlik = reader.ReadLine();
@@ -189,7 +171,6 @@ namespace ReadY
         public void VerileriYerlestir(object[] editorler)
         {
             List<string> d = okunanEndeksDegerleri;
-            if (d.Count < 44) return;
             // d[0..17] cekis endeksleri, d[18..20] 1.6.0, d[21..22] 0.1.2*, d[23..40] veris endeksleri, d[41..43] 2.6.0;
             // uclulerde +12 ikinci reaktif (5.8.0 / 6.8.0), +15 ucuncu (8.8.0 / 7.8.0)
             TarafiYerlestir(editorler, 0, d, 0, 18, 23, 12, 15);
@@ -255,15 +236,37 @@ namespace ReadY
         {
             GaugeControl gosterge = editor as GaugeControl;
             if (gosterge != null)
-            {
-                if (gosterge.Gauges.Count > 0 && ((CircularGauge)gosterge.Gauges[0]).Scales.Count > 0)
-                    ((CircularGauge)gosterge.Gauges[0]).Scales[0].Value = (float)gostergeDegeri;
-            }
-            else if (editor is Control)
+                ((CircularGauge)gosterge.Gauges[0]).Scales[0].Value = (float)gostergeDegeri;
+            else
                 ((Control)editor).Text = metin;
         }
 
-        private static void BaglantiyiKes(TcpClient tcpClient, SerialPort serialPort)
+        /// <summary>
+        /// Parametrelerin tarif ettigi TCP baglantisini ya da seri portu acar, akisini ve fiziksel adresi verir; bekleme sureleri ms.
+        /// Seri: [0] port, [1] fiziksel adres, [2] baud, [3] SerialPort. ETH/GPRS: [0] ip, [1] port, [2] fiziksel adres.
+        /// </summary>
+        internal static Stream BaglantiAc(HaberlesmeTipi haberlesmeTipi, object[] parametreler, int tcpBekleme, int seriBekleme,
+            ref TcpClient tcpClient, ref SerialPort serialPort, out string adres)
+        {
+            if (haberlesmeTipi == HaberlesmeTipi.ETH || haberlesmeTipi == HaberlesmeTipi.GPRS)
+            {
+                tcpClient = new TcpClient((string)parametreler[0], Convert.ToInt32((string)parametreler[1]));
+                tcpClient.ReceiveTimeout = tcpBekleme;
+                adres = (string)parametreler[2];
+                return tcpClient.GetStream();
+            }
+            serialPort = (SerialPort)parametreler[3];
+            serialPort.Close();
+            serialPort.PortName = (string)parametreler[0];
+            serialPort.BaudRate = (int)parametreler[2];
+            serialPort.ReadTimeout = seriBekleme;
+            serialPort.Open();
+            serialPort.DiscardInBuffer();
+            adres = (string)parametreler[1];
+            return serialPort.BaseStream;
+        }
+
+        internal static void BaglantiyiKes(TcpClient tcpClient, SerialPort serialPort)
         {
             if (tcpClient != null) tcpClient.Close();
             if (serialPort != null && serialPort.IsOpen) serialPort.Close();
@@ -316,37 +319,15 @@ namespace ReadY
         /// </summary>
         internal bool ActarisSayacaLoginOl(ref Actaris actaris, ref MemoEdit z, HaberlesmeTipi haberlesmeTipi, object[] parametreler, string sifre, MemoEditeYazmaSekli sekil)
         {
-            MemoEditeYaz(z, sBaglaniliyor, sekil);
-            try
-            {
-                actaris.SayacaBaglan(haberlesmeTipi, parametreler, sifre);
-            }
-            catch (Exception hata)
-            {
-                return DLMSBaglanamadi(z, actaris, haberlesmeTipi, hata, sekil);
-            }
-            MemoEditeYaz(z, sBaglandi, sekil);
-            MemoEditeYaz(z, sSayacaLoginOlundu, sekil);
-            return true;
+            return DLMSSayacaLoginOl(actaris, z, haberlesmeTipi, parametreler, sifre, sekil);
         }
 
         /// <summary>
-        /// Landis sayaca baglanir ve oturum acar; olmazsa memoya yazar, baglantiyi kapatir ve false doner.
+        /// Landis sayaca baglanir ve sifresiz oturum acar; olmazsa memoya yazar, baglantiyi kapatir ve false doner.
         /// </summary>
         internal bool LandisSayacaLoginOl(ref Landis landis, ref MemoEdit z, HaberlesmeTipi haberlesmeTipi, object[] parametreler, MemoEditeYazmaSekli sekil)
         {
-            MemoEditeYaz(z, sBaglaniliyor, sekil);
-            try
-            {
-                landis.SayacaBaglan(haberlesmeTipi, parametreler);
-            }
-            catch (Exception hata)
-            {
-                return DLMSBaglanamadi(z, landis, haberlesmeTipi, hata, sekil);
-            }
-            MemoEditeYaz(z, sBaglandi, sekil);
-            MemoEditeYaz(z, sSayacaLoginOlundu, sekil);
-            return true;
+            return DLMSSayacaLoginOl(landis, z, haberlesmeTipi, parametreler, null, sekil);
         }
 
         public void VerileriYerlestirActaris(object[] editorler)
@@ -359,26 +340,37 @@ namespace ReadY
             VerileriYerlestir(editorler);
         }
 
-        private bool DLMSBaglanamadi(MemoEdit z, DLMSSayaci sayac, HaberlesmeTipi haberlesmeTipi, Exception hata, MemoEditeYazmaSekli sekil)
+        private bool DLMSSayacaLoginOl(DLMSSayaci sayac, MemoEdit z, HaberlesmeTipi haberlesmeTipi, object[] parametreler, string sifre, MemoEditeYazmaSekli sekil)
         {
-            if (sayac.HDLCBagli)
-            {
-                MemoEditeYaz(z, sBaglandi, sekil);
-                MemoEditeYaz(z, sSayacaLoginOlunamadi, sekil);
-            }
-            else
-            {
-                MemoEditeYaz(z, sBaglanamadi, sekil);
-                MemoEditeYaz(z, hata.Message, sekil);
-            }
+            MemoEditeYaz(z, sBaglaniliyor, sekil);
             try
             {
-                sayac.SayaclaBaglantiyiKes(haberlesmeTipi);
+                sayac.SayacaBaglan(haberlesmeTipi, parametreler, sifre);
             }
-            catch (Exception)
+            catch (Exception hata)
             {
+                if (sayac.HDLCBagli)
+                {
+                    MemoEditeYaz(z, sBaglandi, sekil);
+                    MemoEditeYaz(z, sSayacaLoginOlunamadi, sekil);
+                }
+                else
+                {
+                    MemoEditeYaz(z, sBaglanamadi, sekil);
+                    MemoEditeYaz(z, hata.Message, sekil);
+                }
+                try
+                {
+                    sayac.SayaclaBaglantiyiKes(haberlesmeTipi);
+                }
+                catch (Exception)
+                {
+                }
+                return false;
             }
-            return false;
+            MemoEditeYaz(z, sBaglandi, sekil);
+            MemoEditeYaz(z, sSayacaLoginOlundu, sekil);
+            return true;
         }
 
         /// <summary>
@@ -397,7 +389,7 @@ namespace ReadY
                 satirlar.Add("!");
                 foreach (string satir in satirlar)
                     MemoEditeYaz(z, satir, MemoEditeYazmaSekli.Duz);
-                okunanEndeksDegerleri = SayacVeriIslemleri.OkunanEndeksDegerleriniDuzenle(new List<string>(satirlar));
+                okunanEndeksDegerleri = SayacVeriIslemleri.OkunanEndeksDegerleriniDuzenle(satirlar);
                 return true;
             }
             catch (Exception hata)
