@@ -1,8 +1,8 @@
 // Stands in for DevExpress WinForms (DevExpress.XtraBars, DevExpress.XtraBars.Ribbon): a ribbon on Windows Forms.
 // RibbonControl is a tab strip with one tab per visible RibbonPage; each RibbonPageGroup is a captioned box on it,
 // holding one Windows Forms control per linked bar item (a Button for BarButtonItem, a CheckBox for BarCheckItem,
-// a Label for BarStaticItem, the caption and the repository item's editor for BarEditItem). The controls are named
-// after their items, follow their Caption/Enabled/Visibility/Checked/EditValue and report clicks and edits back.
+// a Label for BarStaticItem, the caption and the repository item's editor for BarEditItem). The controls follow
+// their items' Caption/Enabled/Visibility/Checked/EditValue and report clicks and edits back.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,100 +14,52 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+    public enum BarItemVisibility { Always, Never }
 
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
-        public BarItem Item { get; }
-        public BarItemLink Link { get; }
-    }
+    public class ItemClickEventArgs : EventArgs { }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    public class ItemCancelEventArgs : CancelEventArgs
-    {
-        public ItemCancelEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
-        public BarItem Item { get; }
-        public BarItemLink Link { get; }
-    }
+    public class ItemCancelEventArgs : CancelEventArgs { }
 
     public delegate void ItemCancelEventHandler(object sender, ItemCancelEventArgs e);
 
-    /// <summary>One showing of an item in a group or status bar; Control is what shows it.</summary>
-    public class BarItemLink
-    {
-        internal BarItemLink(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
-        public BarItem Item { get; }
-        public bool BeginGroup { get; set; }
-        internal Control Control;
-    }
-
-    public class BarItemLinkCollection : OwnedCollection<BarItemLink>
-    {
-        public BarItemLink Add(BarItem item) { return Add(item, false); }
-        public BarItemLink Add(BarItem item, bool beginGroup)
-        {
-            BarItemLink link = new BarItemLink(item, beginGroup);
-            Add(link);
-            return link;
-        }
-    }
-
-    public class BarItems : OwnedCollection<BarItem> { }
-
     public abstract class BarItem : Component
     {
-        string caption, name;
+        string caption;
         bool enabled = true;
         BarItemVisibility visibility = BarItemVisibility.Always;
-        internal readonly List<BarItemLink> Links = new List<BarItemLink>();
-
-        public int Id { get; set; }
-
-        public string Name
-        {
-            get { return name; }
-            set { name = value; foreach (BarItemLink link in Links) link.Control.Name = value; }
-        }
+        internal readonly List<Control> Shown = new List<Control>();     // one control per group or status bar linking the item
 
         public string Caption { get { return caption; } set { caption = value; Refresh(); } }
         public bool Enabled { get { return enabled; } set { enabled = value; Refresh(); } }
         public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; Refresh(); } }
         public event ItemClickEventHandler ItemClick;
 
-        public void PerformClick() { OnClick(Links.Count > 0 ? Links[0] : null); }
+        public void PerformClick() { OnClick(); }
 
-        internal virtual void OnClick(BarItemLink link) { ItemClick?.Invoke(this, new ItemClickEventArgs(this, link)); }
+        internal virtual void OnClick() { ItemClick?.Invoke(this, new ItemClickEventArgs()); }
 
-        /// <summary>Makes the control that shows this item for a link.</summary>
-        internal abstract Control CreateControl(BarItemLink link);
+        /// <summary>Makes a control that shows this item.</summary>
+        internal abstract Control CreateControl();
 
-        internal Control Attach(BarItemLink link)
+        internal Control Attach()
         {
-            Links.Add(link);
-            link.Control = CreateControl(link);
-            link.Control.Name = Name;
-            Show(link);
-            return link.Control;
+            Control control = CreateControl();
+            Shown.Add(control);
+            Show(control);
+            return control;
         }
 
-        internal void Detach(BarItemLink link)
+        /// <summary>Brings a control that shows the item in line with it.</summary>
+        internal virtual void Show(Control control)
         {
-            Links.Remove(link);
-            link.Control?.Dispose();
-            link.Control = null;
+            control.Text = caption;
+            control.Enabled = enabled;
+            control.Visible = visibility != BarItemVisibility.Never;
         }
 
-        /// <summary>Brings a link's control in line with the item.</summary>
-        internal virtual void Show(BarItemLink link)
-        {
-            link.Control.Text = caption;
-            link.Control.Enabled = enabled;
-            link.Control.Visible = visibility != BarItemVisibility.Never && visibility != BarItemVisibility.OnlyInCustomizing;
-        }
-
-        internal void Refresh() { foreach (BarItemLink link in Links) OnUiThread(link.Control, () => Show(link)); }
+        internal void Refresh() { foreach (Control control in Shown) OnUiThread(control, () => Show(control)); }
 
         /// <summary>Runs a change of a control on the thread that owns it (the program sets items from its reading threads too).</summary>
         internal static void OnUiThread(Control control, Action change)
@@ -119,17 +71,17 @@ namespace DevExpress.XtraBars
 
     public class BarButtonItem : BarItem
     {
-        internal override Control CreateControl(BarItemLink link)
+        internal override Control CreateControl()
         {
             Button button = new Button { AutoSize = true, UseVisualStyleBackColor = true };
-            button.Click += delegate { OnClick(link); };
+            button.Click += delegate { OnClick(); };
             return button;
         }
     }
 
     public class BarStaticItem : BarItem
     {
-        internal override Control CreateControl(BarItemLink link)
+        internal override Control CreateControl()
         {
             return new Label { AutoSize = true, TextAlign = ContentAlignment.MiddleLeft, Padding = new Padding(0, 6, 0, 0) };
         }
@@ -148,27 +100,27 @@ namespace DevExpress.XtraBars
                 if (isChecked == value) return;
                 isChecked = value;
                 Refresh();
-                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, Links.Count > 0 ? Links[0] : null));
+                CheckedChanged?.Invoke(this, new ItemClickEventArgs());
             }
         }
 
-        internal override void OnClick(BarItemLink link)
+        internal override void OnClick()
         {
             Checked = !Checked;
-            base.OnClick(link);
+            base.OnClick();
         }
 
-        internal override Control CreateControl(BarItemLink link)
+        internal override Control CreateControl()
         {
             CheckBox box = new CheckBox { AutoSize = true, AutoCheck = false, Appearance = Appearance.Button };
-            box.Click += delegate { OnClick(link); };
+            box.Click += delegate { OnClick(); };
             return box;
         }
 
-        internal override void Show(BarItemLink link)
+        internal override void Show(Control control)
         {
-            base.Show(link);
-            ((CheckBox)link.Control).Checked = isChecked;
+            base.Show(control);
+            ((CheckBox)control).Checked = isChecked;
         }
     }
 
@@ -177,14 +129,13 @@ namespace DevExpress.XtraBars
     {
         RepositoryItem edit;
         object editValue;
-        public int Width { get; set; } = 100;
         public event EventHandler EditValueChanged;
         public event ItemCancelEventHandler ShowingEditor;
 
         public RepositoryItem Edit
         {
             get { return edit; }
-            set { edit = value; foreach (BarItemLink link in Links) FillEditor(link); }
+            set { edit = value; foreach (Control panel in Shown) FillEditor(panel); }
         }
 
         public object EditValue
@@ -194,65 +145,56 @@ namespace DevExpress.XtraBars
             {
                 if (Equals(editValue, value)) return;
                 editValue = value;
-                foreach (BarItemLink link in Links) OnUiThread(link.Control, () => EditorOf(link)?.ShowValue(value));
+                foreach (Control panel in Shown) OnUiThread(panel, () => EditorOf(panel)?.ShowValue(value));
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
-        static IEditor EditorOf(BarItemLink link)
+        static IEditor EditorOf(Control panel)
         {
-            return link.Control != null && link.Control.Controls.Count > 1 ? link.Control.Controls[1] as IEditor : null;
+            return panel.Controls.Count > 1 ? panel.Controls[1] as IEditor : null;
         }
 
-        internal override Control CreateControl(BarItemLink link)
+        internal override Control CreateControl()
         {
             FlowLayoutPanel panel = new FlowLayoutPanel { AutoSize = true, WrapContents = false };
             panel.Controls.Add(new Label { AutoSize = true, Padding = new Padding(0, 6, 0, 0) });
-            link.Control = panel;
-            FillEditor(link);
+            FillEditor(panel);
             return panel;
         }
 
-        void FillEditor(BarItemLink link)
+        void FillEditor(Control panel)
         {
-            Control panel = link.Control;
             while (panel.Controls.Count > 1) panel.Controls[1].Dispose();
             if (edit == null) return;
             Control editor = edit.CreateEditor();
-            editor.Width = Width;
+            editor.Width = 100;
             IEditor ie = (IEditor)editor;
             ie.ShowValue(editValue);
             ie.EditValueChanged += delegate { EditValue = ie.EditValue; };
             editor.Enter += delegate
             {
-                ItemCancelEventArgs e = new ItemCancelEventArgs(this, link);
+                ItemCancelEventArgs e = new ItemCancelEventArgs();
                 ShowingEditor?.Invoke(this, e);
                 if (e.Cancel) panel.Parent?.SelectNextControl(editor, true, true, true, true);
             };
             panel.Controls.Add(editor);
         }
 
-        internal override void Show(BarItemLink link)
+        internal override void Show(Control panel)
         {
-            Control panel = link.Control;
             panel.Controls[0].Text = Caption;
             panel.Controls[0].Visible = !string.IsNullOrEmpty(Caption);
             panel.Enabled = Enabled;
-            panel.Visible = Visibility != BarItemVisibility.Never && Visibility != BarItemVisibility.OnlyInCustomizing;
+            panel.Visible = Visibility != BarItemVisibility.Never;
         }
     }
 }
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    public class RibbonPageCollection : OwnedCollection<RibbonPage> { }
-
-    public class RibbonPageGroupCollection : OwnedCollection<RibbonPageGroup> { }
-
-    public class RepositoryItemCollection : OwnedCollection<RepositoryItem> { }
-
     /// <summary>The ribbon: a tab per visible page, SelectedPageChanged when another page is shown.</summary>
-    public class RibbonControl : UserControl, ISupportInitialize
+    public class RibbonControl : UserControl
     {
         readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
 
@@ -262,12 +204,10 @@ namespace DevExpress.XtraBars.Ribbon
             Height = 150;
             Controls.Add(tabs);
             Pages.Added = page => { page.Ribbon = this; ShowPages(); };
-            Pages.Removed = page => { page.Ribbon = null; ShowPages(); };
             tabs.SelectedIndexChanged += delegate { CheckSelection(); };
         }
 
         RibbonPage shownPage;                         // the page SelectedPageChanged last told of
-        bool initializing;
 
         /// <summary>Raises SelectedPageChanged when another page is selected (the tab strip tells only once it has a window).</summary>
         void CheckSelection()
@@ -275,14 +215,13 @@ namespace DevExpress.XtraBars.Ribbon
             RibbonPage now = SelectedPage;
             if (now == shownPage) return;
             shownPage = now;
-            if (!initializing) SelectedPageChanged?.Invoke(this, EventArgs.Empty);
+            SelectedPageChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        public RibbonPageCollection Pages { get; } = new RibbonPageCollection();
-        public BarItems Items { get; } = new BarItems();
-        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public OwnedCollection<RibbonPage> Pages { get; } = new OwnedCollection<RibbonPage>();
+        public OwnedCollection<BarItem> Items { get; } = new OwnedCollection<BarItem>();
+        public OwnedCollection<RepositoryItem> RepositoryItems { get; } = new OwnedCollection<RepositoryItem>();
         public RibbonStatusBar StatusBar { get; set; }
-        public int MaxItemId { get; set; }
         public event EventHandler SelectedPageChanged;
 
         public RibbonPage SelectedPage
@@ -313,9 +252,6 @@ namespace DevExpress.XtraBars.Ribbon
             foreach (Control tab in tabs.TabPages) tab.Visible = tab == tabs.SelectedTab;   // Mono leaves a page hidden once its neighbours are taken out
             CheckSelection();
         }
-
-        public void BeginInit() { initializing = true; }
-        public void EndInit() { initializing = false; shownPage = SelectedPage; }
     }
 
     public class RibbonPage : Component
@@ -329,13 +265,10 @@ namespace DevExpress.XtraBars.Ribbon
             Tab.Tag = this;
             Tab.Controls.Add(flow);
             Groups.Added = group => flow.Controls.Add(group.Box);
-            Groups.Removed = group => flow.Controls.Remove(group.Box);
         }
 
         internal RibbonControl Ribbon;
-        public RibbonPage(string text) : this() { Text = text; }
-        public RibbonPageGroupCollection Groups { get; } = new RibbonPageGroupCollection();
-        public string Name { get; set; }
+        public OwnedCollection<RibbonPageGroup> Groups { get; } = new OwnedCollection<RibbonPageGroup>();
         public string Text { get { return Tab.Text; } set { Tab.Text = value; } }
 
         public bool Visible
@@ -353,17 +286,13 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageGroup()
         {
             Box.Controls.Add(flow);
-            ItemLinks.Added = link => flow.Controls.Add(link.Item.Attach(link));
-            ItemLinks.Removed = link => link.Item.Detach(link);
+            ItemLinks.Added = item => flow.Controls.Add(item.Attach());
         }
 
-        public RibbonPageGroup(string text) : this() { Text = text; }
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-        public string Name { get; set; }
+        public OwnedCollection<BarItem> ItemLinks { get; } = new OwnedCollection<BarItem>();
         public string Text { get { return Box.Text; } set { Box.Text = value; } }
         bool visible = true;
         public bool Visible { get { return visible; } set { visible = value; BarItem.OnUiThread(Box, () => Box.Visible = value); } }
-        public bool ShowCaptionButton { get; set; }
     }
 
     /// <summary>The strip under the form that shows its item links in a row.</summary>
@@ -374,11 +303,10 @@ namespace DevExpress.XtraBars.Ribbon
             Dock = DockStyle.Bottom;
             Height = 27;
             WrapContents = false;
-            ItemLinks.Added = link => Controls.Add(link.Item.Attach(link));
-            ItemLinks.Removed = link => link.Item.Detach(link);
+            ItemLinks.Added = item => Controls.Add(item.Attach());
         }
 
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        public OwnedCollection<BarItem> ItemLinks { get; } = new OwnedCollection<BarItem>();
         public RibbonControl Ribbon { get; set; }
     }
 }
