@@ -18,7 +18,6 @@ namespace DevExpress.Utils
         public bool UseFont { get; set; }
         public bool UseBackColor { get; set; }
         public bool UseForeColor { get; set; }
-        public bool UseTextOptions { get; set; }
     }
 
     public class AppearanceObject
@@ -45,14 +44,13 @@ namespace DevExpress.Utils
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+    public enum BorderStyles { Default, NoBorder }
 
-    public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
+    public enum PictureSizeMode { Clip, Zoom }
 
     public class ChangingEventArgs : CancelEventArgs
     {
-        public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
-        public object OldValue { get; }
+        public ChangingEventArgs(object newValue) { NewValue = newValue; }
         public object NewValue { get; set; }
     }
 
@@ -60,17 +58,12 @@ namespace DevExpress.XtraEditors.Controls
 
     public class RadioGroupItem
     {
-        public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) { Value = value; this.description = description; }
         internal Action Changed;
         string description;
         public object Value { get; set; }
         public string Description { get { return description; } set { description = value; Changed?.Invoke(); } }
     }
-
-    public class RadioGroupItemCollection : DevExpress.Utils.OwnedCollection<RadioGroupItem> { }
-
-    public class ComboBoxItemCollection : DevExpress.Utils.OwnedCollection<object> { }
 }
 
 namespace DevExpress.XtraEditors.Repository
@@ -80,8 +73,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         internal Action Changed;                      // tells the owning editor a setting changed
         BorderStyles borderStyle;
-        public string Name { get; set; }
-        public bool AutoHeight { get; set; } = true;
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
         public BorderStyles BorderStyle { get { return borderStyle; } set { borderStyle = value; Changed?.Invoke(); } }
         public event ChangingEventHandler EditValueChanging;
@@ -89,39 +80,40 @@ namespace DevExpress.XtraEditors.Repository
         public void EndInit() { }
 
         /// <summary>Raises EditValueChanging; false when cancelled, else value holds the (maybe changed) new value.</summary>
-        internal bool RaiseChanging(object editor, object oldValue, ref object value)
+        internal bool RaiseChanging(object editor, ref object value)
         {
-            ChangingEventArgs e = new ChangingEventArgs(oldValue, value);
+            ChangingEventArgs e = new ChangingEventArgs(value);
             EditValueChanging?.Invoke(editor, e);
             if (e.Cancel) return false;
             value = e.NewValue;
             return true;
         }
 
+        /// <summary>Takes an editor's new value through EditValueChanging; the editor shows the value that stands. True when it changed.</summary>
+        internal bool Change(IEditor editor, object newValue)
+        {
+            object old = editor.EditValue;
+            if (Equals(newValue, old)) return false;
+            bool changed = RaiseChanging(editor, ref newValue);
+            editor.ShowValue(changed ? newValue : old);
+            return changed;
+        }
+
         internal virtual Control CreateEditor() { return new TextEdit(this as RepositoryItemTextEdit ?? new RepositoryItemTextEdit()); }
     }
 
-    public class RepositoryItemTextEdit : RepositoryItem
-    {
-        internal override Control CreateEditor() { return new TextEdit(this); }
-    }
+    public class RepositoryItemTextEdit : RepositoryItem { }
 
-    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
-    {
-        internal override Control CreateEditor() { return new MemoEdit(this); }
-    }
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
 
-    public class RepositoryItemMemoExEdit : RepositoryItemTextEdit
-    {
-        internal override Control CreateEditor() { return new MemoEdit(this); }
-    }
+    public class RepositoryItemMemoExEdit : RepositoryItemTextEdit { }
 
     public class RepositoryItemHyperLinkEdit : RepositoryItemTextEdit { }
 
     public class RepositoryItemComboBox : RepositoryItemTextEdit
     {
         public RepositoryItemComboBox() { Items.Changed = () => Changed?.Invoke(); }
-        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+        public DevExpress.Utils.OwnedCollection<object> Items { get; } = new DevExpress.Utils.OwnedCollection<object>();
         internal override Control CreateEditor() { return new ComboBoxEdit(this); }
     }
 
@@ -137,8 +129,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
-        string caption;
-        public string Caption { get { return caption; } set { caption = value; Changed?.Invoke(); } }
         internal override Control CreateEditor() { return new CheckEdit(this); }
     }
 
@@ -149,14 +139,11 @@ namespace DevExpress.XtraEditors.Repository
             Items.Changed = () => Changed?.Invoke();
             Items.Added = item => item.Changed = () => Changed?.Invoke();
         }
-        public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
+        public DevExpress.Utils.OwnedCollection<RadioGroupItem> Items { get; } = new DevExpress.Utils.OwnedCollection<RadioGroupItem>();
         internal override Control CreateEditor() { return new RadioGroup(this); }
     }
 
-    public class RepositoryItemSpinEdit : RepositoryItemTextEdit
-    {
-        internal override Control CreateEditor() { return new SpinEdit(this); }
-    }
+    public class RepositoryItemSpinEdit : RepositoryItemTextEdit { }
 
     public class RepositoryItemProgressBar : RepositoryItem
     {
@@ -164,15 +151,13 @@ namespace DevExpress.XtraEditors.Repository
         public int Minimum { get { return minimum; } set { minimum = value; Changed?.Invoke(); } }
         public int Maximum { get { return maximum; } set { maximum = value; Changed?.Invoke(); } }
         public int Step { get { return step; } set { step = value; Changed?.Invoke(); } }
-        internal override Control CreateEditor() { return new ProgressBarControl(this); }
     }
 
     public class RepositoryItemPopupContainerEdit : RepositoryItemTextEdit
     {
         string nullText = "";
-        PopupContainerControl popupControl;
         public string NullText { get { return nullText; } set { nullText = value; Changed?.Invoke(); } }
-        public PopupContainerControl PopupControl { get { return popupControl; } set { popupControl = value; Changed?.Invoke(); } }
+        public PopupContainerControl PopupControl { get; set; }
         internal override Control CreateEditor() { return new PopupContainerEdit(this); }
     }
 
@@ -188,7 +173,7 @@ namespace DevExpress.XtraEditors
     /// <summary>What every editor offers to a BarEditItem that shows it.</summary>
     internal interface IEditor
     {
-        object EditValue { get; set; }
+        object EditValue { get; }
         event EventHandler EditValueChanged;
         void ShowValue(object value);                 // shows a value set from outside, raising nothing
     }
@@ -221,14 +206,7 @@ namespace DevExpress.XtraEditors
             set { Change(value); }
         }
 
-        void Change(object newValue)
-        {
-            if (Equals(newValue, value)) return;
-            if (!properties.RaiseChanging(this, value, ref newValue)) { ShowValue(value); return; }
-            value = newValue;
-            ShowValue(value);
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
-        }
+        void Change(object newValue) { if (properties.Change(this, newValue)) EditValueChanged?.Invoke(this, EventArgs.Empty); }
 
         public void ShowValue(object v)
         {
@@ -248,8 +226,7 @@ namespace DevExpress.XtraEditors
 
     public class MemoEdit : TextEdit
     {
-        public MemoEdit() : this(new RepositoryItemMemoEdit()) { }
-        internal MemoEdit(RepositoryItemTextEdit properties) : base(properties) { Multiline = true; ScrollBars = ScrollBars.Vertical; }
+        public MemoEdit() : base(new RepositoryItemMemoEdit()) { Multiline = true; ScrollBars = ScrollBars.Vertical; }
     }
 
     public class HyperLinkEdit : LinkLabel
@@ -282,12 +259,6 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    public class PanelControl : Panel, ISupportInitialize
-    {
-        public void BeginInit() { }
-        public void EndInit() { }
-    }
-
     public class CheckEdit : CheckBox, IEditor
     {
         readonly RepositoryItemCheckEdit properties;
@@ -296,40 +267,14 @@ namespace DevExpress.XtraEditors
         {
             this.properties = properties;
             AutoCheck = false;                        // a click goes through EditValueChanging first
-            properties.Changed += ShowCaption;
-            ShowCaption();
         }
-
-        void ShowCaption() { if (properties.Caption != null) Text = properties.Caption; }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing) properties.Changed -= ShowCaption;
-            base.Dispose(disposing);
-        }
-        public RepositoryItemCheckEdit Properties { get { return properties; } }
         public event EventHandler EditValueChanged;
-
-        public new bool Checked { get { return base.Checked; } set { EditValue = value; } }
-
-        public object EditValue
-        {
-            get { return base.Checked; }
-            set
-            {
-                object newValue = value;
-                if (Equals(newValue, base.Checked)) return;
-                if (!properties.RaiseChanging(this, base.Checked, ref newValue)) return;
-                base.Checked = Convert.ToBoolean(newValue);
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
-            }
-        }
-
-        public void ShowValue(object v) { base.Checked = v != null && Convert.ToBoolean(v); }
+        public object EditValue { get { return Checked; } }
+        public void ShowValue(object v) { Checked = v != null && Convert.ToBoolean(v); }
 
         protected override void OnClick(EventArgs e)
         {
-            EditValue = !base.Checked;
+            if (properties.Change(this, !Checked)) EditValueChanged?.Invoke(this, EventArgs.Empty);
             base.OnClick(e);
         }
     }
@@ -367,13 +312,7 @@ namespace DevExpress.XtraEditors
             set { Change(value); }
         }
 
-        void Change(object newValue)
-        {
-            if (Equals(newValue, value)) return;
-            if (!properties.RaiseChanging(this, value, ref newValue)) { ShowValue(value); return; }
-            ShowValue(newValue);
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
-        }
+        void Change(object newValue) { if (properties.Change(this, newValue)) EditValueChanged?.Invoke(this, EventArgs.Empty); }
 
         public void ShowValue(object v)
         {
@@ -409,7 +348,7 @@ namespace DevExpress.XtraEditors
 
     public class DateEdit : DateTimePicker, IEditor
     {
-        internal readonly RepositoryItemTextEdit properties;
+        readonly RepositoryItemTextEdit properties;
         object value;
         bool showing;
         public DateEdit() : this(new RepositoryItemDateEdit()) { }
@@ -419,7 +358,6 @@ namespace DevExpress.XtraEditors
             Format = DateTimePickerFormat.Short;
             ShowValue(null);
         }
-        public RepositoryItemDateEdit Properties { get { return properties as RepositoryItemDateEdit; } }
         public event EventHandler EditValueChanged;
 
         public object EditValue
@@ -437,13 +375,7 @@ namespace DevExpress.XtraEditors
         /// <summary>The text the editor shows; empty while it holds no date.</summary>
         public override string Text { get { return value == null ? "" : base.Text; } set { base.Text = value; } }
 
-        void Change(object newValue)
-        {
-            if (Equals(newValue, value)) return;
-            if (!properties.RaiseChanging(this, value, ref newValue)) { ShowValue(value); return; }
-            ShowValue(newValue);
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
-        }
+        void Change(object newValue) { if (properties.Change(this, newValue)) EditValueChanged?.Invoke(this, EventArgs.Empty); }
 
         public void ShowValue(object v)
         {
@@ -472,7 +404,6 @@ namespace DevExpress.XtraEditors
     {
         public TimeEdit() : this(new RepositoryItemTimeEdit()) { }
         internal TimeEdit(RepositoryItemTextEdit properties) : base(properties) { ShowUpDown = true; ShowValue(null); }
-        public new RepositoryItemTimeEdit Properties { get { return properties as RepositoryItemTimeEdit; } }
         public DateTime Time { get { return DateTime; } set { DateTime = value; } }
         internal override DateTimePickerFormat TimeFormat { get { return DateTimePickerFormat.Time; } }
     }
@@ -492,7 +423,6 @@ namespace DevExpress.XtraEditors
         }
         public RepositoryItemRadioGroup Properties { get { return properties; } }
         public event EventHandler EditValueChanged;
-        public event EventHandler SelectedIndexChanged;
 
         void FillButtons()
         {
@@ -531,7 +461,7 @@ namespace DevExpress.XtraEditors
             if (!Equals(newValue, value))
             {
                 object asked = newValue;
-                if (!properties.RaiseChanging(this, value, ref newValue)) return;
+                if (!properties.RaiseChanging(this, ref newValue)) return;
                 if (!Equals(asked, newValue)) newIndex = IndexOf(newValue);     // the handler chose another value
             }
             else if (newIndex == index) return;
@@ -540,7 +470,6 @@ namespace DevExpress.XtraEditors
             index = newIndex;
             Check();
             if (changed) EditValueChanged?.Invoke(this, EventArgs.Empty);
-            SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public void ShowValue(object v)
@@ -565,108 +494,35 @@ namespace DevExpress.XtraEditors
         {
             Properties.Changed += delegate
             {
-                SizeMode = Properties.SizeMode == PictureSizeMode.Zoom || Properties.SizeMode == PictureSizeMode.Squeeze ? PictureBoxSizeMode.Zoom
-                    : Properties.SizeMode == PictureSizeMode.Clip ? PictureBoxSizeMode.Normal : PictureBoxSizeMode.StretchImage;
+                SizeMode = Properties.SizeMode == PictureSizeMode.Zoom ? PictureBoxSizeMode.Zoom : PictureBoxSizeMode.Normal;
                 BorderStyle = Properties.BorderStyle == BorderStyles.NoBorder ? BorderStyle.None : BorderStyle.FixedSingle;
             };
         }
         public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
 
-        /// <summary>The picture: an Image, or the bytes of one.</summary>
+        /// <summary>The picture.</summary>
         public object EditValue
         {
             get { return Image; }
-            set { Image = value is byte[] ? Image.FromStream(new System.IO.MemoryStream((byte[])value)) : value as Image; }
+            set { Image = value as Image; }
         }
     }
 
     /// <summary>A bar whose Properties give its range and step.</summary>
-    public class ProgressBarControl : ProgressBar, IEditor
+    public class ProgressBarControl : ProgressBar
     {
-        readonly RepositoryItemProgressBar properties;
-        public ProgressBarControl() : this(new RepositoryItemProgressBar()) { }
-        internal ProgressBarControl(RepositoryItemProgressBar properties)
-        {
-            this.properties = properties;
-            properties.Changed += ApplyProperties;
-            ApplyProperties();
-        }
-        public RepositoryItemProgressBar Properties { get { return properties; } }
-        public event EventHandler EditValueChanged;
+        public ProgressBarControl() { Properties.Changed += ApplyProperties; }
+        public RepositoryItemProgressBar Properties { get; } = new RepositoryItemProgressBar();
 
         void ApplyProperties()
         {
-            Minimum = Math.Min(properties.Minimum, properties.Maximum);
-            Maximum = properties.Maximum;
-            Step = properties.Step;
+            Minimum = Math.Min(Properties.Minimum, Properties.Maximum);
+            Maximum = Properties.Maximum;
+            Step = Properties.Step;
         }
-
-        public object EditValue
-        {
-            get { return Value; }
-            set
-            {
-                object newValue = value;
-                if (!properties.RaiseChanging(this, Value, ref newValue)) return;
-                ShowValue(newValue);
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
-            }
-        }
-
-        public void ShowValue(object v) { Value = Math.Max(Minimum, Math.Min(Maximum, v == null ? Minimum : Convert.ToInt32(v))); }
 
         /// <summary>Goes back to the start of the range.</summary>
         public void Reset() { Value = Minimum; }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing) properties.Changed -= ApplyProperties;
-            base.Dispose(disposing);
-        }
-    }
-
-    /// <summary>A numeric up-down; its EditValue is a decimal.</summary>
-    public class SpinEdit : NumericUpDown, IEditor
-    {
-        readonly RepositoryItemSpinEdit properties;
-        bool showing;
-        public SpinEdit() : this(new RepositoryItemSpinEdit()) { }
-        internal SpinEdit(RepositoryItemSpinEdit properties)
-        {
-            this.properties = properties;
-            Minimum = decimal.MinValue;
-            Maximum = decimal.MaxValue;
-        }
-        public RepositoryItemSpinEdit Properties { get { return properties; } }
-        public event EventHandler EditValueChanged;
-        decimal shown;
-
-        public object EditValue
-        {
-            get { return Value; }
-            set { Change(value == null ? 0m : Convert.ToDecimal(value)); }
-        }
-
-        void Change(decimal newValue)
-        {
-            object v = newValue;
-            if (newValue == shown || !properties.RaiseChanging(this, shown, ref v)) { ShowValue(shown); return; }
-            ShowValue(v);
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
-        }
-
-        public void ShowValue(object v)
-        {
-            shown = v == null ? 0m : Convert.ToDecimal(v);
-            showing = true;
-            try { Value = shown; } finally { showing = false; }
-        }
-
-        protected override void OnValueChanged(EventArgs e)
-        {
-            if (!showing) Change(Value);
-            base.OnValueChanged(e);
-        }
     }
 
     /// <summary>A button painted in Color; a click opens the colour dialog.</summary>
@@ -675,8 +531,6 @@ namespace DevExpress.XtraEditors
         Color color;
         public ColorEdit() { Color = Color.Empty; }
         public event EventHandler ColorChanged;
-        public event EventHandler EditValueChanged;
-        public object EditValue { get { return color; } set { Color = value is Color ? (Color)value : Color.Empty; } }
 
         public Color Color
         {
@@ -687,9 +541,7 @@ namespace DevExpress.XtraEditors
                 color = value;
                 BackColor = value.IsEmpty ? SystemColors.Control : value;
                 Text = value.IsEmpty ? "" : value.IsNamedColor ? value.Name : string.Format("{0}, {1}, {2}", value.R, value.G, value.B);
-                if (!changed) return;
-                ColorChanged?.Invoke(this, EventArgs.Empty);
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
+                if (changed) ColorChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -702,7 +554,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Two panels and a splitter. Horizontal puts the panels side by side; SplitterPosition is the first panel's size.</summary>
-    public class SplitContainerControl : SplitContainer, ISupportInitialize
+    public class SplitContainerControl : SplitContainer
     {
         int position;                                 // the position asked for, kept while the control is too small for it
         bool applying;
@@ -718,8 +570,6 @@ namespace DevExpress.XtraEditors
         }
 
         public new event EventHandler SplitterMoved;
-        void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
 
         public bool Horizontal
         {
@@ -750,7 +600,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A panel that a PopupContainerEdit shows under itself when opened.</summary>
-    public class PopupContainerControl : PanelControl
+    public class PopupContainerControl : Panel
     {
         public PopupContainerControl() { Visible = false; }
     }
@@ -760,27 +610,14 @@ namespace DevExpress.XtraEditors
     {
         readonly RepositoryItemPopupContainerEdit properties;
         object value;
-        public PopupContainerEdit() : this(new RepositoryItemPopupContainerEdit()) { }
         internal PopupContainerEdit(RepositoryItemPopupContainerEdit properties)
         {
             this.properties = properties;
             properties.Changed += delegate { ShowValue(value); };
             ShowValue(null);
         }
-        public RepositoryItemPopupContainerEdit Properties { get { return properties; } }
         public event EventHandler EditValueChanged;
-
-        public object EditValue
-        {
-            get { return value; }
-            set
-            {
-                object newValue = value;
-                if (Equals(newValue, this.value) || !properties.RaiseChanging(this, this.value, ref newValue)) return;
-                ShowValue(newValue);
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
-            }
-        }
+        public object EditValue { get { return value; } }
 
         public void ShowValue(object v)
         {
@@ -789,7 +626,7 @@ namespace DevExpress.XtraEditors
         }
 
         /// <summary>Shows the popup control in a drop-down; closing it hides the control again.</summary>
-        public void ShowPopup()
+        void ShowPopup()
         {
             PopupContainerControl popup = properties.PopupControl;
             if (popup == null) return;
