@@ -13,6 +13,7 @@ namespace DevExpress.XtraCharts.Printing { internal static class NamespaceMark {
 namespace DevExpress.XtraLayout.Utils { internal static class NamespaceMark { } }
 namespace DevExpress.XtraLayout.Customization { internal static class NamespaceMark { } }
 namespace DevExpress.XtraGauges { internal static class NamespaceMark { } }
+namespace DevExpress.XtraGauges.Base { internal static class NamespaceMark { } }
 namespace DevExpress.XtraGauges.HitTest { internal static class NamespaceMark { } }
 namespace DevExpress.XtraGauges.PrintHelper { internal static class NamespaceMark { } }
 namespace DevExpress.XtraGauges.Core.Base { internal static class NamespaceMark { } }

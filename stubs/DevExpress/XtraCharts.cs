@@ -1,7 +1,7 @@
 // Stands in for DevExpress WinForms (DevExpress.XtraCharts): a chart of series bound to a data source, drawn with
 // System.Drawing. (Mono's System.Windows.Forms.DataVisualization is an unfinished skeleton: its Chart cannot even
 // take a ChartArea or a Series, so the chart draws itself.) A series reads, for each row of its DataSource, the
-// argument from ArgumentDataMember and the value from ValueDataMembers[0].
+// argument from ArgumentDataMember and the value from ValueDataMembers[0], and is drawn as a line.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,13 +14,12 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraCharts
 {
-    public enum ViewType { Bar, Point, Line, Area }
+    public enum ViewType { Line }
 
     public class ValueDataMemberCollection
     {
         readonly string[] members = { "" };
         internal Action Changed;
-        public int Count { get { return members.Length; } }
         public string this[int index] { get { return members[index]; } set { members[index] = value; Changed?.Invoke(); } }
     }
 
@@ -31,16 +30,13 @@ namespace DevExpress.XtraCharts
         bool visible = true;
         internal Action Changed;
 
-        public Series() : this("", ViewType.Line) { }
-        public Series(string name, ViewType viewType)
+        internal Series(string name)
         {
             Name = name;
-            ViewType = viewType;
             ValueDataMembers.Changed = () => Changed?.Invoke();
         }
 
-        public string Name { get; set; }
-        public ViewType ViewType { get; set; }
+        internal readonly string Name;
         public ValueDataMemberCollection ValueDataMembers { get; } = new ValueDataMemberCollection();
         public string ArgumentDataMember { get { return argumentDataMember; } set { argumentDataMember = value; Changed?.Invoke(); } }
         public object DataSource { get { return dataSource; } set { dataSource = value; Changed?.Invoke(); } }
@@ -69,35 +65,26 @@ namespace DevExpress.XtraCharts
     {
         public Series Add(string name, ViewType viewType)
         {
-            Series series = new Series(name, viewType);
+            Series series = new Series(name);
             Add(series);
             return series;
         }
     }
 
-    /// <summary>Draws its visible series on axes with a legend: lines, points, bars or areas.</summary>
-    public class ChartControl : Control, ISupportInitialize
+    /// <summary>Draws its visible series as lines on axes, with a legend.</summary>
+    public class ChartControl : DrawnControl
     {
         static readonly Color[] palette = { Color.SteelBlue, Color.OrangeRed, Color.SeaGreen, Color.Goldenrod, Color.MediumPurple, Color.Sienna, Color.DeepPink, Color.Gray, Color.OliveDrab, Color.Teal };
 
         public ChartControl()
         {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
             BackColor = Color.White;
-            Series.Added = series => series.Changed = Changed;
+            Series.Added = series => series.Changed = Repaint;
             Series.Removed = series => series.Changed = null;
-            Series.Changed = Changed;
+            Series.Changed = Repaint;
         }
 
         public SeriesCollection Series { get; } = new SeriesCollection();
-        public void BeginInit() { }
-        public void EndInit() { }
-
-        void Changed()
-        {
-            if (!IsHandleCreated) return;
-            if (InvokeRequired) BeginInvoke((MethodInvoker)Invalidate); else Invalidate();
-        }
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -192,17 +179,9 @@ namespace DevExpress.XtraCharts
                     using (Pen pen = new Pen(color, 2))
                     using (Brush brush = new SolidBrush(color))
                     {
-                        if (shown[s].ViewType == ViewType.Bar)
-                            foreach (PointF p in points) g.FillRectangle(brush, p.X - 3, Math.Min(p.Y, py(0)), 6, Math.Abs(py(0) - p.Y));
-                        else if (shown[s].ViewType == ViewType.Point || points.Count == 1)
-                            foreach (PointF p in points) g.FillEllipse(brush, p.X - 3, p.Y - 3, 6, 6);
+                        if (points.Count == 1) g.FillEllipse(brush, points[0].X - 3, points[0].Y - 3, 6, 6);
                         else if (points.Count > 1)
                         {
-                            if (shown[s].ViewType == ViewType.Area)
-                            {
-                                List<PointF> area = new List<PointF>(points) { new PointF(points[points.Count - 1].X, py(0)), new PointF(points[0].X, py(0)) };
-                                using (Brush fill = new SolidBrush(Color.FromArgb(90, color))) g.FillPolygon(fill, area.ToArray());
-                            }
                             points.Sort((a, b) => a.X.CompareTo(b.X));
                             g.DrawLines(pen, points.ToArray());
                         }

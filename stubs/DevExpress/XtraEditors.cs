@@ -40,6 +40,21 @@ namespace DevExpress.Utils
         protected override void RemoveItem(int index) { T item = this[index]; base.RemoveItem(index); Removed?.Invoke(item); Changed?.Invoke(); }
         protected override void ClearItems() { T[] items = new T[Count]; CopyTo(items, 0); base.ClearItems(); foreach (T item in items) Removed?.Invoke(item); Changed?.Invoke(); }
     }
+
+    /// <summary>A control that draws itself (the chart, the gauges); Repaint may be called from any thread.</summary>
+    public class DrawnControl : Control
+    {
+        public DrawnControl()
+        {
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
+        }
+
+        internal void Repaint()
+        {
+            if (!IsHandleCreated) return;
+            if (InvokeRequired) BeginInvoke((MethodInvoker)Invalidate); else Invalidate();
+        }
+    }
 }
 
 namespace DevExpress.XtraEditors.Controls
