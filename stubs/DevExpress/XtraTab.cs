@@ -1,17 +1,14 @@
 // Stands in for DevExpress WinForms (DevExpress.XtraTab): a Windows Forms TabControl whose pages can be hidden
 // (PageVisible) and shown again at their place.
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraTab
 {
-    public class XtraTabControl : TabControl, ISupportInitialize
+    public class XtraTabControl : TabControl
     {
         readonly List<XtraTabPage> pages = new List<XtraTabPage>();     // every page in its order, hidden ones too
         bool arranging;
-        void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
 
         public XtraTabPage SelectedTabPage
         {
@@ -27,15 +24,6 @@ namespace DevExpress.XtraTab
             pages.Add(page);
             page.Owner = this;
             if (!page.PageVisible) Arrange();
-        }
-
-        protected override void OnControlRemoved(ControlEventArgs e)
-        {
-            base.OnControlRemoved(e);
-            XtraTabPage page = e.Control as XtraTabPage;
-            if (arranging || page == null) return;
-            pages.Remove(page);
-            page.Owner = null;
         }
 
         /// <summary>Shows the visible pages in their order.</summary>
