@@ -81,7 +81,7 @@ namespace GemBox.Spreadsheet
         {
             set
             {
-                if (value is double || value is float || value is int)
+                if (value is double || value is float)
                     cell.SetCellValue(System.Convert.ToDouble(value));
                 else
                     cell.SetCellValue(System.Convert.ToString(value));
