@@ -180,10 +180,9 @@ namespace MeterStandIn
                 return -1;
             }
 
-            /// <summary>The physical address set in the state, else the serial's last four digits (Actaris) or those + 1000 (Landis).</summary>
+            /// <summary>The serial's last four digits (Actaris) or those + 1000 (Landis).</summary>
             bool AnswersAt(int physical)
             {
-                if (State.PhysicalAddress != 0) return physical == State.PhysicalAddress;
                 string serial = State.Serial ?? "";
                 int last4;
                 if (serial.Length < 4 || !int.TryParse(serial.Substring(serial.Length - 4), out last4)) return false;
@@ -277,7 +276,6 @@ namespace MeterStandIn
                 r.Add(0x00);
                 string obis = ln[0] + "." + ln[1] + "." + ln[2] + "." + ln[3] + "." + ln[4] + "." + ln[5];
                 string cde = ln[2] + "." + ln[3] + "." + ln[4];
-                if (attr == 1) { OctetString(r, ln); return 0; }
                 if (classId == 1 && obis == "0.0.96.1.0.255" && attr == 2) { OctetString(r, Encoding.ASCII.GetBytes(State.Serial)); return 0; }
                 if (classId == 8 && obis == "0.0.1.0.0.255" && attr == 2) { DateTimeValue(r, State.Now); return 0; }
                 if (obis == "1.0.99.1.0.255" && classId == 7)
@@ -333,18 +331,13 @@ namespace MeterStandIn
                 r.AddRange(new byte[] { 0x0F, 0x02, 0x12, 0x00, 0x00 });
             }
 
-            /// <summary>Profile buffer, every record when no access is given, else the range from..to (selector 1).</summary>
+            /// <summary>Profile buffer: the records from..to of the range access (selector 1).</summary>
             int Buffer(List<byte> r, object access)
             {
-                DateTime now = State.Now, from, to;
-                if (access == null) { from = now.Date.AddDays(-1); to = now; }
-                else
-                {
-                    List<object> range = access as List<object>;
-                    if (range == null || range.Count < 3 || !(range[1] is byte[]) || !(range[2] is byte[])) return 12;   // type-unmatched
-                    from = ToDateTime((byte[])range[1]);
-                    to = ToDateTime((byte[])range[2]);
-                }
+                DateTime now = State.Now;
+                List<object> range = access as List<object>;
+                if (range == null || range.Count < 3 || !(range[1] is byte[]) || !(range[2] is byte[])) return 12;   // type-unmatched
+                DateTime from = ToDateTime((byte[])range[1]), to = ToDateTime((byte[])range[2]);
                 if (to > now) to = now;
                 int period = State.ProfilePeriod;
                 DateTime t = from.Date.AddMinutes(Math.Ceiling((from - from.Date).TotalMinutes / period) * period);
@@ -395,13 +388,12 @@ namespace MeterStandIn
                 return new DateTime(b[0] << 8 | b[1], b[2], b[3], Field(b[5]), Field(b[6]), Field(b[7]));
             }
 
-            /// <summary>Decodes one A-XDR Data: structures and arrays as lists, octet strings / date-times as byte[], numbers as long.</summary>
+            /// <summary>Decodes one A-XDR Data: structures and arrays as lists, octet strings as byte[], integers and long-unsigneds as long (what a range access holds).</summary>
             static object Decode(byte[] a, ref int p)
             {
                 int tag = a[p++];
                 switch (tag)
                 {
-                    case 0x00: return null;
                     case 0x01:
                     case 0x02:
                         {
@@ -416,10 +408,8 @@ namespace MeterStandIn
                             byte[] b = Sub(a, p, n); p += n;
                             return b;
                         }
-                    case 0x19: { byte[] b = Sub(a, p, 12); p += 12; return b; }
-                    case 0x03: case 0x0F: case 0x11: case 0x16: return (long)a[p++];
-                    case 0x10: case 0x12: { long v = a[p] << 8 | a[p + 1]; p += 2; return v; }
-                    case 0x05: case 0x06: { long v = (long)((uint)(a[p] << 24 | a[p + 1] << 16 | a[p + 2] << 8 | a[p + 3])); p += 4; return v; }
+                    case 0x0F: return (long)a[p++];
+                    case 0x12: { long v = a[p] << 8 | a[p + 1]; p += 2; return v; }
                     default: throw new InvalidDataException("A-XDR tag " + tag);
                 }
             }

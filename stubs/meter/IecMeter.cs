@@ -48,11 +48,11 @@ namespace MeterStandIn
             string line = ReadUntil(s, '\n');                      // "?<address>!\r\n"
             if (!line.StartsWith("?")) return;
             string address = line.Substring(1, Math.Max(0, line.IndexOf('!') - 1));
-            if (address.Length > 0 && address != st.Serial && address != st.PhysicalAddress.ToString(Inv)) return;
+            if (address.Length > 0 && address != st.Serial) return;
             o.Programming = false; o.PasswordOk = false;
             string model;
             if (!Models.TryGetValue(st.Maker, out model)) model = "STANDIN";
-            Write(s, "/" + st.Maker + st.BaudChar + model + "\r\n");
+            Write(s, "/" + st.Maker + "5" + model + "\r\n");              // baud character 5: 9600
         }
 
         static void OptionSelect(Stream s, MeterState st, Session o)
@@ -106,7 +106,6 @@ namespace MeterStandIn
                 case "0.0.0": return "0.0.0(" + st.Serial + ")";
                 case "0.9.1": return "0.9.1(" + now.ToString("HH:mm:ss", Inv) + ")";
                 case "0.9.2": return "0.9.2(" + now.ToString("yy-MM-dd", Inv) + ")";
-                case "0.8.0": return "0.8.0(" + st.DemandPeriod.ToString("00", Inv) + "*min)";
                 case "99.1.0": return "99.1.0(" + st.ProfilePeriod.ToString("000000", Inv) + ")";
                 case "128.10.0000": return "128.10.0000(" + KohlerCount(st).ToString("X4") + ")(" + (KohlerNewest(st) + 1).ToString("X4") + ")";
                 case "128.50.4": return "128.50.4(" + KohlerRecord(st, Convert.ToInt32(value, 16)) + ")";
@@ -115,7 +114,6 @@ namespace MeterStandIn
             }
             if (item.StartsWith("96.5") && item.Length == 5) return Tariff(st.TariffZones, item);
             if (item.StartsWith("96.6") && item.Length == 5) return Tariff(st.TariffStructures, item);
-            if (st.Registers.ContainsKey(item)) return Register(st, item, st.Registers[item]);
             return null;
         }
 

@@ -8,8 +8,6 @@ namespace MeterStandIn
     {
         public string Serial = "12345678";
         public string Password = "12345678";
-        /// <summary>Physical (HDLC server) address the DLMS side answers at; 0 = derived from the serial number.</summary>
-        public int PhysicalAddress = 0;
         public TimeSpan ClockOffset = TimeSpan.Zero;
         public DateTime Now { get { return DateTime.Now + ClockOffset; } }
         public int DemandPeriod = 15;
@@ -24,8 +22,6 @@ namespace MeterStandIn
             { "5.8.0", 1111.111 }, { "6.8.0", 22.222 }, { "7.8.0", 33.333 }, { "8.8.0", 444.444 },
             { "1.6.0", 12.345 }, { "2.6.0", 1.234 },
         };
-        /// <summary>Baud character of the IEC identification ('5' = 9600).</summary>
-        public char BaudChar = '5';
         /// <summary>Callarex tariff zones (96.50..96.52: weekday, Saturday, Sunday; hhmm per change, padded with 9)
         /// and structures (96.60..96.62: the tariff of each zone, padded with 0).</summary>
         public string[] TariffZones = { "00000600170022009999999999999999", "00000600170022009999999999999999", "00009999999999999999999999999999" };
