@@ -129,11 +129,12 @@ namespace MeterStandIn
             return obis[0] == '1' || obis[0] == '2' ? "*kWh" : "*kvarh";
         }
 
-        static string Register(MeterState st, string obis, double v)
+        /// <summary>A register's line for billing period k (0 = current, else obis*NN with the period's reset number).</summary>
+        static string Register(MeterState st, string obis, double v, int k)
         {
             string f = obis.Contains(".6.") ? "000.000" : "000000.000";
-            string s = obis + "(" + v.ToString(f, Inv) + Unit(obis) + ")";
-            if (obis.Contains(".6.")) s += "(" + DemandTime(st, 0).ToString("yy-MM-dd,HH:mm", Inv) + ")";
+            string s = obis + (k == 0 ? "" : "*" + (st.ResetCount - k + 1).ToString("00", Inv)) + "(" + v.ToString(f, Inv) + Unit(obis) + ")";
+            if (obis.Contains(".6.")) s += "(" + DemandTime(st, k).ToString("yy-MM-dd,HH:mm", Inv) + ")";
             return s;
         }
 
@@ -171,18 +172,12 @@ namespace MeterStandIn
                 L("96.7." + i + "(0001)");
                 L("96.77." + i + "(" + now.AddDays(-10 - i).ToString("yy-MM-dd,HH:mm", Inv) + "," + now.AddDays(-10 - i).AddMinutes(65).ToString("yy-MM-dd,HH:mm", Inv) + ")");
             }
-            foreach (KeyValuePair<string, double> r in st.Registers) L(Register(st, r.Key, r.Value));
+            foreach (KeyValuePair<string, double> r in st.Registers) L(Register(st, r.Key, r.Value, 0));
             L("0.1.0(" + st.ResetCount.ToString("00", Inv) + ")");
             for (int k = 0; k < st.ResetTimes.Count; k++)
                 L("0.1.2*" + (st.ResetCount - k).ToString("00", Inv) + "(" + st.ResetTimes[k].ToString("yy-MM-dd,HH:mm", Inv) + ")");
             for (int k = 1; k <= 2; k++)
-                foreach (KeyValuePair<string, double> r in st.Registers)
-                {
-                    string f = r.Key.Contains(".6.") ? "000.000" : "000000.000";
-                    string x = r.Key + "*" + (st.ResetCount - k + 1).ToString("00", Inv) + "(" + Billing(r.Value, k).ToString(f, Inv) + Unit(r.Key) + ")";
-                    if (r.Key.Contains(".6.")) x += "(" + DemandTime(st, k).ToString("yy-MM-dd,HH:mm", Inv) + ")";
-                    L(x);
-                }
+                foreach (KeyValuePair<string, double> r in st.Registers) L(Register(st, r.Key, Billing(r.Value, k), k));
             return b.ToString();
         }
 
