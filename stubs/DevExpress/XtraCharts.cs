@@ -80,7 +80,6 @@ namespace DevExpress.XtraCharts
         {
             BackColor = Color.White;
             Series.Added = series => series.Changed = Repaint;
-            Series.Removed = series => series.Changed = null;
             Series.Changed = Repaint;
         }
 

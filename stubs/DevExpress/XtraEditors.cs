@@ -29,16 +29,16 @@ namespace DevExpress.Utils
         public AppearanceOptions Options { get; } = new AppearanceOptions();
     }
 
-    /// <summary>A collection that tells its owner of each item added or removed.</summary>
+    /// <summary>A collection that tells its owner of each item added and of every change.</summary>
     public class OwnedCollection<T> : Collection<T>
     {
-        internal Action<T> Added, Removed;
+        internal Action<T> Added;
         internal Action Changed;
         public void AddRange(T[] items) { foreach (T item in items) Add(item); }
         protected override void InsertItem(int index, T item) { base.InsertItem(index, item); Added?.Invoke(item); Changed?.Invoke(); }
-        protected override void SetItem(int index, T item) { Removed?.Invoke(this[index]); base.SetItem(index, item); Added?.Invoke(item); Changed?.Invoke(); }
-        protected override void RemoveItem(int index) { T item = this[index]; base.RemoveItem(index); Removed?.Invoke(item); Changed?.Invoke(); }
-        protected override void ClearItems() { T[] items = new T[Count]; CopyTo(items, 0); base.ClearItems(); foreach (T item in items) Removed?.Invoke(item); Changed?.Invoke(); }
+        protected override void SetItem(int index, T item) { base.SetItem(index, item); Added?.Invoke(item); Changed?.Invoke(); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(); }
+        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
     }
 
     /// <summary>A control that draws itself (the chart, the gauges); Repaint may be called from any thread.</summary>
@@ -76,7 +76,7 @@ namespace DevExpress.XtraEditors.Controls
         public RadioGroupItem(object value, string description) { Value = value; this.description = description; }
         internal Action Changed;
         string description;
-        public object Value { get; set; }
+        public object Value { get; }
         public string Description { get { return description; } set { description = value; Changed?.Invoke(); } }
     }
 }
