@@ -48,11 +48,11 @@ namespace MeterStandIn
             string line = ReadUntil(s, '\n');                      // "?<address>!\r\n"
             if (!line.StartsWith("?")) return;
             string address = line.Substring(1, Math.Max(0, line.IndexOf('!') - 1));
-            if (address.Length > 0 && address != st.Serial && address != st.PhysicalAddress.ToString(Inv)) return;
+            if (address.Length > 0 && address != st.Serial) return;
             o.Programming = false; o.PasswordOk = false;
             string model;
             if (!Models.TryGetValue(st.Maker, out model)) model = "STANDIN";
-            Write(s, "/" + st.Maker + st.BaudChar + model + "\r\n");
+            Write(s, "/" + st.Maker + "5" + model + "\r\n");              // baud character 5: 9600
         }
 
         static void OptionSelect(Stream s, MeterState st, Session o)
@@ -106,7 +106,6 @@ namespace MeterStandIn
                 case "0.0.0": return "0.0.0(" + st.Serial + ")";
                 case "0.9.1": return "0.9.1(" + now.ToString("HH:mm:ss", Inv) + ")";
                 case "0.9.2": return "0.9.2(" + now.ToString("yy-MM-dd", Inv) + ")";
-                case "0.8.0": return "0.8.0(" + st.DemandPeriod.ToString("00", Inv) + "*min)";
                 case "99.1.0": return "99.1.0(" + st.ProfilePeriod.ToString("000000", Inv) + ")";
                 case "128.10.0000": return "128.10.0000(" + KohlerCount(st).ToString("X4") + ")(" + (KohlerNewest(st) + 1).ToString("X4") + ")";
                 case "128.50.4": return "128.50.4(" + KohlerRecord(st, Convert.ToInt32(value, 16)) + ")";
@@ -115,7 +114,6 @@ namespace MeterStandIn
             }
             if (item.StartsWith("96.5") && item.Length == 5) return Tariff(st.TariffZones, item);
             if (item.StartsWith("96.6") && item.Length == 5) return Tariff(st.TariffStructures, item);
-            if (st.Registers.ContainsKey(item)) return Register(st, item, st.Registers[item]);
             return null;
         }
 
@@ -131,11 +129,12 @@ namespace MeterStandIn
             return obis[0] == '1' || obis[0] == '2' ? "*kWh" : "*kvarh";
         }
 
-        static string Register(MeterState st, string obis, double v)
+        /// <summary>A register's line for billing period k (0 = current, else obis*NN with the period's reset number).</summary>
+        static string Register(MeterState st, string obis, double v, int k)
         {
             string f = obis.Contains(".6.") ? "000.000" : "000000.000";
-            string s = obis + "(" + v.ToString(f, Inv) + Unit(obis) + ")";
-            if (obis.Contains(".6.")) s += "(" + DemandTime(st, 0).ToString("yy-MM-dd,HH:mm", Inv) + ")";
+            string s = obis + (k == 0 ? "" : "*" + (st.ResetCount - k + 1).ToString("00", Inv)) + "(" + v.ToString(f, Inv) + Unit(obis) + ")";
+            if (obis.Contains(".6.")) s += "(" + DemandTime(st, k).ToString("yy-MM-dd,HH:mm", Inv) + ")";
             return s;
         }
 
@@ -173,18 +172,12 @@ namespace MeterStandIn
                 L("96.7." + i + "(0001)");
                 L("96.77." + i + "(" + now.AddDays(-10 - i).ToString("yy-MM-dd,HH:mm", Inv) + "," + now.AddDays(-10 - i).AddMinutes(65).ToString("yy-MM-dd,HH:mm", Inv) + ")");
             }
-            foreach (KeyValuePair<string, double> r in st.Registers) L(Register(st, r.Key, r.Value));
+            foreach (KeyValuePair<string, double> r in st.Registers) L(Register(st, r.Key, r.Value, 0));
             L("0.1.0(" + st.ResetCount.ToString("00", Inv) + ")");
             for (int k = 0; k < st.ResetTimes.Count; k++)
                 L("0.1.2*" + (st.ResetCount - k).ToString("00", Inv) + "(" + st.ResetTimes[k].ToString("yy-MM-dd,HH:mm", Inv) + ")");
             for (int k = 1; k <= 2; k++)
-                foreach (KeyValuePair<string, double> r in st.Registers)
-                {
-                    string f = r.Key.Contains(".6.") ? "000.000" : "000000.000";
-                    string x = r.Key + "*" + (st.ResetCount - k + 1).ToString("00", Inv) + "(" + Billing(r.Value, k).ToString(f, Inv) + Unit(r.Key) + ")";
-                    if (r.Key.Contains(".6.")) x += "(" + DemandTime(st, k).ToString("yy-MM-dd,HH:mm", Inv) + ")";
-                    L(x);
-                }
+                foreach (KeyValuePair<string, double> r in st.Registers) L(Register(st, r.Key, Billing(r.Value, k), k));
             return b.ToString();
         }
 
