@@ -114,6 +114,8 @@ namespace ReadY.Tests
             {
                 Alan<CheckEdit>(f, "checkEditHaftaIci").Checked = true;
                 for (int i = 0; i < 24; i++) Satir(f, 'A')[i].Text = haftaIci[i];
+                Alan<ColorEdit>(f, "colorEdit2").Color = System.Drawing.Color.Red;   // a tariff's colour paints its hours
+                Assert.Equal(System.Drawing.Color.Red, Satir(f, 'A')[17].BackColor);
                 Alan<CheckEdit>(f, "checkEditCumartesi").Checked = true;
                 Alan<SimpleButton>(f, "simpleButtonCumartesiyeKopyala").PerformClick();
                 Alan<CheckEdit>(f, "checkEditPazar").Checked = true;

@@ -1734,6 +1734,10 @@ namespace ReadY
             this.textEditB1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textEdit_KeyPress);
             this.textEditB1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textEdit_KeyDown);
             this.checkEditHaftaIci.CheckedChanged += new System.EventHandler(this.checkEditHaftaIci_CheckedChanged);
+            this.colorEdit1.Name = "colorEdit1";
+            this.colorEdit2.Name = "colorEdit2";
+            this.colorEdit3.Name = "colorEdit3";
+            this.colorEdit4.Name = "colorEdit4";
             this.colorEdit4.ColorChanged += new System.EventHandler(this.colorEdit_ColorChanged);
             this.colorEdit3.ColorChanged += new System.EventHandler(this.colorEdit_ColorChanged);
             this.colorEdit2.ColorChanged += new System.EventHandler(this.colorEdit_ColorChanged);
