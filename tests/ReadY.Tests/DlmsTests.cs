@@ -5,8 +5,6 @@ using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGauges.Win;
-using DevExpress.XtraGauges.Win.Gauges.Circular;
 using MeterStandIn;
 using Xunit;
 
@@ -20,15 +18,6 @@ namespace ReadY.Tests
             return new object[] { "127.0.0.1", ((IPEndPoint)meter.LocalEndpoint).Port.ToString(), adres, false, 9600, 0, "12345678" };
         }
 
-        static object Gosterge()
-        {
-            var gauge = new CircularGauge();
-            gauge.Scales.Add(new ArcScaleComponent());
-            var g = new GaugeControl();
-            g.Gauges.Add(gauge);
-            return g;
-        }
-
         [Theory]
         [InlineData("Actaris", "5678", "/SLB512345678")]
         [InlineData("Landis", "6678", "/LGZ512345678")]
@@ -40,7 +29,7 @@ namespace ReadY.Tests
                 var endeks = new EndeksIslemleri("TR", EndeksOkuTests.DilDosyasi());
                 var z = new MemoEdit();
                 object[] editorler = Enumerable.Range(0, 80).Select(i =>
-                    i == 24 || i == 26 || i == 64 || i == 66 ? Gosterge() :
+                    i == 24 || i == 26 || i == 64 || i == 66 ? EndeksOkuTests.Gosterge() :
                     i == 25 || i == 27 || i == 65 || i == 67 ? (object)new Label() : new TextEdit()).ToArray();
                 if (sayacTipi == "Actaris")
                 {

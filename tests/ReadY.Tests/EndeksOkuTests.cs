@@ -26,7 +26,7 @@ namespace ReadY.Tests
             return new object[] { "127.0.0.1", port.ToString(), "", false, 9600, 0, "12345678" };
         }
 
-        static object Gosterge()
+        internal static object Gosterge()
         {
             var gauge = new CircularGauge();
             gauge.Scales.Add(new ArcScaleComponent());
