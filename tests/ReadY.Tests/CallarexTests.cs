@@ -108,7 +108,8 @@ namespace ReadY.Tests
         {
             // weekday: T3 until 09:00 (the hour that once lost its leading zero), T1 until 17:00, T2 until 22:00, then T3
             string[] haftaIci = Enumerable.Range(0, 24).Select(h => h < 9 || h >= 22 ? "3" : h < 17 ? "1" : "2").ToArray();
-            string[] pazar = Enumerable.Range(0, 24).Select(h => h < 10 || h >= 20 ? "3" : "1").ToArray();
+            // Sunday ends on another tariff than it starts with: T3 until 10:00, T1 until 20:00, then T4
+            string[] pazar = Enumerable.Range(0, 24).Select(h => h < 10 ? "3" : h < 20 ? "1" : "4").ToArray();
             Form1 f = CallarexSayaciyla();
             try
             {
@@ -123,7 +124,7 @@ namespace ReadY.Tests
 
                 Calistir(f, "barButtonItemTarifeSetEt");
                 Assert.Equal(new[] { "00000900170022009999999999999999", "00000900170022009999999999999999", "00001000200099999999999999999999" }, sayac.TariffZones);
-                Assert.Equal(new[] { "31230000", "31230000", "31300000" }, sayac.TariffStructures);
+                Assert.Equal(new[] { "31230000", "31230000", "31400000" }, sayac.TariffStructures);
 
                 Assert.Contains(Metin("CallarexKonfigurasyon_sKonfigurasyonBasariylaTamamlandi"), Calistir(f, "barButtonItemTarifeOku"));
                 Assert.Equal(haftaIci, Satir(f, 'A').Select(t => t.Text));

@@ -3,13 +3,18 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using MeterStandIn;
 using Xunit;
+using static ReadY.Tests.Form1Tests;
 
 namespace ReadY.Tests
 {
+    [Collection("Program klasoru")]
     public class DlmsTests
     {
         // ETH: [0] ip, [1] port, [2] fiziksel adres, [3] sabit hiz, [4] hedef baud, [5] bekleme, [6] seri no
@@ -56,6 +61,32 @@ namespace ReadY.Tests
                 Assert.Equal("001.234", metin(58));                    // 2.6.0
             }
             finally { meter.Stop(); }
+        }
+
+        // The ETH page's read of a Landis meter at a wrong physical address: the first try gets no answer, the retry takes
+        // the Landis address (the serial's last four digits + 1000) and reads it as Landis, although the stand-in holds a
+        // password. The page and the DLMS right (bit 27) as a licence with DLMS reading gives them (Form1Tests' set-up).
+        [Fact]
+        public void LandisYanlisFizikselAdresteLandisAdresiyleYenidenOkunur()
+        {
+            var dosyalar = new Form1Tests();
+            var meter = MeterStandIn.Program.Start(0, new MeterState());
+            Form1 f = Ac();
+            try
+            {
+                typeof(Form1).GetField("yetkiSeviyesi", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, 1 << 27);
+                Alan<RibbonPage>(f, "ribbonPageETHGPRS").Visible = true;
+                Alan<RibbonControl>(f, "ribbonControlMain").SelectedPage = Alan<RibbonPage>(f, "ribbonPageETHGPRS");
+                Tikla(f, "barCheckItemETH");
+                SayacBilgileri(f, "Trafo", "Landis", ((IPEndPoint)meter.LocalEndpoint).Port);
+                Duzen(f, "barEditItemPhysicalAddressETH").EditValue = "4321";
+                Tikla(f, "barButtonItemFastOku");
+                Bekle(() => !Alan<Thread>(f, "t").IsAlive);
+                Application.DoEvents();
+                Assert.Contains("/LGZ512345678", Alan<MemoEdit>(f, "z").Lines);
+                Assert.Equal("012345.678", Alan<TextEdit>(f, "textEditMevcut180").Text);
+            }
+            finally { f.Close(); meter.Stop(); dosyalar.Dispose(); }
         }
 
         [Theory]

@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -207,15 +208,27 @@ namespace ReadY.Tests
             finally { File.Delete(dosya); }
         }
 
+        // Mono's Application.StartupPath is the folder of the process's first argument
+        [DllImport("__Internal")]
+        static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
         [Fact]
         public void OsfFormuOlusturulur()
         {
             KayitliVeri();
             Alan<DateTimePicker>(f, "dateTimePickerOSFTarihi").Value = DateTime.Today;
+            // the program run from a folder whose name holds a '-', with the OSF template and Results there
+            string klasor = Path.Combine(Path.GetTempPath(), "ReadY-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(klasor + "/Results");
+            Directory.CreateDirectory(klasor + "/init");
+            File.Copy(Application.StartupPath + "/init/TEIAS SABLON_60_TR.xls", klasor + "/init/TEIAS SABLON_60_TR.xls");
+            string[] argumanlar = Environment.GetCommandLineArgs();
+            mono_runtime_set_main_args(1, new[] { klasor + "/ReadY.exe" });
             // the handler opens the workbook it wrote with Process.Start: with no viewer on this machine that throws, and its
             // catch then shows sOSFOlusturulamadi although the workbook is written
-            Diyaloglarla(() => Alan<SimpleButton>(f, "simpleButtonOsfFormuOlustur").PerformClick());
-            string dosya = Application.StartupPath + "/Results/Makeltrafo_" + DateTime.Today.Year + "_" + DateTime.Today.Month + "_OSFFormu_TR.xls";
+            try { Diyaloglarla(() => Alan<SimpleButton>(f, "simpleButtonOsfFormuOlustur").PerformClick()); }
+            finally { mono_runtime_set_main_args(argumanlar.Length, argumanlar); }
+            string dosya = klasor + "/Results/Makeltrafo_" + DateTime.Today.Year + "_" + DateTime.Today.Month + "_OSFFormu_TR.xls";
             try
             {
                 using (FileStream s = File.OpenRead(dosya))
@@ -226,7 +239,7 @@ namespace ReadY.Tests
                     Assert.Contains(Enumerable.Range(22, 48).SelectMany(r => Enumerable.Range(2, 31).Select(c => sayfa.GetRow(r).GetCell(c).NumericCellValue)), v => v != 0);
                 }
             }
-            finally { File.Delete(dosya); }
+            finally { Directory.Delete(klasor, true); }
         }
 
         [Fact]

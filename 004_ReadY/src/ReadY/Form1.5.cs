@@ -442,7 +442,7 @@ namespace ReadY
             }
             for (int i = 0; i < 24; i++)
             {
-                if (tarifegunuzun[i] == 0) tarifegunuzun[i] = Convert.ToInt16(tarifeler[0]);
+                if (tarifegunuzun[i] == 0) tarifegunuzun[i] = Convert.ToInt16(tarifeler[zoneCount]);
             }
 
             switch (type)

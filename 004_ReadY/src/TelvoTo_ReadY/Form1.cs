@@ -352,7 +352,7 @@ namespace ReadY
                     }
                     testPhysicalAdrSoFar = whatSent;
 
-                    recordedMetersReadOk = endeksIslemleri.EndeksOkuActaris(z, haberlesmeTipi, parametreler, aktifSayacSifresi);
+                    recordedMetersReadOk = endeksIslemleri.EndeksOkuLandis(z, haberlesmeTipi, parametreler);
                   }
 
 

@@ -135,7 +135,7 @@ namespace ReadY
 
                 string resultsFileName = resultsPath + ".xls";
 
-                resultsFileName = resultsFileName.Replace('-', '_');
+                resultsFileName = Path.Combine(Path.GetDirectoryName(resultsFileName), Path.GetFileName(resultsFileName).Replace('-', '_'));
 
 
                 ef.SaveXls(resultsFileName);
