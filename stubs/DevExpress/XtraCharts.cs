@@ -61,8 +61,13 @@ namespace DevExpress.XtraCharts
         }
     }
 
+    /// <summary>The program fills it on a worker thread while the chart draws: changes and Copy take one lock.</summary>
     public class SeriesCollection : OwnedCollection<Series>
     {
+        protected override void InsertItem(int index, Series item) { lock (this) base.InsertItem(index, item); }
+        protected override void ClearItems() { lock (this) base.ClearItems(); }
+        internal Series[] Copy() { lock (this) return new List<Series>(this).ToArray(); }
+
         public Series Add(string name, ViewType viewType)
         {
             Series series = new Series(name);
@@ -122,7 +127,8 @@ namespace DevExpress.XtraCharts
             List<List<PointF>> data = new List<List<PointF>>();
             double minX = double.MaxValue, maxX = double.MinValue, minY = 0, maxY = double.MinValue;
             bool dates = false;
-            foreach (Series series in Series)
+            Series[] all = Series.Copy();
+            foreach (Series series in all)
             {
                 if (!series.Visible) continue;
                 List<PointF> points = new List<PointF>();
@@ -173,7 +179,7 @@ namespace DevExpress.XtraCharts
 
                 for (int s = 0; s < shown.Count; s++)
                 {
-                    Color color = palette[Series.IndexOf(shown[s]) % palette.Length];
+                    Color color = palette[Array.IndexOf(all, shown[s]) % palette.Length];
                     List<PointF> points = data[s].ConvertAll(p => new PointF(px(p.X), py(p.Y)));
                     using (Pen pen = new Pen(color, 2))
                     using (Brush brush = new SolidBrush(color))

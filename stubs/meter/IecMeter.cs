@@ -258,7 +258,7 @@ namespace MeterStandIn
                     st.ClockOffset += now.Date + t.TimeOfDay - now;
                     return true;
                 case "0.9.2":
-                    if (!DateTime.TryParseExact(value, "yy-MM-dd", Inv, DateTimeStyles.None, out t)) return false;
+                    if (!DateTime.TryParseExact("20" + value, "yyyy-MM-dd", Inv, DateTimeStyles.None, out t)) return false;   // yy is 20yy
                     st.ClockOffset += t.Date - now.Date;
                     return true;
                 case "0.9.5":

@@ -70,16 +70,16 @@ namespace ReadY.Tests
             try
             {
                 Alan<CheckEdit>(f, "checkEditSistemZamani").Checked = false;
-                Alan<DateEdit>(f, "dateEdit1").DateTime = new DateTime(2028, 2, 3);
+                Alan<DateEdit>(f, "dateEdit1").DateTime = new DateTime(2031, 11, 27);
                 Assert.Contains(Metin("CallarexKonfigurasyon_sKonfigurasyonBasariylaTamamlandi"), Calistir(f, "barButtonItemTarihSetEt"));
-                Assert.Equal(new DateTime(2028, 2, 3), sayac.Now.Date);
+                Assert.Equal(new DateTime(2031, 11, 27), sayac.Now.Date);
                 ButonlarAcik(f);
 
                 TimeSpan saat = new TimeSpan(9, 5, 7);
                 Alan<TimeEdit>(f, "timeEdit").Time = DateTime.Today + saat;
                 Calistir(f, "barButtonItemSaatSetEt");
                 Assert.InRange(sayac.Now.TimeOfDay, saat, saat.Add(TimeSpan.FromSeconds(30)));
-                Assert.Equal(new DateTime(2028, 2, 3), sayac.Now.Date);
+                Assert.Equal(new DateTime(2031, 11, 27), sayac.Now.Date);
 
                 Alan<CheckEdit>(f, "checkEditSifreTanimlama").Checked = true;
                 Alan<TextEdit>(f, "textBoxYeniSifre").Text = "87654321";
