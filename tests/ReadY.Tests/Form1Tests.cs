@@ -65,12 +65,14 @@ namespace ReadY.Tests
             for (int i = 0; i < 1500 && !kosul(); i++) { Application.DoEvents(); Thread.Sleep(20); }
         }
 
-        // Opens the window as Program.Main does: the licence check runs and refuses, Load applies its rights.
+        // Opens the window as Program.Main does: the licence check runs and refuses, Load applies its rights. The check
+        // shows its form on its own thread; the window is shown once it is done (Load waits for it too), because Mono's
+        // System.Drawing (libgdiplus) can corrupt its heap when two threads draw text at once.
         internal static Form1 Ac()
         {
             Form1 f = new Form1();
+            Alan<Thread>(f, "t").Join();
             f.Show();
-            Bekle(() => !Alan<Thread>(f, "t").IsAlive);
             Application.DoEvents();
             return f;
         }
