@@ -66,7 +66,7 @@ namespace DevExpress.XtraCharts
     {
         protected override void InsertItem(int index, Series item) { lock (this) base.InsertItem(index, item); }
         protected override void ClearItems() { lock (this) base.ClearItems(); }
-        internal Series[] Copy() { lock (this) return new List<Series>(this).ToArray(); }
+        internal List<Series> Copy() { lock (this) return new List<Series>(this); }
 
         public Series Add(string name, ViewType viewType)
         {
@@ -127,7 +127,7 @@ namespace DevExpress.XtraCharts
             List<List<PointF>> data = new List<List<PointF>>();
             double minX = double.MaxValue, maxX = double.MinValue, minY = 0, maxY = double.MinValue;
             bool dates = false;
-            Series[] all = Series.Copy();
+            List<Series> all = Series.Copy();
             foreach (Series series in all)
             {
                 if (!series.Visible) continue;
@@ -179,7 +179,7 @@ namespace DevExpress.XtraCharts
 
                 for (int s = 0; s < shown.Count; s++)
                 {
-                    Color color = palette[Array.IndexOf(all, shown[s]) % palette.Length];
+                    Color color = palette[all.IndexOf(shown[s]) % palette.Length];
                     List<PointF> points = data[s].ConvertAll(p => new PointF(px(p.X), py(p.Y)));
                     using (Pen pen = new Pen(color, 2))
                     using (Brush brush = new SolidBrush(color))
