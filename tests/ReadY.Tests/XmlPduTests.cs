@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using DrariNix.XmlPdu;
+using DrariNix.XmlPdu.Auto;
 using DrariNix.XmlPdu.Infra;
 using Xunit;
 
@@ -34,13 +35,23 @@ namespace ReadY.Tests
             Assert.Equal(pdu, XmlPduInterface.XmlToPdu(xml).ToArray());
         }
 
-        [Fact]
-        public void SpacedHexValue()
+        [Theory]
+        [InlineData("<InstanceId Value=\"01 00 01 08 00 FF\" />")]                                   // spaced hex value
+        [InlineData("<!-- clock --><InstanceId Value=\"0100010800FF\" /><!-- <AttributeId Value=\"03\" /> -->")]  // comments
+        public void XmlToPdu(string instanceId)
         {
-            StringBuilder xml = new StringBuilder("<GetRequest><GetRequestNormal><InvokeIdAndPriority Value=\"C1\" />"
-                + "<AttributeDescriptor><ClassId Value=\"0001\" /><InstanceId Value=\"01 00 01 08 00 FF\" /><AttributeId Value=\"02\" />"
+            StringBuilder xml = new StringBuilder("<!-- GET --><GetRequest><GetRequestNormal><InvokeIdAndPriority Value=\"C1\" />"
+                + "<AttributeDescriptor><ClassId Value=\"0001\" />" + instanceId + "<AttributeId Value=\"02\" />"
                 + "</AttributeDescriptor></GetRequestNormal></GetRequest>");
             Assert.Equal(Hex("C0 01 C1 00 01 01 00 01 08 00 FF 02 00"), XmlPduInterface.XmlToPdu(xml).ToArray());
+        }
+
+        // Float32 and Float64 are big-endian on the wire, as the other values
+        [Fact]
+        public void FloatValues()
+        {
+            Assert.Equal(1f, new _Float32(208, new XMLParser(new StringBuilder("<Float32 Value=\"3F800000\" />"))).Value);
+            Assert.Equal(1d, new _Float64(209, new XMLParser(new StringBuilder("<Float64 Value=\"3FF0000000000000\" />"))).Value);
         }
 
         [Theory]

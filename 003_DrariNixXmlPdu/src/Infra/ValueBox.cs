@@ -166,24 +166,31 @@ class ValueBox {
 
 	public float asfloat ()
 	{
-	    float value = BitConverter.ToSingle (data, 0);
+	    float value = BitConverter.ToSingle (networkOrder ((byte []) data.Clone ()), 0);
     	    return value;
 	}
 
 	public void setValue (float value)
 	{
-	    setValue (BitConverter.GetBytes (value));
+	    setValue (networkOrder (BitConverter.GetBytes (value)));
 	}
 
 	public double asdouble ()
 	{
-	    double value = BitConverter.ToDouble (data, 0);
+	    double value = BitConverter.ToDouble (networkOrder ((byte []) data.Clone ()), 0);
     	    return value;
 	}
 
 	public void setValue (double value)
 	{
-	    setValue (BitConverter.GetBytes (value));
+	    setValue (networkOrder (BitConverter.GetBytes (value)));
+	}
+
+	// floats go big-endian on the wire, as all other values do
+	static byte [] networkOrder (byte [] b)
+	{
+	    if (BitConverter.IsLittleEndian) Array.Reverse (b);
+	    return b;
 	}
 
 

@@ -104,6 +104,12 @@ namespace DrariNix.XmlPdu.Infra {
 		void proceed() {
 			token = xtUnknown;
 			fullElement = false;
+			if ((buffer[nextIdx] == '!') && (buffer[nextIdx + 1] == '-') && (buffer[nextIdx + 2] == '-')) {	// comment - skipped up to its "-->"
+				int end = buffer.ToString().IndexOf("-->", nextIdx + 3, StringComparison.Ordinal);
+				nextIdx = (end < 0) ? buffer.Length - 1 : end + 3;
+				token = xtComment;
+				return;
+			}
 			
 			while (true) {
 				bool startTag;
