@@ -225,7 +225,7 @@ namespace ReadY
 
         public static string[] StandartRaporDegerleriAl(List<string> yazdirilacakMemoEditSatirlari)
         {
-            return new string[] { SayacTipiKisaltmaAl(yazdirilacakMemoEditSatirlari), SayacSeriNoAl(yazdirilacakMemoEditSatirlari), OkumaTarihZamaniAl(ref yazdirilacakMemoEditSatirlari), DateTime.Now.ToString(), StandartRaporIcinOkunanDegerleriAl(yazdirilacakMemoEditSatirlari)};
+            return new string[] { SayacTipiKisaltmaAl(yazdirilacakMemoEditSatirlari), SayacSeriNoAl(AktifVeKombiRaporIcinOkunanDegerleriAl(yazdirilacakMemoEditSatirlari)), OkumaTarihZamaniAl(ref yazdirilacakMemoEditSatirlari), DateTime.Now.ToString(), StandartRaporIcinOkunanDegerleriAl(yazdirilacakMemoEditSatirlari)};
         }
 
         public static string[] AktifRaporDegerleriAl(List<string> yazdirilacakMemoEditSatirlari)
@@ -993,6 +993,7 @@ namespace ReadY
             else
             {
                 if (paranteziAlinmis.Length > 3) return paranteziAlinmis[1] + Convert.ToString('\n') + paranteziAlinmis[3];
+                else if (paranteziAlinmis.Length > 2) return paranteziAlinmis[1];
                 else return "";
             }
         }
@@ -1108,7 +1109,7 @@ namespace ReadY
             List<string> tempList = new List<string>();
             List<string> tempTarifeList = new List<string>();
 
-            while (!tarifeString.Substring(i, 2).Contains("99"))
+            while (i + 4 <= tarifeString.Length && !tarifeString.Substring(i, 2).Contains("99"))
             {
                 tempList.Add(String.Format("{0}:{1}", tarifeString.Substring(i, 2), tarifeString.Substring(i + 2, 2)));
                 i = i + 4;
@@ -1117,7 +1118,7 @@ namespace ReadY
 
             i = 0;
 
-            for (i = 0; i < 8; i++)
+            for (i = 0; i < 8 && i < tarifeDilimleriString.Length; i++)
             {
                 if (tarifeDilimleriString.Substring(i, 1) != "0") tempTarifeList.Add(tarifeDilimleriString.Substring(i, 1));
             }

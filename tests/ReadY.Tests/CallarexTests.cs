@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO.Ports;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Threading.Tasks;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
@@ -55,6 +57,35 @@ namespace ReadY.Tests
             });
             gorulen.AddRange(Alan<MemoEdit>(f, "z").Lines);
             return gorulen;
+        }
+
+        // A meter that closes the connection in the middle of its load-profile answer (before ETX): the read ends.
+        [Fact]
+        public void ProfilCevabiYarimKalirsaOkumaBiter()
+        {
+            var sahte = new TcpListener(IPAddress.Loopback, 0);
+            sahte.Start();
+            new Thread(() =>
+            {
+                using (TcpClient c = sahte.AcceptTcpClient())
+                {
+                    var s = c.GetStream();
+                    while (s.ReadByte() != 3) { }      // the R5 request up to its ETX, then its BCC
+                    s.ReadByte();
+                    s.Write(new byte[] { 2, (byte)'(' }, 0, 2);
+                }
+            }) { IsBackground = true }.Start();
+            try
+            {
+                SerialPort port = new SerialPort();
+                Callarex callarex = new Callarex(ref port);
+                callarex.SayaclaBaglantiKur(EndeksIslemleri.HaberlesmeTipi.ETH, new object[] { "127.0.0.1", ((IPEndPoint)sahte.LocalEndpoint).Port.ToString() });
+                List<YukProfiliKaydi> kayitlar = new List<YukProfiliKaydi>();
+                Task<bool> okuma = Task.Run(() => { try { return callarex.YukProfiliSor(1, DateTime.Today, ref kayitlar); } catch (Exception) { return false; } });
+                Assert.True(okuma.Wait(10000));
+                Assert.False(okuma.Result);
+            }
+            finally { sahte.Stop(); }
         }
 
         static void ButonlarAcik(Form1 f)

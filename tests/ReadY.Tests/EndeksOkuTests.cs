@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -80,6 +81,14 @@ namespace ReadY.Tests
             var z = new MemoEdit();
             Assert.False(new EndeksIslemleri("TR", DilDosyasi()).EndeksOku(z, "Makel", EndeksIslemleri.HaberlesmeTipi.ETH, Eth(port)));
             Assert.Contains("Bağlanamadı.", z.Lines);
+        }
+
+        // a demand line with one bracket pair (no time) keeps its value
+        [Fact]
+        public void TekParantezliDemantDegeriAlinir()
+        {
+            List<string> degerler = SayacVeriIslemleri.OkunanEndeksDegerleriniDuzenle(new List<string> { "1.8.0(012345.678)", "1.6.0(012.345)" });
+            Assert.Equal("012.345", degerler[18]);
         }
 
         [Fact]

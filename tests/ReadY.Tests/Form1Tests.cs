@@ -250,6 +250,12 @@ namespace ReadY.Tests
                 Assert.Equal(new[] { "Open" }, Diyaloglarla(() => Tikla(f, "barButtonItemOpen")));
                 Assert.Equal(string.Join(Environment.NewLine, okunan) + Environment.NewLine, z.Text);
                 File.Delete(dosya);
+
+                // an empty target speed: the click's conversion fails in its handler, before a reading thread starts
+                Duzen(f, "barEditItemHedefHiz").EditValue = "";
+                Thread okuyan = Alan<Thread>(f, "t");
+                Tikla(f, "barButtonItemFastOku");
+                Assert.Same(okuyan, Alan<Thread>(f, "t"));
             }
             finally { f.Close(); meter.Stop(); }
         }

@@ -42,12 +42,22 @@ namespace ReadY.Tests
             "96.7.1(0)", "96.7.2(0)", "96.7.3(0)",
             "96.71*01(26-02-07,07:07)(4)", "!" };
 
-        // the user's way: pick the report type and "Export to PDF", press Create
+        static string mesaj;   // the caption of the message box Olustur last closed
+
+        // the user's way: pick the report type and "Export to PDF", press Create; a message box it shows is closed
         static DialogResult Olustur(string[] memo, int raporTipi, string dosya)
         {
             File.Delete(dosya);
+            mesaj = null;
+            using (Timer timer = new Timer { Interval = 200 })
             using (YazdirmaSecenekleriForm form = new YazdirmaSecenekleriForm(memo, "TR", DilDosyasi(), "Makel 12345678"))
             {
+                timer.Tick += delegate
+                {
+                    Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (m != null) { mesaj = m.Text; m.Close(); }
+                };
+                timer.Start();
                 form.Show();
                 ((RadioGroup)form.Controls.Find("radioGroupRapor", true)[0]).SelectedIndex = raporTipi;
                 ((RadioGroup)form.Controls.Find("radioGroupYazdirma", true)[0]).SelectedIndex = 1;
@@ -56,10 +66,10 @@ namespace ReadY.Tests
             }
         }
 
-        static string RaporOlustur(int raporTipi, string dosyaAdi)
+        static string RaporOlustur(int raporTipi, string dosyaAdi, string[] memo = null)
         {
             string dosya = Application.StartupPath + "/Results/" + dosyaAdi;
-            Assert.Equal(DialogResult.OK, Olustur(Okuma, raporTipi, dosya));
+            Assert.Equal(DialogResult.OK, Olustur(memo ?? Okuma, raporTipi, dosya));
             Assert.StartsWith("%PDF-", File.ReadAllText(dosya));
             string metin;
             using (PdfDocument pdf = PdfDocument.Open(dosya))
@@ -76,6 +86,7 @@ namespace ReadY.Tests
             foreach (string beklenen in new[] { "print_sStandartRaporBaslik", "print_sSayacIDMKL", "print_sOkumaTarihi2026-12-10 14:30:00",
                 "0.0.0(12345678)", "1.8.0(012345.678)", "96.71*01(26-02-07,07:07)(4)", "print_sStandartRaporAltYazi" })
                 Assert.Contains(beklenen, metin);
+            Assert.Equal("12345678", SayacVeriIslemleri.StandartRaporDegerleriAl(Okuma.ToList())[1]);   // the serial, from 0.0.0
         }
 
         [Fact]
@@ -89,6 +100,15 @@ namespace ReadY.Tests
                 "26-02-07", "07:07" })   // the klemens opening on the last data line before "!"
                 Assert.Contains(beklenen, metin);
             Assert.DoesNotContain("001111.111", metin);   // reactive energy belongs to the combi report only
+        }
+
+        // a meter that sends no third tariff day (96.52, 96.62), and a second one with no end mark and two slots
+        [Fact]
+        public void TedasAktifRapor_EksikTarifelerleOlusur()
+        {
+            string[] memo = Okuma.Where(s => !s.StartsWith("96.52") && !s.StartsWith("96.62"))
+                .Select(s => s.StartsWith("96.51") ? "96.51(08001000)" : s.StartsWith("96.61") ? "96.61(21)" : s).ToArray();
+            Assert.Contains("08:00T(2)10:00T(1)00:00", RaporOlustur(1, "MKL12345678_2026-12-10-14-30-00_TedasAktif.pdf", memo));
         }
 
         [Fact]
@@ -106,18 +126,9 @@ namespace ReadY.Tests
         [Fact]
         public void KisaMemo_YazdirilamadiMesajiylaReddedilir()
         {
-            string baslik = null;
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += delegate
-            {
-                Form mesaj = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                if (mesaj != null) { baslik = mesaj.Text; mesaj.Close(); }
-            };
-            timer.Start();
             string dosya = Application.StartupPath + "/Results/MKL_2026-12-10-14-30-00_Standart.pdf";
-            using (timer)
-                Assert.Equal(DialogResult.None, Olustur(Okuma.Take(6).ToArray(), 0, dosya));
-            Assert.Equal("print_sYazdirilamadiBaslik", baslik);
+            Assert.Equal(DialogResult.None, Olustur(Okuma.Take(6).ToArray(), 0, dosya));
+            Assert.Equal("print_sYazdirilamadiBaslik", mesaj);
             Assert.False(File.Exists(dosya));
         }
     }

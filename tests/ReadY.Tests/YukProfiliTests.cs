@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -14,6 +15,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using MeterStandIn;
 using NPOI.HSSF.UserModel;
@@ -87,11 +89,11 @@ namespace ReadY.Tests
         static DataTable Kayitlar(int sayacId)
             => new SQLiteDatabase(Application.StartupPath + "/ready.s3db").GetDataTable("SELECT * FROM SayacVerileri WHERE SayacId=" + sayacId + " ORDER BY SayacTarihZamani");
 
-        // A Makel meter with two days of profile read into the database, picked for analysis.
-        void KayitliVeri()
+        // A Makel meter with the two days of profile before `bitis` read into the database, picked for analysis.
+        void KayitliVeri(DateTime bitis)
         {
             SayacEkle("Makel");
-            Tarihler(DateTime.Today.AddDays(-2), DateTime.Today);
+            Tarihler(bitis.AddDays(-2), bitis);
             ProfilOku();
             Alan<ComboBoxEdit>(f, "comboBoxEditAnalizEdilecekSayaclar").EditValue = Alan<ComboBoxEdit>(f, "comboBoxEditAnalizEdilecekSayaclar").Properties.Items.Cast<object>().Last();
         }
@@ -181,10 +183,55 @@ namespace ReadY.Tests
             Assert.Contains(Alan<string>(f, "sKayit") + "Makel trafo " + Alan<string>(f, "sTrialsUnsuccessfull"), Memo);
         }
 
+        // The user stops the read after a day of three: the days read stay, the read counts as unsuccessful, its schedule stays.
+        [Fact]
+        public void OkumaDurdurulursaBasarisizSayilirCizelgeKalir()
+        {
+            int id = SayacEkle("Makel");
+            Tarihler(DateTime.Today.AddDays(-3), DateTime.Today);
+            bool durduruldu = false;
+            ProfilOku(() => durduruldu || (durduruldu = Kayitlar(id).Rows.Count > 0 && Durdur()));
+
+            Assert.InRange(Kayitlar(id).Rows.Count, 96, 2 * 96);
+            Assert.Contains(Alan<string>(f, "sKayit") + "Makel trafo " + Alan<string>(f, "sTrialsUnsuccessfull"), Memo);
+            Assert.Single(Cizelgeler().Rows);
+        }
+
+        bool Durdur()
+        {
+            Tikla(f, "barButtonItemYukProfiliOku");
+            return true;
+        }
+
+        static DataTable Cizelgeler() => new SQLiteDatabase(Application.StartupPath + "/ready.s3db").GetDataTable("SELECT * FROM Cizelge");
+
+        // Continuous reading from the schedule list, two trials: the first succeeds and is not repeated; the schedule stays
+        // for the next round. The user stops the reading after the first round.
+        [Fact]
+        public void SurekliOkumadaBasariliDenemeTekrarlanmazCizelgeKalir()
+        {
+            int id = SayacEkle("Makel");
+            Tarihler(DateTime.Today.AddDays(-2), DateTime.Today);
+            Duzen(f, "barEditItemDenemeSayisi").EditValue = "2";
+            Alan<RibbonPageGroup>(f, "ribbonPageGroupOkumaCizelgesi").Visible = true;
+            typeof(Form1).GetMethod("barEditItemContinuousRead_SelectedIndexChanging", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(f, new object[] { null, new ChangingEventArgs(true) });
+            Duzen(f, "barEditItemContinuousRead").EditValue = true;
+            Diyaloglarla(() => Tikla(f, "barButtonItemCizelgeEkle"));
+            string basarili = Alan<string>(f, "sKayit") + "Makel trafo " + Alan<string>(f, "sTrialsSuccessfull");
+            bool durduruldu = false;
+            ProfilOku(() => durduruldu || (durduruldu = Memo.Contains(basarili) && Durdur()));
+
+            Assert.Contains(basarili, Memo);
+            Assert.DoesNotContain(Alan<string>(f, "sBasarisizMesaji"), Memo);
+            Assert.Equal(2 * 96, Kayitlar(id).Rows.Count);
+            Assert.Single(Cizelgeler().Rows);
+        }
+
         [Fact]
         public void VerilerGrideAyrintiliVeSaatlikGelirExceleAktarilir()
         {
-            KayitliVeri();
+            KayitliVeri(DateTime.Today);
             DataGridView grid = Alan<DataGridView>(f, "dataGridViewData");
 
             Alan<CheckEdit>(f, "checkEditAyrintilar").Checked = true;
@@ -215,7 +262,7 @@ namespace ReadY.Tests
         [Fact]
         public void OsfFormuOlusturulur()
         {
-            KayitliVeri();
+            KayitliVeri(DateTime.Today);
             Alan<DateTimePicker>(f, "dateTimePickerOSFTarihi").Value = DateTime.Today;
             // the program run from a folder whose name holds a '-', with the OSF template and Results there
             string klasor = Path.Combine(Path.GetTempPath(), "ReadY-" + Guid.NewGuid().ToString("N"));
@@ -245,8 +292,10 @@ namespace ReadY.Tests
         [Fact]
         public void GrafikCizilirPdfOlarakKaydedilir()
         {
-            KayitliVeri();
-            Tarihler(DateTime.Today.AddDays(-2), DateTime.Today.AddDays(-1));
+            // the chart's range ends on a month's last day: it takes the records up to the next month's first 00:00
+            DateTime ay = DateTime.Today.AddDays(1 - DateTime.Today.Day);
+            KayitliVeri(ay);
+            Tarihler(ay.AddDays(-2), ay.AddDays(-1));
             Tikla(f, "barButtonItemGrafik");
             Bekle(() => !Alan<Thread>(f, "threadGrafikOlustur").IsAlive);
             Application.DoEvents();

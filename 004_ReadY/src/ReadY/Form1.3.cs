@@ -320,14 +320,15 @@ namespace ReadY
             {
                 if (ribbonControlMain.SelectedPage == ribbonPageSeri)
                 {
+                    object[] parametreler = new object[] {Convert.ToString(barEditItemSeeCom.EditValue),
+                        Convert.ToString(barEditItemPhysicalAddress.EditValue), Convert.ToInt32(barEditItemIntBaud.EditValue),
+                        serialPortMain, Convert.ToString(barEditItemSayacSeriNo.EditValue)};
                     t = new Thread(() =>
                     {
                         EndeksIslemleri.HaberlesmeTipi haberlesmeTipi = EndeksIslemleri.HaberlesmeTipi.SERIOptik;
                         if (!Convert.ToBoolean(barEditItemOptikyadaRS.EditValue))
                             haberlesmeTipi = EndeksIslemleri.HaberlesmeTipi.SERIRS;
-                        EndeksDegerleriniOkuYerlestir(haberlesmeTipi, new object[] {Convert.ToString(barEditItemSeeCom.EditValue),
-                        Convert.ToString(barEditItemPhysicalAddress.EditValue), Convert.ToInt32(barEditItemIntBaud.EditValue),
-                        serialPortMain, Convert.ToString(barEditItemSayacSeriNo.EditValue)});
+                        EndeksDegerleriniOkuYerlestir(haberlesmeTipi, parametreler);
                       
                     }
                         );
@@ -335,20 +336,22 @@ namespace ReadY
                 }
                 else if (ribbonControlMain.SelectedPage == ribbonPageETHGPRS && barCheckItemETH.Checked)
                 {
-                    t = new Thread(() => EndeksDegerleriniOkuYerlestir(EndeksIslemleri.HaberlesmeTipi.ETH, new object[]{
+                    object[] parametreler = new object[]{
                         Convert.ToString(barEditItemIPNo.EditValue), Convert.ToString(barEditItemPortNo.EditValue),
                         Convert.ToString(barEditItemPhysicalAddressETH.EditValue), Convert.ToBoolean(barEditItemHedefHizSecim.EditValue),
                         Convert.ToInt32(barEditItemHedefHiz.EditValue), Convert.ToInt32(barEditItemHizKarsilastirmaSuresi.EditValue),
-                        Convert.ToString(barEditItemSayacSeriNo.EditValue)}));
+                        Convert.ToString(barEditItemSayacSeriNo.EditValue)};
+                    t = new Thread(() => EndeksDegerleriniOkuYerlestir(EndeksIslemleri.HaberlesmeTipi.ETH, parametreler));
                     t.Start();
                 }
                 else if (ribbonControlMain.SelectedPage == ribbonPageETHGPRS && barCheckItemGPRS.Checked)
                 {
-                    t = new Thread(() => EndeksDegerleriniOkuYerlestir(EndeksIslemleri.HaberlesmeTipi.GPRS, new object[]{
+                    object[] parametreler = new object[]{
                         Convert.ToString(barEditItemIPNo.EditValue), Convert.ToString(barEditItemPortNo.EditValue),
                         Convert.ToString(barEditItemPhysicalAddressETH.EditValue), Convert.ToBoolean(barEditItemHedefHizSecim.EditValue),
                         Convert.ToInt32(barEditItemHedefHiz.EditValue), Convert.ToInt32(barEditItemHizKarsilastirmaSuresi.EditValue),
-                        Convert.ToString(barEditItemSayacSeriNo.EditValue)})); 
+                        Convert.ToString(barEditItemSayacSeriNo.EditValue)};
+                    t = new Thread(() => EndeksDegerleriniOkuYerlestir(EndeksIslemleri.HaberlesmeTipi.GPRS, parametreler)); 
                     t.Start();
                 }
             }

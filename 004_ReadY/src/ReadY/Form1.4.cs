@@ -309,14 +309,6 @@ namespace ReadY
 
 
 
-                        if( okumaSekli == OkumaSekli.Surekli)
-                        {
-                            int cizelgeId = this.SeciliCizelgeninIdsiniAl();
-                            this.veriTabaniIslemleri.CizelgeSil(cizelgeId);
-                        }
-
-
-
                         repositoryItemComboBox8.Items.Add(okumaListesiItem);
                     }
 

@@ -283,7 +283,7 @@ namespace ReadY
         private static void tarihSaatAl(ref string baslangicTarihiSaati, ref string bitisTarihiSaati)
         {
             DateTime baslangicTarihSaat = Convert.ToDateTime(baslangicTarihiSaati);
-            DateTime bitisTarihVeSaat = Convert.ToDateTime(bitisTarihiSaati);
+            DateTime bitisTarihVeSaat = Convert.ToDateTime(bitisTarihiSaati).AddDays(1);
             string ay = baslangicTarihSaat.Month.ToString();
             if (ay.Length == 1)
                 ay = "0" + ay;
@@ -293,7 +293,7 @@ namespace ReadY
             string ay2 = bitisTarihVeSaat.Month.ToString();
             if (ay2.Length == 1)
                 ay2 = "0" + ay2;
-            string gün2 = (bitisTarihVeSaat.Day + 1).ToString();
+            string gün2 = bitisTarihVeSaat.Day.ToString();
             if (gün2.Length == 1)
                 gün2 = "0" + gün2;
             baslangicTarihiSaati = string.Format("{0}-{1}-{2} 00:00:00", baslangicTarihSaat.Year, ay, gün);

@@ -172,7 +172,7 @@ namespace ReadY
             veriTabaniIslemleri.YeniDegerleriTabloyaEkle(sayacSeriNo, gonderilecekListe, carpan);
             kohlerFormu.SayaclaBaglantiyiKes(haberlesmeTipi,parametreler);
             
-            return true;
+            return !dur;
         }
 
         private bool LandisProfilOkuSessiz(int okunacakKayit, EndeksIslemleri.HaberlesmeTipi haberlesmeTipi, params object[] parametreler)
@@ -240,8 +240,11 @@ namespace ReadY
             {
                 landisFormu.YukProfiliKayitSablonOku();
             }
-            catch (Exception)
+            catch (Exception hata)
             {
+                this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), hata.Message);
+                log.Error(string.Format("Landis için Yuk profili kayit sablonu okunurken hata olustu.\n{0}\n{1}", hata.Message, hata.StackTrace));
+                landisFormu.SayaclaBaglantiyiKes(haberlesmeTipi);
                 return false;
             }
             this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), sYukProfiliKayitlariOkunacakMesaji);
@@ -302,7 +305,7 @@ namespace ReadY
                 if (dur)
                 {
                     landisFormu.SayaclaBaglantiyiKes(haberlesmeTipi);
-                    break;
+                    return false;
                 }
             }
             landisFormu.SayaclaBaglantiyiKes(haberlesmeTipi);
@@ -375,8 +378,11 @@ namespace ReadY
             {
                 actarisFormu.YukProfiliKayitSablonOku();
             }
-            catch (Exception)
+            catch (Exception hata)
             {
+                this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), hata.Message);
+                log.Error(string.Format("Actaris için Yuk profili kayit sablonu okunurken hata olustu.\n{0}\n{1}", hata.Message, hata.StackTrace));
+                actarisFormu.SayaclaBaglantiyiKes(haberlesmeTipi);
                 return false;
             }
             this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), sYukProfiliKayitlariOkunacakMesaji);
@@ -437,7 +443,7 @@ namespace ReadY
                 if (dur)
                 {
                     actarisFormu.SayaclaBaglantiyiKes(haberlesmeTipi);
-                    break;
+                    return false;
                 }
             }
             actarisFormu.SayaclaBaglantiyiKes(haberlesmeTipi);

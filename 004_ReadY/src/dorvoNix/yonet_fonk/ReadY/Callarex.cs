@@ -317,6 +317,8 @@ namespace ReadY
             while(true)
             {
                 int karakter = reader.Read();
+                if (karakter < 0)
+                    break;
                 Array.Resize<char>(ref cevap, cevap.Length + 1);
                 cevap[cevap.Length - 1] = (char)karakter;
                 if (cevap.Length >= 2)

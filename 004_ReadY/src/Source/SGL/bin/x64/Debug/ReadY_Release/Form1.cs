@@ -293,6 +293,7 @@ namespace ReadY
                             this.Invoke(new TumCizelgeleriSorgulaDelegate(TumCizelgeleriSorgula));
                             break;
                         }
+                        if (okundu) break;
 
                         if (denemeSayac + 1 < denemeSayisi)
                         {
@@ -494,7 +495,7 @@ namespace ReadY
                 if (dur)
                 {
                     iecDriver.SayaclaBaglantiyiKes(haberlesmeTipi, parametreler);
-                    break;
+                    return false;
                 }
             }
             iecDriver.SayaclaBaglantiyiKes(haberlesmeTipi, parametreler);
