@@ -63,18 +63,12 @@ namespace ReadY.Tests
         [Fact]
         public void ProfilCevabiYarimKalirsaOkumaBiter()
         {
-            var sahte = new TcpListener(IPAddress.Loopback, 0);
-            sahte.Start();
-            new Thread(() =>
+            var sahte = EndeksOkuTests.SahteSayac(s =>
             {
-                using (TcpClient c = sahte.AcceptTcpClient())
-                {
-                    var s = c.GetStream();
-                    while (s.ReadByte() != 3) { }      // the R5 request up to its ETX, then its BCC
-                    s.ReadByte();
-                    s.Write(new byte[] { 2, (byte)'(' }, 0, 2);
-                }
-            }) { IsBackground = true }.Start();
+                while (s.ReadByte() != 3) { }      // the R5 request up to its ETX, then its BCC
+                s.ReadByte();
+                s.Write(new byte[] { 2, (byte)'(' }, 0, 2);
+            });
             try
             {
                 SerialPort port = new SerialPort();

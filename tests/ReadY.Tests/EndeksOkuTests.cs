@@ -38,6 +38,19 @@ namespace ReadY.Tests
 
         static int Port(TcpListener l) { return ((IPEndPoint)l.LocalEndpoint).Port; }
 
+        // A meter of the test's own on a loopback port: it takes one connection and `konus` answers on it.
+        internal static TcpListener SahteSayac(Action<NetworkStream> konus)
+        {
+            var sahte = new TcpListener(IPAddress.Loopback, 0);
+            sahte.Start();
+            new Thread(() =>
+            {
+                using (TcpClient c = sahte.AcceptTcpClient())
+                    konus(c.GetStream());
+            }) { IsBackground = true }.Start();
+            return sahte;
+        }
+
         [Fact]
         public void EndeksStandIndenOkunurVeEditorlereYerlesir()
         {
@@ -95,22 +108,16 @@ namespace ReadY.Tests
         public void BccYanlisBlokReddedilir()
         {
             // STX ... !CRLF ETX ve yanlis BCC gonderen bir sayac
-            var sahte = new TcpListener(IPAddress.Loopback, 0);
-            sahte.Start();
-            new Thread(() =>
+            var sahte = SahteSayac(s =>
             {
-                using (TcpClient c = sahte.AcceptTcpClient())
-                {
-                    var s = c.GetStream();
-                    var r = new StreamReader(s, Encoding.ASCII);
-                    var w = new StreamWriter(s, Encoding.ASCII) { AutoFlush = true };
-                    r.ReadLine();
-                    w.Write("/MKL5X\r\n");
-                    r.ReadLine();
-                    w.Write("\u00021.8.0(000001.000*kWh)\r\n!\r\n\u0003\u0000");
-                    Thread.Sleep(500);
-                }
-            }) { IsBackground = true }.Start();
+                var r = new StreamReader(s, Encoding.ASCII);
+                var w = new StreamWriter(s, Encoding.ASCII) { AutoFlush = true };
+                r.ReadLine();
+                w.Write("/MKL5X\r\n");
+                r.ReadLine();
+                w.Write("\u00021.8.0(000001.000*kWh)\r\n!\r\n\u0003\u0000");
+                Thread.Sleep(500);
+            });
             try
             {
                 var z = new MemoEdit();

@@ -86,8 +86,11 @@ namespace ReadY.Tests
             Application.DoEvents();
         }
 
-        static DataTable Kayitlar(int sayacId)
-            => new SQLiteDatabase(Application.StartupPath + "/ready.s3db").GetDataTable("SELECT * FROM SayacVerileri WHERE SayacId=" + sayacId + " ORDER BY SayacTarihZamani");
+        static DataTable Veri(string sql) => new SQLiteDatabase(Application.StartupPath + "/ready.s3db").GetDataTable(sql);
+
+        static DataTable Kayitlar(int sayacId) => Veri("SELECT * FROM SayacVerileri WHERE SayacId=" + sayacId + " ORDER BY SayacTarihZamani");
+
+        static DataTable Cizelgeler() => Veri("SELECT * FROM Cizelge");
 
         // A Makel meter with the two days of profile before `bitis` read into the database, picked for analysis.
         void KayitliVeri(DateTime bitis)
@@ -202,8 +205,6 @@ namespace ReadY.Tests
             Tikla(f, "barButtonItemYukProfiliOku");
             return true;
         }
-
-        static DataTable Cizelgeler() => new SQLiteDatabase(Application.StartupPath + "/ready.s3db").GetDataTable("SELECT * FROM Cizelge");
 
         // Continuous reading from the schedule list, two trials: the first succeeds and is not repeated; the schedule stays
         // for the next round. The user stops the reading after the first round.

@@ -105,8 +105,10 @@ namespace DrariNix.XmlPdu.Infra {
 			token = xtUnknown;
 			fullElement = false;
 			if ((buffer[nextIdx] == '!') && (buffer[nextIdx + 1] == '-') && (buffer[nextIdx + 2] == '-')) {	// comment - skipped up to its "-->"
-				int end = buffer.ToString().IndexOf("-->", nextIdx + 3, StringComparison.Ordinal);
-				nextIdx = (end < 0) ? buffer.Length - 1 : end + 3;
+				nextIdx += 3;
+				while ((buffer[nextIdx] != 0) && !((buffer[nextIdx] == '-') && (buffer[nextIdx + 1] == '-') && (buffer[nextIdx + 2] == '>')))
+					nextIdx++;
+				if (buffer[nextIdx] != 0) nextIdx += 3;
 				token = xtComment;
 				return;
 			}
