@@ -97,10 +97,10 @@ namespace DrariNix.EzHdlc
 
             if (snrm.Kind == Frame.FrameKind.UA)
             {
-                maxInfoFieldLengthTransmit_ = (uint)DefaultInfoFieldLength;
-                maxInfoFieldLengthReceive_ = (uint)DefaultInfoFieldLength;
-                windowSizeTransmit_ = (uint)DefaultWindowSize;
-                windowSizeReceive_ = (uint)DefaultWindowSize;
+                maxInfoFieldLengthTransmit_ = DefaultInfoFieldLength;
+                maxInfoFieldLengthReceive_ = DefaultInfoFieldLength;
+                windowSizeTransmit_ = DefaultWindowSize;
+                windowSizeReceive_ = DefaultWindowSize;
                 if (snrm.Data != null)
                 {
                     snrm.Data.Position = 3;                 //skip the format indicator
@@ -300,7 +300,7 @@ namespace DrariNix.EzHdlc
                 )
                 ThrowHDLCException("LLC prefix missing in Response");
             System.IO.MemoryStream inMem = new System.IO.MemoryStream();
-            inMem.Write(inData.GetBuffer(), 3, (int)inData.Length - 3);
+            inMem.Write(inData.GetBuffer(), LLCResponsePrefix_.Length, (int)inData.Length - LLCResponsePrefix_.Length);
             inData = inMem;
         }
 
@@ -333,7 +333,7 @@ namespace DrariNix.EzHdlc
                         {
                             bytesReceived.Position = 0;     //skip the format indicator high
                             bytesReceived.ReadByte();
-                            readResponseLength = (((byte)bytesReceived.ReadByte() & 0x07) << 8) + ((byte)bytesReceived.ReadByte() & 255) + 2;
+                            readResponseLength = ((bytesReceived.ReadByte() & 0x07) << 8) + (bytesReceived.ReadByte() & 255) + 2;
                         }
                     }
                     else
@@ -443,8 +443,7 @@ namespace DrariNix.EzHdlc
         /// <returns></returns>
         public static string BytesToHexString(byte[] bytes)
         {
-            string s = System.BitConverter.ToString(bytes).Replace("-", "");
-            return s;
+            return System.BitConverter.ToString(bytes).Replace("-", "");
         }
 
         private static readonly string hexDigitChars = "0123456789ABCDEF";

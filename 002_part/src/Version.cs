@@ -10,9 +10,7 @@ namespace DrariNix.EzHdlc
             get
             {
                 var name = Assembly.GetExecutingAssembly().GetName();
-                var v = name.Version;
-                string s = String.Format("{0}, Version {1}", name.Name, v.ToString());
-                return s;
+                return String.Format("{0}, Version {1}", name.Name, name.Version.ToString());
             }
         }
     }
