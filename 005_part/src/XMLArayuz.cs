@@ -19,8 +19,7 @@ namespace XMLArayuz
                 XmlDocument doc = new XmlDocument();
                 doc.Load(xmlFilePath);
                 XmlElement element = doc.GetElementById(elementID);
-                string value = element.GetAttribute("deger");
-                return value;
+                return element.GetAttribute("deger");
             }
             catch (Exception e)
             {
@@ -36,8 +35,7 @@ namespace XMLArayuz
                 XmlDocument doc = new XmlDocument();
                 doc.Load(xmlFilePath);
                 XmlElement element = doc.GetElementById(elementID);
-                string value = element.GetAttribute(attributeAdi);
-                return value;
+                return element.GetAttribute(attributeAdi);
             }
             catch (Exception e)
             {
