@@ -115,10 +115,10 @@ namespace ReadY
         public static char[] SonlandirMessage()
         {
             char[] bccmsg = new char[5];
-            bccmsg[0] = System.Convert.ToChar(0x01);
+            bccmsg[0] = SOH;
             bccmsg[1] = System.Convert.ToChar(0x42);
             bccmsg[2] = System.Convert.ToChar(0x30);
-            bccmsg[3] = System.Convert.ToChar(0x03);
+            bccmsg[3] = ETX;
             bccmsg[4] = SonKarakterUret(bccmsg);
             return bccmsg;
         }
@@ -158,7 +158,7 @@ namespace ReadY
         public static char[] AcknowledgementMessageYarat(char baudr, ACKTipi mode)
         {
             char[] ackresp = new char[6];
-            ackresp[0] = System.Convert.ToChar(6);
+            ackresp[0] = ACK;
             ackresp[1] = System.Convert.ToChar(48);
             ackresp[2] = baudr;
             if (mode == ACKTipi.Profil)
@@ -167,18 +167,18 @@ namespace ReadY
                 ackresp[3] = System.Convert.ToChar(0x30);
             else
                 ackresp[3] = System.Convert.ToChar(0x37);
-            ackresp[4] = System.Convert.ToChar(13);
-            ackresp[5] = System.Convert.ToChar(10);
+            ackresp[4] = CR;
+            ackresp[5] = LF;
             return ackresp;
         }
 
         public static char[] RequestMessage(string deviceAdress)
         {
-            char begin = System.Convert.ToChar('/');
-            char request = System.Convert.ToChar('?');
-            char end = System.Convert.ToChar('!');
-            char ret = System.Convert.ToChar(13);
-            char nw = System.Convert.ToChar(10);
+            char begin = '/';
+            char request = '?';
+            char end = '!';
+            char ret = CR;
+            char nw = LF;
             char[] cevap = new char[deviceAdress.Length + 5];
             cevap[0] = begin;
             cevap[1] = request;
@@ -192,11 +192,11 @@ namespace ReadY
         }
         public static char[] RequestMessage()
         {
-            char begin = System.Convert.ToChar('/');
-            char request = System.Convert.ToChar('?');
-            char end = System.Convert.ToChar('!');
-            char ret = System.Convert.ToChar(13);
-            char nw = System.Convert.ToChar(10);
+            char begin = '/';
+            char request = '?';
+            char end = '!';
+            char ret = CR;
+            char nw = LF;
             char[] cevap = new char[] { begin, request, end, ret, nw };
             return cevap;
         }
@@ -249,7 +249,7 @@ namespace ReadY
 
         public static char SayacCevabindanHiziBul(string s)
         {
-            if (System.Convert.ToByte(s[0]) == 6)
+            if (System.Convert.ToByte(s[0]) == ACK)
                 return s[5];
             return s[4];
         }
@@ -286,10 +286,10 @@ namespace ReadY
                 if (i == 1)
                 {
                     loadstr = cevap[i] + (char)0x13 + (char)0x10;
-                    if (loadstr.Contains((char)2))
-                        loadstr = loadstr.Remove(0, loadstr.IndexOf((char)2) + 1);
-                    if (loadstr.Contains((char)1))
-                        loadstr = loadstr.Remove(0, loadstr.IndexOf((char)1) + 1);
+                    if (loadstr.Contains(STX))
+                        loadstr = loadstr.Remove(0, loadstr.IndexOf(STX) + 1);
+                    if (loadstr.Contains(SOH))
+                        loadstr = loadstr.Remove(0, loadstr.IndexOf(SOH) + 1);
 
                 }
                 else
