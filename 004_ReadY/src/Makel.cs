@@ -337,10 +337,10 @@ namespace ReadY
         {
             char[] saatMessage;
             saatMessage = new char[13];
-            saatMessage[0] = Convert.ToChar(0x01);
+            saatMessage[0] = SOH;
             saatMessage[1] = Convert.ToChar(0x52);
             saatMessage[2] = Convert.ToChar(0x32);
-            saatMessage[3] = Convert.ToChar(0x02);
+            saatMessage[3] = STX;
             saatMessage[4] = Convert.ToChar(0x30);
             saatMessage[5] = Convert.ToChar(0x2E);
             saatMessage[6] = Convert.ToChar(0x39);
@@ -348,7 +348,7 @@ namespace ReadY
             saatMessage[8] = Convert.ToChar(0x31);
             saatMessage[9] = Convert.ToChar(0x28);
             saatMessage[10] = Convert.ToChar(0x29);
-            saatMessage[11] = Convert.ToChar(0x03);
+            saatMessage[11] = ETX;
             saatMessage[12] = SonKarakterUret(saatMessage);
 
             return saatMessage;
@@ -362,10 +362,10 @@ namespace ReadY
         {
             char[] tarihMessage;
             tarihMessage = new char[13];
-            tarihMessage[0] = Convert.ToChar(0x01);
+            tarihMessage[0] = SOH;
             tarihMessage[1] = Convert.ToChar(0x52);
             tarihMessage[2] = Convert.ToChar(0x32);
-            tarihMessage[3] = Convert.ToChar(0x02);
+            tarihMessage[3] = STX;
             tarihMessage[4] = Convert.ToChar(0x30);
             tarihMessage[5] = Convert.ToChar(0x2E);
             tarihMessage[6] = Convert.ToChar(0x39);
@@ -373,7 +373,7 @@ namespace ReadY
             tarihMessage[8] = Convert.ToChar(0x32);
             tarihMessage[9] = Convert.ToChar(0x28);
             tarihMessage[10] = Convert.ToChar(0x29);
-            tarihMessage[11] = Convert.ToChar(0x03);
+            tarihMessage[11] = ETX;
             tarihMessage[12] = SonKarakterUret(tarihMessage);
 
             return tarihMessage;
@@ -387,10 +387,10 @@ namespace ReadY
         {
             char[] seriNoMessage;
             seriNoMessage = new char[13];
-            seriNoMessage[0] = Convert.ToChar(0x01);
+            seriNoMessage[0] = SOH;
             seriNoMessage[1] = Convert.ToChar(0x52);
             seriNoMessage[2] = Convert.ToChar(0x32);
-            seriNoMessage[3] = Convert.ToChar(0x02);
+            seriNoMessage[3] = STX;
             seriNoMessage[4] = Convert.ToChar(0x30);
             seriNoMessage[5] = Convert.ToChar(0x2E);
             seriNoMessage[6] = Convert.ToChar(0x30);
@@ -398,7 +398,7 @@ namespace ReadY
             seriNoMessage[8] = Convert.ToChar(0x30);
             seriNoMessage[9] = Convert.ToChar(0x28);
             seriNoMessage[10] = Convert.ToChar(0x29);
-            seriNoMessage[11] = Convert.ToChar(0x03);
+            seriNoMessage[11] = ETX;
             seriNoMessage[12] = SonKarakterUret(seriNoMessage);
 
             return seriNoMessage;
@@ -414,11 +414,10 @@ namespace ReadY
             baslamaTarihi = baslamaTarihi.AddHours(-23);
             baslamaTarihi = baslamaTarihi.AddMinutes(-59);
 
-            var one = baslamaTarihi.AddDays(1 - kacGunGeriye);
-            var thr = baslamaTarihi.AddDays(-kacGunGeriye);
-            okumaAraligi = KayitAl(thr, one);
-            var sonuc = YukProfiliOkumaAraligiSor(okumaAraligi, ref cevaplar);
-            return sonuc;
+            var bitis = baslamaTarihi.AddDays(1 - kacGunGeriye);
+            var baslangic = baslamaTarihi.AddDays(-kacGunGeriye);
+            okumaAraligi = KayitAl(baslangic, bitis);
+            return YukProfiliOkumaAraligiSor(okumaAraligi, ref cevaplar);
         }
 
         private bool YukProfiliOkumaAraligiSor(String okumaAraligi, ref List<YukProfiliKaydi> cevaplar)
@@ -510,7 +509,7 @@ namespace ReadY
                 cevapText += cevap[i];
             }
 
-            string[] kayitlar = cevapText.Split(Convert.ToChar(0x0D), Convert.ToChar(0x0A));
+            string[] kayitlar = cevapText.Split(CR, LF);
 
             for (int i = 0; i < kayitlar.Length; i++)
             {
@@ -557,10 +556,10 @@ namespace ReadY
                 yukProfiliMessage = new char[33];
             else
                 yukProfiliMessage = new char[13];
-            yukProfiliMessage[0] = Convert.ToChar(0x01);
+            yukProfiliMessage[0] = SOH;
             yukProfiliMessage[1] = Convert.ToChar(0x52);
             yukProfiliMessage[2] = Convert.ToChar(0x32);
-            yukProfiliMessage[3] = Convert.ToChar(0x02);
+            yukProfiliMessage[3] = STX;
             yukProfiliMessage[4] = Convert.ToChar(0x50);
             yukProfiliMessage[5] = Convert.ToChar(0x2E);
             yukProfiliMessage[6] = Convert.ToChar(0x30);
@@ -577,7 +576,7 @@ namespace ReadY
             }
 
             yukProfiliMessage[yukProfiliMessage.Length - 3] = Convert.ToChar(0x29);
-            yukProfiliMessage[yukProfiliMessage.Length - 2] = Convert.ToChar(0x03);
+            yukProfiliMessage[yukProfiliMessage.Length - 2] = ETX;
             yukProfiliMessage[yukProfiliMessage.Length - 1] = SonKarakterUret(yukProfiliMessage);
             return yukProfiliMessage;
         }
