@@ -162,9 +162,7 @@ namespace ReadY
         public int[] YukProfiliKayitSayisiveSonKayıtSor()
         {
             char[] istek = YukProfiliMessage();
-            int[] yukprfkayitsayisi = new int[2];
             char[] cevap;
-            yukprfkayitsayisi = new int[2];
             cevap = new char[26];
             writer.Write(istek);
             reader.ReadBlock(cevap, 0, cevap.Length);
@@ -173,8 +171,7 @@ namespace ReadY
                 return KayitSayisiAl(cevap);
             else
             {
-                yukprfkayitsayisi = new int[2];
-                return yukprfkayitsayisi;
+                return new int[2];
             }
         }
         private static int[] KayitSayisiAl(char[] cevap)
@@ -420,7 +417,7 @@ namespace ReadY
 
         private static bool ACKCheck(int ackread)
         {
-            if (ackread == 6)
+            if (ackread == ACK)
                 return true;
             else
                 return false;
@@ -434,10 +431,10 @@ namespace ReadY
         {
             char[] mesaj = new char[19];
 
-            mesaj[0] = Convert.ToChar(0x01);
+            mesaj[0] = SOH;
             mesaj[1] = Convert.ToChar(0x52);
             mesaj[2] = Convert.ToChar(0x32);
-            mesaj[3] = Convert.ToChar(0x02);
+            mesaj[3] = STX;
             mesaj[4] = Convert.ToChar(0x31);
             mesaj[5] = Convert.ToChar(0x32);
             mesaj[6] = Convert.ToChar(0x38);
@@ -451,7 +448,7 @@ namespace ReadY
             mesaj[14] = Convert.ToChar(0x30);
             mesaj[15] = Convert.ToChar(0x28);
             mesaj[16] = Convert.ToChar(0x29);
-            mesaj[17] = Convert.ToChar(0x03);
+            mesaj[17] = ETX;
             mesaj[18] = IECDriver.SonKarakterUret(mesaj);
 
 
@@ -462,10 +459,10 @@ namespace ReadY
         {
             char[] mesaj = new char[14];
 
-            mesaj[0] = Convert.ToChar(0x01);
+            mesaj[0] = SOH;
             mesaj[1] = Convert.ToChar(0x52);
             mesaj[2] = Convert.ToChar(0x32);
-            mesaj[3] = Convert.ToChar(0x02);
+            mesaj[3] = STX;
             mesaj[4] = Convert.ToChar(0x39);
             mesaj[5] = Convert.ToChar(0x39);
             mesaj[6] = Convert.ToChar(0x2E);
@@ -474,7 +471,7 @@ namespace ReadY
             mesaj[9] = Convert.ToChar(0x30);
             mesaj[10] = Convert.ToChar(0x28);
             mesaj[11] = Convert.ToChar(0x29);
-            mesaj[12] = Convert.ToChar(0x03);
+            mesaj[12] = ETX;
             mesaj[13] = IECDriver.SonKarakterUret(mesaj);
 
             return mesaj;
@@ -484,10 +481,10 @@ namespace ReadY
         {
             char[] mesaj = new char[19];
             //01 52 32 02 31 32 38 2E 35 30 2E 34 28 00 00 00 29 03 CF
-            mesaj[0] = Convert.ToChar(0x01);
+            mesaj[0] = SOH;
             mesaj[1] = Convert.ToChar(0x52);
             mesaj[2] = Convert.ToChar(0x32);
-            mesaj[3] = Convert.ToChar(0x02);
+            mesaj[3] = STX;
             mesaj[4] = Convert.ToChar(0x31);
             mesaj[5] = Convert.ToChar(0x32);
             mesaj[6] = Convert.ToChar(0x38);
@@ -500,16 +497,16 @@ namespace ReadY
 
 
 
-            int uyuzlukop = kayitno / 256;
-            int secondresult = kayitno % 256;
-            int onluklarbasamagi = secondresult / 16;
-            int birliklerbasamagi = secondresult % 16;
-            mesaj[13] = HexVer(uyuzlukop);
+            int yuzluklerbasamagi = kayitno / 256;
+            int kalan = kayitno % 256;
+            int onluklarbasamagi = kalan / 16;
+            int birliklerbasamagi = kalan % 16;
+            mesaj[13] = HexVer(yuzluklerbasamagi);
             mesaj[14] = HexVer(onluklarbasamagi);
             mesaj[15] = HexVer(birliklerbasamagi);
 
             mesaj[16] = Convert.ToChar(0x29);
-            mesaj[17] = Convert.ToChar(0x03);
+            mesaj[17] = ETX;
             mesaj[18] = IECDriver.SonKarakterUret(mesaj);
             return mesaj;
         }
