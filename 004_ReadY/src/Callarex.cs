@@ -193,7 +193,7 @@ namespace ReadY
             writer.Write(b);
             writer.Flush();
 
-            if ((int)haberlesmeTipi == 0 || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
+            if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIOptik || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
 
             {
                 System.Console.WriteLine("Baud Rate = " + ((SerialPort)parametreler[3]).BaudRate);
@@ -217,9 +217,9 @@ namespace ReadY
 
                     while (true)
                     {
-                        int kullanilmayacak = reader.Read();
+                        int karakter = reader.Read();
                         Array.Resize<char>(ref cevap, cevap.Length + 1);
-                        cevap[cevap.Length - 1] = Convert.ToChar(kullanilmayacak);
+                        cevap[cevap.Length - 1] = Convert.ToChar(karakter);
                     }
                 }
                 catch (Exception) { }
@@ -266,7 +266,7 @@ namespace ReadY
                 reader.BaseStream.ReadTimeout = oldTimeout;
                 if (tcpClient != null)
                     tcpClient.Client.Blocking = true;
-                if (cevap == 0X06)
+                if (cevap == ACK)
                     return true;
                 else
                     return false;
@@ -294,13 +294,12 @@ namespace ReadY
             DateTime simdikitar = OkumaBaslamaTarihi;
             simdikitar = simdikitar.AddHours(-23);
             simdikitar = simdikitar.AddMinutes(-59);
-            DateTime kacinciKayitBaslangicTarihi = simdikitar.AddDays( 1 - kacGunGeriye);
+            DateTime bitisTarihi = simdikitar.AddDays( 1 - kacGunGeriye);
             DateTime baslangicTarihi = simdikitar.AddDays(- kacGunGeriye);
             
-            kayitdeger = KayitAl(baslangicTarihi, kacinciKayitBaslangicTarihi);
+            kayitdeger = KayitAl(baslangicTarihi, bitisTarihi);
 
-            bool cevapTuru = YukProfiliOkumaAraligiSor(kayitdeger, ref cevaplar);
-            return cevapTuru;
+            return YukProfiliOkumaAraligiSor(kayitdeger, ref cevaplar);
         }
         /// <summary>
         /// Verilen okuma araligi icin sayactan yuk profili kayitlarini ister ve cevabi kayitlara cevirir.
@@ -402,10 +401,9 @@ namespace ReadY
             {
                 icerik += cevap[i];
             }
-            string[] kayitlarDizisi = icerik.Split(Convert.ToChar(CR), Convert.ToChar(LF));
+            string[] kayitlarDizisi = icerik.Split(CR, LF);
 
-            string[] eleyecekkayitlarDizisi = new string[kayitlarDizisi.Length];
-            eleyecekkayitlarDizisi = kayitlarDizisi;
+            string[] eleyecekkayitlarDizisi = kayitlarDizisi;
             string oncekiKayitTarihZamani = "";
             bool ilkEleme = false;
             bool ikinciEleme = false;
@@ -447,7 +445,7 @@ namespace ReadY
                     if (i == eleyecekkayitlarDizisi.Length - 1)
                         eleyecekkayitlar += eleyecekkayitlarDizisi[i];
                     else
-                        eleyecekkayitlar += eleyecekkayitlarDizisi[i] + Convert.ToChar(CR) + Convert.ToChar(LF);
+                        eleyecekkayitlar += eleyecekkayitlarDizisi[i] + CR + LF;
                     
                 }
             }
@@ -457,8 +455,8 @@ namespace ReadY
 
         private static string KayitTarihZamaniAl(string kayit)
         {
-            string[] parganediz = kayit.Split('(', ')');
-            string tarih = parganediz[1];
+            string[] parcalar = kayit.Split('(', ')');
+            string tarih = parcalar[1];
 
             int yil = 2000 + 10 * SayiyaCevir(tarih[0]) + SayiyaCevir(tarih[1]);
             int ay = 10 * SayiyaCevir(tarih[3]) + SayiyaCevir(tarih[4]);
@@ -508,7 +506,7 @@ namespace ReadY
                 icerik += cevap[i];
             }
 
-            String[] kayitlarDizisi = icerik.Split(Convert.ToChar(CR), Convert.ToChar(LF));
+            String[] kayitlarDizisi = icerik.Split(CR, LF);
 
             for (int i = 0; i < kayitlarDizisi.Length; i++)
             {
@@ -530,8 +528,8 @@ namespace ReadY
         {
             YukProfiliKaydi yeniKayit = new YukProfiliKaydi();
 
-            String[] parganediz = kayit.Split('(', ')');
-            string tarih = parganediz[1];
+            String[] parcalar = kayit.Split('(', ')');
+            string tarih = parcalar[1];
             int yil = 2000 + 10 * SayiyaCevir(tarih[0]) + SayiyaCevir(tarih[1]);
             int ay = 10 * SayiyaCevir(tarih[3]) + SayiyaCevir(tarih[4]);
             int gun = 10 * SayiyaCevir(tarih[6]) + SayiyaCevir(tarih[7]);
@@ -540,16 +538,16 @@ namespace ReadY
 
             yeniKayit.KayitTarihi = new DateTime(yil, ay, gun, saat, dakika, 0);
 
-            if (parganediz.Length > 11)
+            if (parcalar.Length > 11)
             {
-                yeniKayit.ImpActiveIndex = SayiyaCevir(parganediz[3]);
-                yeniKayit.ExpActiveIndex = SayiyaCevir(parganediz[5]);
-                yeniKayit.Durum = DurumAl(parganediz[7]);
+                yeniKayit.ImpActiveIndex = SayiyaCevir(parcalar[3]);
+                yeniKayit.ExpActiveIndex = SayiyaCevir(parcalar[5]);
+                yeniKayit.Durum = DurumAl(parcalar[7]);
             }
             else
             {
-                yeniKayit.ImpActiveIndex = SayiyaCevir(parganediz[3]);
-                yeniKayit.Durum = DurumAl(parganediz[5]);
+                yeniKayit.ImpActiveIndex = SayiyaCevir(parcalar[3]);
+                yeniKayit.Durum = DurumAl(parcalar[5]);
             }
 
             return yeniKayit;
@@ -978,10 +976,7 @@ namespace ReadY
             char[] cevap = new char[18];
             reader.ReadBlock(cevap, 0, cevap.Length);
 
-            string tarifeStructure = "";
-
-            tarifeStructure = ParantezIciAl(cevap);
-            return tarifeStructure;
+            return ParantezIciAl(cevap);
         }
 
         /// <summary>
@@ -998,10 +993,7 @@ namespace ReadY
             char[] cevap = new char[42];
             reader.ReadBlock(cevap, 0, cevap.Length);
 
-            string tarifeZone = "";
-
-            tarifeZone = ParantezIciAl(cevap);
-            return tarifeZone;
+            return ParantezIciAl(cevap);
         }
 
         private static char[] TarifeZoneOkuMessage(int tarifeTipi)
