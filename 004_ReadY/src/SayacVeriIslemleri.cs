@@ -118,15 +118,15 @@ namespace ReadY
             endeksDegerleri.Add(StandartArama(ref sayacCevaplari, "8.8.0*", ParantezTipi.Tekli));
             endeksDegerleri.Add(StandartArama(ref sayacCevaplari, "8.8.0*", ParantezTipi.Tekli));
 
-            string dummyCaseString;
+            string demandDegeri;
 
             try
             {
-                dummyCaseString = StandartArama(ref sayacCevaplari, "1.6.0", ParantezTipi.Ikili);
+                demandDegeri = StandartArama(ref sayacCevaplari, "1.6.0", ParantezTipi.Ikili);
 
-                if (dummyCaseString.Length > 0)
+                if (demandDegeri.Length > 0)
                 {
-                    endeksDegerleri.Add(dummyCaseString);
+                    endeksDegerleri.Add(demandDegeri);
                     endeksDegerleri.Add(StandartArama(ref sayacCevaplari, "1.6.0*", ParantezTipi.Ikili));
                     endeksDegerleri.Add(StandartArama(ref sayacCevaplari, "1.6.0*", ParantezTipi.Ikili));
                 }
@@ -139,11 +139,11 @@ namespace ReadY
             }
             catch (IndexOutOfRangeException)
             {
-                dummyCaseString = StandartArama(ref sayacCevaplari, "1.6.0", ParantezTipi.Tekli);
+                demandDegeri = StandartArama(ref sayacCevaplari, "1.6.0", ParantezTipi.Tekli);
 
-                if (dummyCaseString.Length > 0)
+                if (demandDegeri.Length > 0)
                 {
-                    endeksDegerleri.Add(dummyCaseString);
+                    endeksDegerleri.Add(demandDegeri);
                     endeksDegerleri.Add(StandartArama(ref sayacCevaplari, "1.6.0*", ParantezTipi.Tekli));
                     endeksDegerleri.Add(StandartArama(ref sayacCevaplari, "1.6.0*", ParantezTipi.Tekli));
                 }
@@ -186,11 +186,11 @@ namespace ReadY
 
             try
             {
-                dummyCaseString = StandartArama(ref sayacCevaplari, "2.6.0", ParantezTipi.Ikili);
+                demandDegeri = StandartArama(ref sayacCevaplari, "2.6.0", ParantezTipi.Ikili);
 
-                if (dummyCaseString.Length > 0)
+                if (demandDegeri.Length > 0)
                 {
-                    endeksDegerleri.Add(dummyCaseString);
+                    endeksDegerleri.Add(demandDegeri);
                     endeksDegerleri.Add(StandartArama(ref sayacCevaplari, "2.6.0*", ParantezTipi.Ikili));
                     endeksDegerleri.Add(StandartArama(ref sayacCevaplari, "2.6.0*", ParantezTipi.Ikili));
                 }
@@ -203,11 +203,11 @@ namespace ReadY
             }
             catch (IndexOutOfRangeException)
             {
-                dummyCaseString = StandartArama(ref sayacCevaplari, "2.6.0", ParantezTipi.Tekli);
+                demandDegeri = StandartArama(ref sayacCevaplari, "2.6.0", ParantezTipi.Tekli);
 
-                if (dummyCaseString.Length > 0)
+                if (demandDegeri.Length > 0)
                 {
-                    endeksDegerleri.Add(dummyCaseString);
+                    endeksDegerleri.Add(demandDegeri);
                     endeksDegerleri.Add(StandartArama(ref sayacCevaplari, "2.6.0*", ParantezTipi.Tekli));
                     endeksDegerleri.Add(StandartArama(ref sayacCevaplari, "2.6.0*", ParantezTipi.Tekli));
                 }
@@ -312,7 +312,7 @@ namespace ReadY
             for (int i = 0; i < 6; i++)
             {
 
-                string rawData = StandartArama2(ref aktifveKombiRaporIcinHamData, "1.6.0");
+                string rawData = StandartAramaHamSatir(ref aktifveKombiRaporIcinHamData, "1.6.0");
                 string[] tempStr = rawData.Split(new char[] { '(', ')' });
 
                 if ( rawData.Length > 0 )
@@ -343,7 +343,7 @@ namespace ReadY
             for (int i = 0; i < 12; i++)
             {
 
-                string rawData = StandartArama2(ref aktifveKombiRaporIcinHamData, "96.71");
+                string rawData = StandartAramaHamSatir(ref aktifveKombiRaporIcinHamData, "96.71");
                 string[] tempStr = rawData.Split(new char[] { '(', ')' });
 
                 if (rawData.Length > 0)
@@ -488,7 +488,7 @@ namespace ReadY
 
             for (int i = 0; i < 15; i++)
             {
-                string rawData = StandartArama2(ref aktifveKombiRaporIcinHamData, "1.6.0");
+                string rawData = StandartAramaHamSatir(ref aktifveKombiRaporIcinHamData, "1.6.0");
                 string[] tempStr = rawData.Split(new char[] { '(', ')' });
 
                 if (rawData.Length > 0)
@@ -536,7 +536,7 @@ namespace ReadY
             for (int i = 0; i < 12; i++)
             {
 
-                string rawData = StandartArama2(ref aktifveKombiRaporIcinHamData, "96.71");
+                string rawData = StandartAramaHamSatir(ref aktifveKombiRaporIcinHamData, "96.71");
                 string[] tempStr = rawData.Split(new char[] { '(', ')' });
 
                 if (rawData.Length > 0)
@@ -908,7 +908,7 @@ namespace ReadY
             return memoEditSatirlari[4].Substring(1, memoEditSatirlari[4].Length - 1);
         }
 
-        private static string StandartArama2(ref List<string> sayacCevaplari, string obisKodu)
+        private static string StandartAramaHamSatir(ref List<string> sayacCevaplari, string obisKodu)
         {
             string sonuc = "";
 
@@ -1062,7 +1062,7 @@ namespace ReadY
 
             Char cFirst = okunanDegerler[0];
 
-            if (cFirst == Convert.ToChar(0x01) || cFirst == Convert.ToChar(0x02)) okunanDegerler = okunanDegerler.Remove(0, 1); //STX veya SOHformatýndaki karakterleri kaldýrýyoruk
+            if (cFirst == IECDriver.SOH || cFirst == IECDriver.STX) okunanDegerler = okunanDegerler.Remove(0, 1); //STX veya SOHformatýndaki karakterleri kaldýrýyoruk
 
             int i = 7;
             do
@@ -1082,7 +1082,7 @@ namespace ReadY
 
             Char cFirst = okunanDeger[0];
 
-            if (cFirst == Convert.ToChar(0x01) || cFirst == Convert.ToChar(0x02)) okunanDeger = okunanDeger.Remove(0, 1); //STX veya SOHformatýndaki ilk karakteri kaldýrýyoruk
+            if (cFirst == IECDriver.SOH || cFirst == IECDriver.STX) okunanDeger = okunanDeger.Remove(0, 1); //STX veya SOHformatýndaki ilk karakteri kaldýrýyoruk
 
             int i = 7;
             do
