@@ -165,7 +165,7 @@ namespace ReadY {
             {
                 string sql = String.Format("update sayaclar set SayacPeriyodu='{0}' where Id ='{1}'", Convert.ToInt32(sayacPeriyodu), Convert.ToInt32(sayacId));
                 Console.WriteLine(sql);
-                int result = db.ExecuteNonQuery(sql);
+                db.ExecuteNonQuery(sql);
             }
             catch (Exception ex)
             {
@@ -184,7 +184,7 @@ namespace ReadY {
             {
                 string sql = String.Format("update sayaclar set FizikselAdres='{0}' where SayacSeriNo ='{1}'", SqlMetni(adres), SqlMetni(sayacSeriNo));
                 Console.WriteLine(sql);
-                int result = db.ExecuteNonQuery(sql);
+                db.ExecuteNonQuery(sql);
             }
             catch (Exception ex)
             {
@@ -233,7 +233,7 @@ namespace ReadY {
             {
                 string sql = String.Format("insert into sayaclar (LokasyonAdi, SayacTipi, SayacSeriNo, HaberlesmeSekli, FizikselAdres, IPno,PortNo,	HizKarsilastirmaSuresi,	HedefHizSabit,	HedefHiz,	ComPort,	BaslangicBaudHizi,	Carpan) values ('{0}', '{1}', '{2}', '{3}', '{4}',	'{5}',{6}, {7}, {8}, {9}, '{10}', {11}, {12});", SqlMetni(lokasyonAdi), SqlMetni(sayacTipi), SqlMetni(sayacSeriNo), SqlMetni(haberlesmeSekli), SqlMetni(fizikselAdres), SqlMetni(ipNo), (string)portNo, Convert.ToString(hizKarsilastirmaSuresi), Convert.ToInt32(hedefHizSabit), Convert.ToString(hedefHiz), SqlMetni(comPort), baslangicBaudHizi, Convert.ToString(carpan).Replace(',', '.'));
                 Console.WriteLine(sql);
-                int result = db.ExecuteNonQuery(sql);
+                db.ExecuteNonQuery(sql);
             }
             catch (Exception ex)
             {
@@ -321,7 +321,7 @@ namespace ReadY {
                                            okumaBaslangic.Year, ay, gun, okumaBaslangic.ToString(format, provider),
                                            okumaBitis.Year, ayx, gunx, okumaBitis.ToString(format, provider));
                 Console.WriteLine(sql);
-                int result = db.ExecuteNonQuery(sql);
+                db.ExecuteNonQuery(sql);
             }
             catch (Exception ex)
             {
@@ -352,7 +352,7 @@ namespace ReadY {
         {
         	try {
                 Console.WriteLine("delete from cizelge");
-        		int result = db.ExecuteNonQuery("delete from cizelge");
+        		db.ExecuteNonQuery("delete from cizelge");
         	} catch (Exception ex) {
             	Console.WriteLine("Tüm Cizelge boşaltılırken hata olustu\n" + ex.StackTrace);
         		log.Error("Tüm Cizelge boşaltılırken hata olustu\n" + ex.StackTrace);
@@ -601,15 +601,15 @@ namespace ReadY {
             {
                 for (int i = 0; i < kayitlar.Count; i++)
                 {
-                    double aktif = 0;
-                    double kapasitif = 0;
-                    double induktif = 0;
-                    double exp = 0;
+                    double impAktifAvrg = 0;
+                    double expAktifAvrg = 0;
+                    double impReaktifAvrg = 0;
+                    double expReaktifAvrg = 0;
                     
-                    aktif = kayitlar[i].IMPAktifEnerjiAvrg;
-                    kapasitif = kayitlar[i].EXPAktifEnerjiAvrg;
-                    induktif = kayitlar[i].IMPReaktifEnerjiAvrg;
-                    exp = kayitlar[i].EXPReaktifEnerjiAvrg;
+                    impAktifAvrg = kayitlar[i].IMPAktifEnerjiAvrg;
+                    expAktifAvrg = kayitlar[i].EXPAktifEnerjiAvrg;
+                    impReaktifAvrg = kayitlar[i].IMPReaktifEnerjiAvrg;
+                    expReaktifAvrg = kayitlar[i].EXPReaktifEnerjiAvrg;
                     
                     double aktif1 = 0;
                     double kapasitif1 = 0;
@@ -645,10 +645,10 @@ namespace ReadY {
                     insertValues.Add("ImpKapasitifEnerji", Math.Round(carpan*impk1, 3).ToString().Replace(',', '.'));
                     insertValues.Add("ExpInduktifEnerji", Math.Round(carpan*expi1, 3).ToString().Replace(',', '.'));
                     insertValues.Add("durum", kayitlar[i].Durum);
-                    insertValues.Add("IMPAktifEnerjiAvrg", Math.Round(carpan*aktif, 3).ToString().Replace(',', '.'));
-                    insertValues.Add("EXPAktifEnerjiAvrg", Math.Round(carpan*kapasitif, 3).ToString().Replace(',', '.'));
-                    insertValues.Add("IMPReaktifEnerjiAvrg", Math.Round(carpan*induktif, 3).ToString().Replace(',', '.'));
-                    insertValues.Add("EXPReaktifEnerjiAvrg", Math.Round(carpan*exp, 3).ToString().Replace(',', '.'));
+                    insertValues.Add("IMPAktifEnerjiAvrg", Math.Round(carpan*impAktifAvrg, 3).ToString().Replace(',', '.'));
+                    insertValues.Add("EXPAktifEnerjiAvrg", Math.Round(carpan*expAktifAvrg, 3).ToString().Replace(',', '.'));
+                    insertValues.Add("IMPReaktifEnerjiAvrg", Math.Round(carpan*impReaktifAvrg, 3).ToString().Replace(',', '.'));
+                    insertValues.Add("EXPReaktifEnerjiAvrg", Math.Round(carpan*expReaktifAvrg, 3).ToString().Replace(',', '.'));
                     
                     try
                     {
@@ -842,8 +842,7 @@ namespace ReadY {
                             	toplanacak = true;
                         } else {
                         	if (sayacTarihZamani1.Hour == 0 && sayacTarihZamani1.Minute == 0) {
-                        		TimeSpan fark = new TimeSpan();
-                        		fark = sayacTarihZamani1 - sayacTarihZamani2;
+                        		TimeSpan fark = sayacTarihZamani1 - sayacTarihZamani2;
                             	if (fark < TimeSpan.FromMinutes(min))
                             		toplanacak = true;
                             	else
@@ -924,7 +923,7 @@ namespace ReadY {
         
         
         public OSFDegerleri[,] SayacVerileriniOSFSaatlikSorgula(int sayacId, String yil, String ay) {
-            OSFDegerleri[,] oszy = new OSFDegerleri[31,24];
+            OSFDegerleri[,] saatlikDegerler = new OSFDegerleri[31,24];
         	
             if (ay.Length == 1)
                 ay = "0" + ay;
@@ -985,8 +984,7 @@ namespace ReadY {
                             	toplanacak = true;
                         } else {
                         	if (sayacTarihZamani1.Hour == 0 && sayacTarihZamani1.Minute == 0) {
-                        		TimeSpan fark = new TimeSpan();
-                        		fark = sayacTarihZamani1 - sayacTarihZamani2;
+                        		TimeSpan fark = sayacTarihZamani1 - sayacTarihZamani2;
                             	if (fark < TimeSpan.FromMinutes(min))
                             		toplanacak = true;
                             	else
@@ -1020,7 +1018,7 @@ namespace ReadY {
             
             for(int i=0;i<31;i++)
             	for(int j=0;j<24;j++)
-            		oszy[i,j]=bos;	//diziyi olabildigince 0la doldur
+            		saatlikDegerler[i,j]=bos;	//diziyi olabildigince 0la doldur
             
             try
             {
@@ -1047,7 +1045,7 @@ namespace ReadY {
             		o.aExp=(double)degerler.Rows[i]["ExpEnerji"];
 					
 					
-            		oszy[gun - 1, saat - 1] = o;
+            		saatlikDegerler[gun - 1, saat - 1] = o;
             		
             	}
             }
@@ -1055,7 +1053,7 @@ namespace ReadY {
             	log.Error("OSFDegerleri değerleri hesaplanırken hata!!!");
 			}
             
-            return oszy;
+            return saatlikDegerler;
         }
         
         
