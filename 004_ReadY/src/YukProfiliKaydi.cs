@@ -4,8 +4,8 @@ namespace ReadY
 {
     class YukProfiliKaydi
     {
-        private double impakTif_enerjiAvrg;
-        private double expakTif_enerjiAvrg;
+        private double impAktif_enerjiAvrg;
+        private double expAktif_enerjiAvrg;
         double impReaktif_enerjiAvrg;
         double expReaktif_enerjiAvrg;
         double impactiveIndex;
@@ -31,13 +31,13 @@ namespace ReadY
 
         public double IMPAktifEnerjiAvrg
         {
-            get { return impakTif_enerjiAvrg; }
-            set { impakTif_enerjiAvrg = value; }
+            get { return impAktif_enerjiAvrg; }
+            set { impAktif_enerjiAvrg = value; }
         }
         public double EXPAktifEnerjiAvrg
         {
-            get { return expakTif_enerjiAvrg; }
-            set { expakTif_enerjiAvrg = value; }
+            get { return expAktif_enerjiAvrg; }
+            set { expAktif_enerjiAvrg = value; }
         }
         public double IMPReaktifEnerjiAvrg
         {
