@@ -17,21 +17,21 @@ namespace ReadY
     {
         private bool KohlerProfilOkuSessiz(int okunacakKayit, EndeksIslemleri.HaberlesmeTipi haberlesmeTipi, params object[] parametreler)
         {
-            Kohler kohlerFormu = new Kohler();
+            Kohler kohlerCihazi = new Kohler();
 
             string cevap = "";
-            bool exceptionOlustu = true;
+            bool ackAlindi = true;
             int toplamKayitSayisi = 0, sonKayitNo = 0;
             aktifOkunanYukProfiliSayacHaberlesmeTipi = haberlesmeTipi.ToString();
 
-            string formatSec;
-            int sayacSeriNo;
+            string fizikselAdres;
+            int sayacID;
             float carpan;
             if(haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.ETH ||
                 haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.GPRS)
             {
-                formatSec = (string)parametreler[2];
-                sayacSeriNo = (int)parametreler[6];
+                fizikselAdres = (string)parametreler[2];
+                sayacID = (int)parametreler[6];
                 carpan = (float)parametreler[7];
 
                 aktifOkunanYukProfiliSayaciIpNo = (string)parametreler[0];
@@ -39,8 +39,8 @@ namespace ReadY
             }
             else
             {
-                formatSec = (string)parametreler[1];
-                sayacSeriNo = (int)parametreler[4];
+                fizikselAdres = (string)parametreler[1];
+                sayacID = (int)parametreler[4];
                 carpan = (float)parametreler[5];
 
                 aktifOkunanYukProfiliSayaciComPort = (string)parametreler[0];
@@ -54,40 +54,40 @@ namespace ReadY
             z.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), sBaglaniliyor);
             try
             {
-                kohlerFormu.SayaclaBaglantiKur(haberlesmeTipi, parametreler);
+                kohlerCihazi.SayaclaBaglantiKur(haberlesmeTipi, parametreler);
             }
             catch (UnauthorizedAccessException hata)
             {
-                kohlerFormu.SayaclaBaglantiyiKes(haberlesmeTipi, parametreler);
+                kohlerCihazi.SayaclaBaglantiyiKes(haberlesmeTipi, parametreler);
                 return ExceptionAninda(sPortAcilamadi, hata.Message, hata.StackTrace);
             }
             catch (System.Net.Sockets.SocketException hata)
             {
-                kohlerFormu.SayaclaBaglantiyiKes(haberlesmeTipi, parametreler);
+                kohlerCihazi.SayaclaBaglantiyiKes(haberlesmeTipi, parametreler);
                 return ExceptionAninda(sBaglanamadi, hata.Message, hata.StackTrace);
             }
             catch (Exception hata)
             {
-                kohlerFormu.SayaclaBaglantiyiKes(haberlesmeTipi, parametreler);
+                kohlerCihazi.SayaclaBaglantiyiKes(haberlesmeTipi, parametreler);
                 return ExceptionAninda(sBaglanamadi, hata.Message, hata.StackTrace);
             }
             z.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), sBaglandi);
             Thread.Sleep(1000);
             try
             {
-                cevap = kohlerFormu.IlkSorguYolla(formatSec);
+                cevap = kohlerCihazi.IlkSorguYolla(fizikselAdres);
                 Console.WriteLine(serialPortMain.BaudRate);
-                exceptionOlustu = (bool)kohlerFormu.IlkCevapOnaylama(cevap, haberlesmeTipi, parametreler);
+                ackAlindi = (bool)kohlerCihazi.IlkCevapOnaylama(cevap, haberlesmeTipi, parametreler);
                 //baudrate 300 ile baglanip 9600 ile devam edilebilecegi için bunun kontrolu yapılıp gerekli duzenleme acilabilir.
                 if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIOptik ||
                 haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
                 {
-                    ((SerialPort)parametreler[3]).BaudRate = kohlerFormu.bulunanBaudRate;
+                    ((SerialPort)parametreler[3]).BaudRate = kohlerCihazi.bulunanBaudRate;
                     Thread.Sleep(250);
                 }
                 Console.WriteLine(serialPortMain.BaudRate);
                 this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), sDegerlerSorgulaniyor);
-                int[] sonuclar = kohlerFormu.YukProfiliKayitSayisiveSonKayıtSor();
+                int[] sonuclar = kohlerCihazi.YukProfiliKayitSayisiveSonKayıtSor();
                 sonKayitNo = sonuclar[1];
                 toplamKayitSayisi = sonuclar[0];
             }
@@ -97,12 +97,12 @@ namespace ReadY
                 Console.WriteLine("\nMessage ---\n{0}", hata.Message);
                 Console.WriteLine("\nStackTrace ---\n{0}", hata.StackTrace);
                 log.Error("Yuk profili kayit sayisi ve son kayit no sorulma esnasında exception olustu\n " + hata.StackTrace);
-                kohlerFormu.SayaclaBaglantiyiKes(haberlesmeTipi, parametreler);
+                kohlerCihazi.SayaclaBaglantiyiKes(haberlesmeTipi, parametreler);
                 return false;
             }
             if (toplamKayitSayisi == 0)
             {
-                kohlerFormu.SayaclaBaglantiyiKes(haberlesmeTipi, parametreler);
+                kohlerCihazi.SayaclaBaglantiyiKes(haberlesmeTipi, parametreler);
                 return false;
             }
             this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), string.Format("{0}{1}{2}{3}", sToplamYukProfiliKayitSayisi,
@@ -133,13 +133,13 @@ namespace ReadY
                     if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.GPRS ||
                         haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.ETH && sonKayitNo_i == (sonKayitNo - 1))
                     {
-                        cevap = kohlerFormu.IlkSorguYolla(formatSec);
+                        cevap = kohlerCihazi.IlkSorguYolla(fizikselAdres);
                     }
                     /*
                      *  yine ilk ilk cevap kontrolünde SAPLANTIA veya WAKE mesajı gibi dinyanın icinden gelen cevaplar var mı kontrolu yapılıyor
                      */
-                    exceptionOlustu = (bool)kohlerFormu.IlkCevapOnaylama(cevap, haberlesmeTipi, parametreler);
-                    gonderilecekListe.Add(kohlerFormu.YukProfiliKayitSor(sonKayitNo_i));
+                    ackAlindi = (bool)kohlerCihazi.IlkCevapOnaylama(cevap, haberlesmeTipi, parametreler);
+                    gonderilecekListe.Add(kohlerCihazi.YukProfiliKayitSor(sonKayitNo_i));
                     this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), string.Format("{0}{1}{2}", sKayitNo, (sonKayitNo_i + 1), sOkundu));
                     okunmusKayit++;
                 }
@@ -151,11 +151,11 @@ namespace ReadY
                     log.Error("Yuk profil kaydi okunma esnasinda exception olustu\n " + hata.StackTrace);
                     this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), string.Format("{0}{1}{2}", sKayitNo, (sonKayitNo_i + 1), sOkunurkenHataOlustu));
                     this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), hata.Message);
-                    kohlerFormu.SayaclaBaglantiyiKes(haberlesmeTipi, parametreler);
+                    kohlerCihazi.SayaclaBaglantiyiKes(haberlesmeTipi, parametreler);
                     //zaten okunmuş ve ekrana yazılmış kayıtları Veritabanına da kaydediyorum.
                     if (gonderilecekListe.Count > 0)
                     {
-                        veriTabaniIslemleri.YeniDegerleriTabloyaEkle(sayacSeriNo, gonderilecekListe, carpan);
+                        veriTabaniIslemleri.YeniDegerleriTabloyaEkle(sayacID, gonderilecekListe, carpan);
                     }
                     return false;
                 }
@@ -169,8 +169,8 @@ namespace ReadY
                 sonKayitNo_i--;
             }            
             //okunanlari Veritabanına kaydediyoruz.
-            veriTabaniIslemleri.YeniDegerleriTabloyaEkle(sayacSeriNo, gonderilecekListe, carpan);
-            kohlerFormu.SayaclaBaglantiyiKes(haberlesmeTipi,parametreler);
+            veriTabaniIslemleri.YeniDegerleriTabloyaEkle(sayacID, gonderilecekListe, carpan);
+            kohlerCihazi.SayaclaBaglantiyiKes(haberlesmeTipi,parametreler);
             
             return !dur;
         }
@@ -178,20 +178,20 @@ namespace ReadY
         private bool LandisProfilOkuSessiz(int okunacakKayit, EndeksIslemleri.HaberlesmeTipi haberlesmeTipi, params object[] parametreler)
         {
 
-            EndeksIslemleri endeksIslemleriFormu = new EndeksIslemleri(seciliDil, dilDosyasiLocation);
-            Landis landisFormu = new Landis();
-            int periyot, sayacSeriNo;
-            string alarmOkumaSekli, sayacCarpani;
+            EndeksIslemleri yerelEndeksIslemleri = new EndeksIslemleri(seciliDil, dilDosyasiLocation);
+            Landis landisCihazi = new Landis();
+            int periyot, sayacID;
+            string sayacSeriNo, sayacSifresi;
             float carpan;
-            bool exceptionOlustu = true;
+            bool okundu = true;
             DateTime baslangicTarihi;
             if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.ETH ||
                 haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.GPRS)
             {
-                alarmOkumaSekli = (string)parametreler[6];
+                sayacSeriNo = (string)parametreler[6];
                 carpan = (float)parametreler[7];
-                sayacSeriNo = (int)parametreler[8];
-                sayacCarpani = (string)parametreler[9];
+                sayacID = (int)parametreler[8];
+                sayacSifresi = (string)parametreler[9];
                 periyot = (int)parametreler[10];
 
                 aktifOkunanYukProfiliSayaciIpNo = (string)parametreler[0];
@@ -200,17 +200,17 @@ namespace ReadY
             }
             else
             {
-                alarmOkumaSekli = (string)parametreler[4];
+                sayacSeriNo = (string)parametreler[4];
                 carpan = (float)parametreler[5];
-                sayacSeriNo = (int)parametreler[6];
-                sayacCarpani = (string)parametreler[7];
+                sayacID = (int)parametreler[6];
+                sayacSifresi = (string)parametreler[7];
                 periyot = (int)parametreler[8];
 
                 aktifOkunanYukProfiliSayaciComPort = (string)parametreler[0];
                 baslangicTarihi = (DateTime)parametreler[9];
             }
 
-            bool LandisSayacaLoginOlmus = endeksIslemleriFormu.LandisSayacaLoginOl(ref landisFormu, ref z, haberlesmeTipi, parametreler, EndeksIslemleri.MemoEditeYazmaSekli.Ters);
+            bool LandisSayacaLoginOlmus = yerelEndeksIslemleri.LandisSayacaLoginOl(ref landisCihazi, ref z, haberlesmeTipi, parametreler, EndeksIslemleri.MemoEditeYazmaSekli.Ters);
             if (!LandisSayacaLoginOlmus)
             {
                 this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), sActarisFizikselAdresBelirlenmemis);
@@ -221,9 +221,9 @@ namespace ReadY
             {
                 try
                 {
-                    periyot = landisFormu.YukProfiliPeriyodunuOku();
+                    periyot = landisCihazi.YukProfiliPeriyodunuOku();
                     VeriTabaniIslemleri vt = new VeriTabaniIslemleri();
-                    vt.SayacPeriyoduGuncelle (sayacSeriNo, periyot);
+                    vt.SayacPeriyoduGuncelle (sayacID, periyot);
                     this.Invoke (new MemoEditeYazDelegate (MemoEditeTersYaz), string.Format ("{0}{1}{2}", sProfilPeriyodOkundu, periyot, sDakika));
                 }
                 catch (Exception hata)
@@ -238,13 +238,13 @@ namespace ReadY
 
             try
             {
-                landisFormu.YukProfiliKayitSablonOku();
+                landisCihazi.YukProfiliKayitSablonOku();
             }
             catch (Exception hata)
             {
                 this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), hata.Message);
                 log.Error(string.Format("Landis için Yuk profili kayit sablonu okunurken hata olustu.\n{0}\n{1}", hata.Message, hata.StackTrace));
-                landisFormu.SayaclaBaglantiyiKes(haberlesmeTipi);
+                landisCihazi.SayaclaBaglantiyiKes(haberlesmeTipi);
                 return false;
             }
             this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), sYukProfiliKayitlariOkunacakMesaji);
@@ -254,13 +254,13 @@ namespace ReadY
                 try
                 {
                     gonderilecekListe = new List<YukProfiliKaydi>();
-                    exceptionOlustu = landisFormu.YukProfiliSor(i, baslangicTarihi, ref gonderilecekListe, periyot);
-                    if (exceptionOlustu)
+                    okundu = landisCihazi.YukProfiliSor(i, baslangicTarihi, ref gonderilecekListe, periyot);
+                    if (okundu)
                     {
                         if (gonderilecekListe.Count > 0)
                         {
                             gonderilecekListe.Reverse();
-                            veriTabaniIslemleri.YeniDegerleriTabloyaEkle(sayacSeriNo, gonderilecekListe, carpan);
+                            veriTabaniIslemleri.YeniDegerleriTabloyaEkle(sayacID, gonderilecekListe, carpan);
                         }
                         this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), string.Format("{0}{1}", (i + 1), sGunOncekiKayitlarOkundu));
                         okunmusKayit++;
@@ -270,7 +270,7 @@ namespace ReadY
                         this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), string.Format("{0}{1}", (i + 1), sGunOncekiKayitlarOkunamadi));
                         try
                         {
-                            landisFormu.SayaclaBaglantiyiKes(haberlesmeTipi);
+                            landisCihazi.SayaclaBaglantiyiKes(haberlesmeTipi);
                         }
                         catch (Exception hata)
                         {
@@ -285,7 +285,7 @@ namespace ReadY
                     {
                         //bulundugumuz gune kadar okunmus degerleri veri tabanına kaydediyoruz.
                         gonderilecekListe.Reverse();
-                        veriTabaniIslemleri.YeniDegerleriTabloyaEkle(sayacSeriNo, gonderilecekListe, carpan);
+                        veriTabaniIslemleri.YeniDegerleriTabloyaEkle(sayacID, gonderilecekListe, carpan);
                     }
                     if (hata.Message.Contains("Unexpected frame kind"))
                     {
@@ -297,18 +297,18 @@ namespace ReadY
                         this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), hata.Message);
                         Console.WriteLine(string.Format("Yuk profili okunurken hata olustu. \n{0}\n{1}", hata.Message, hata.StackTrace));
                         log.Error(string.Format("Yuk profili okunurken hata olustu.\n{0}\n{1}", hata.Message, hata.StackTrace));
-                        landisFormu.SayaclaBaglantiyiKes(haberlesmeTipi);
+                        landisCihazi.SayaclaBaglantiyiKes(haberlesmeTipi);
                     }
 
                     return false;
                 }
                 if (dur)
                 {
-                    landisFormu.SayaclaBaglantiyiKes(haberlesmeTipi);
+                    landisCihazi.SayaclaBaglantiyiKes(haberlesmeTipi);
                     return false;
                 }
             }
-            landisFormu.SayaclaBaglantiyiKes(haberlesmeTipi);
+            landisCihazi.SayaclaBaglantiyiKes(haberlesmeTipi);
             this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), sSayaclaBaglantiKesildi);
 
             return true;
@@ -317,20 +317,20 @@ namespace ReadY
         private bool ActarisProfilOkuSessiz(int okunacakKayit, EndeksIslemleri.HaberlesmeTipi haberlesmeTipi, params object[] parametreler)
         {
 
-            EndeksIslemleri endeksIslemleriFormu = new EndeksIslemleri(seciliDil, dilDosyasiLocation);
-            Actaris actarisFormu = new Actaris();
-            int periyot, sayacSeriNo;
-            string alarmOkumaSekli, sayacCarpani;
+            EndeksIslemleri yerelEndeksIslemleri = new EndeksIslemleri(seciliDil, dilDosyasiLocation);
+            Actaris actarisCihazi = new Actaris();
+            int periyot, sayacID;
+            string sayacSeriNo, sayacSifresi;
             float carpan;
-            bool exceptionOlustu = true;
+            bool okundu = true;
             DateTime baslangicTarihi;
             if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.ETH ||
                 haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.GPRS)
             {
-                alarmOkumaSekli = (string)parametreler[6];
+                sayacSeriNo = (string)parametreler[6];
                 carpan = (float)parametreler[7];
-                sayacSeriNo = (int)parametreler[8];
-                sayacCarpani = (string)parametreler[9];
+                sayacID = (int)parametreler[8];
+                sayacSifresi = (string)parametreler[9];
                 periyot = (int)parametreler[10];
 
                 aktifOkunanYukProfiliSayaciIpNo = (string)parametreler[0];
@@ -339,17 +339,17 @@ namespace ReadY
             }
             else
             {
-                alarmOkumaSekli = (string)parametreler[4];
+                sayacSeriNo = (string)parametreler[4];
                 carpan = (float)parametreler[5];
-                sayacSeriNo = (int)parametreler[6];
-                sayacCarpani = (string)parametreler[7];
+                sayacID = (int)parametreler[6];
+                sayacSifresi = (string)parametreler[7];
                 periyot = (int)parametreler[8];
 
                 aktifOkunanYukProfiliSayaciComPort = (string)parametreler[0];
                 baslangicTarihi = (DateTime)parametreler[9];
             }
 
-            bool ActarisSayacaLoginOlmus = endeksIslemleriFormu.ActarisSayacaLoginOl(ref actarisFormu, ref z, haberlesmeTipi, parametreler, aktifSayacSifresi, EndeksIslemleri.MemoEditeYazmaSekli.Ters);
+            bool ActarisSayacaLoginOlmus = yerelEndeksIslemleri.ActarisSayacaLoginOl(ref actarisCihazi, ref z, haberlesmeTipi, parametreler, aktifSayacSifresi, EndeksIslemleri.MemoEditeYazmaSekli.Ters);
             if (!ActarisSayacaLoginOlmus)
             {
                 this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), sActarisFizikselAdresBelirlenmemis);
@@ -360,10 +360,10 @@ namespace ReadY
             {
                 try
                 {
-                    periyot = actarisFormu.YukProfiliPeriyodunuOku();
+                    periyot = actarisCihazi.YukProfiliPeriyodunuOku();
                     VeriTabaniIslemleri vt = new VeriTabaniIslemleri();
                     //altta sayaç periyodunu güncelliyor.
-                    vt.SayacPeriyoduGuncelle(sayacSeriNo, periyot);                    
+                    vt.SayacPeriyoduGuncelle(sayacID, periyot);                    
                     this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), string.Format("{0}{1}{2}", sProfilPeriyodOkundu, periyot, sDakika));
                 }
                 catch (Exception hata)
@@ -376,13 +376,13 @@ namespace ReadY
 
             try
             {
-                actarisFormu.YukProfiliKayitSablonOku();
+                actarisCihazi.YukProfiliKayitSablonOku();
             }
             catch (Exception hata)
             {
                 this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), hata.Message);
                 log.Error(string.Format("Actaris için Yuk profili kayit sablonu okunurken hata olustu.\n{0}\n{1}", hata.Message, hata.StackTrace));
-                actarisFormu.SayaclaBaglantiyiKes(haberlesmeTipi);
+                actarisCihazi.SayaclaBaglantiyiKes(haberlesmeTipi);
                 return false;
             }
             this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), sYukProfiliKayitlariOkunacakMesaji);
@@ -392,13 +392,13 @@ namespace ReadY
                 try
                 {
                     gonderilecekListe = new List<YukProfiliKaydi>();
-                    exceptionOlustu = actarisFormu.YukProfiliSor(i, baslangicTarihi, ref gonderilecekListe, periyot);
-                    if (exceptionOlustu)
+                    okundu = actarisCihazi.YukProfiliSor(i, baslangicTarihi, ref gonderilecekListe, periyot);
+                    if (okundu)
                     {
                         if (gonderilecekListe.Count > 0)
                         {
                             gonderilecekListe.Reverse();
-                            veriTabaniIslemleri.YeniDegerleriTabloyaEkle(sayacSeriNo, gonderilecekListe, carpan);
+                            veriTabaniIslemleri.YeniDegerleriTabloyaEkle(sayacID, gonderilecekListe, carpan);
                         }
                         this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), string.Format("{0}{1}", (i + 1), sGunOncekiKayitlarOkundu));
                         okunmusKayit++;
@@ -408,7 +408,7 @@ namespace ReadY
                         this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), string.Format("{0}{1}", (i + 1), sGunOncekiKayitlarOkunamadi));
                         try
                         {
-                            actarisFormu.SayaclaBaglantiyiKes(haberlesmeTipi);
+                            actarisCihazi.SayaclaBaglantiyiKes(haberlesmeTipi);
                         }
                         catch (Exception hata)
                         {
@@ -423,7 +423,7 @@ namespace ReadY
                     {
                         //bulundugumuz gune kadar okunmus degerleri veri tabanına kaydediyoruz.
                         gonderilecekListe.Reverse();
-                        veriTabaniIslemleri.YeniDegerleriTabloyaEkle(sayacSeriNo, gonderilecekListe, carpan);
+                        veriTabaniIslemleri.YeniDegerleriTabloyaEkle(sayacID, gonderilecekListe, carpan);
                     }
                     if (hata.Message.Contains("Unexpected frame kind"))
                     {
@@ -435,18 +435,18 @@ namespace ReadY
                         this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), hata.Message);
                         Console.WriteLine(string.Format("Yuk profili okunurken hata olustu. \n{0}\n{1}", hata.Message, hata.StackTrace));
                         log.Error(string.Format("Yuk profili okunurken hata olustu.\n{0}\n{1}", hata.Message, hata.StackTrace));
-                        actarisFormu.SayaclaBaglantiyiKes(haberlesmeTipi);
+                        actarisCihazi.SayaclaBaglantiyiKes(haberlesmeTipi);
                     }
 
                     return false;
                 }
                 if (dur)
                 {
-                    actarisFormu.SayaclaBaglantiyiKes(haberlesmeTipi);
+                    actarisCihazi.SayaclaBaglantiyiKes(haberlesmeTipi);
                     return false;
                 }
             }
-            actarisFormu.SayaclaBaglantiyiKes(haberlesmeTipi);
+            actarisCihazi.SayaclaBaglantiyiKes(haberlesmeTipi);
             this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), sSayaclaBaglantiKesildi);
 
             return true;
@@ -479,12 +479,12 @@ namespace ReadY
 
         private string[] yukProfiliOkunacakSayacListesiniAl()
         {
-            string[] sayacIDleri = new string[repositoryItemComboBox8.Items.Count];
+            string[] okunacakSayacListesi = new string[repositoryItemComboBox8.Items.Count];
             for (int i = 0; i < repositoryItemComboBox8.Items.Count; i++)
             {
-                sayacIDleri[i] = (string)repositoryItemComboBox8.Items[i];
+                okunacakSayacListesi[i] = (string)repositoryItemComboBox8.Items[i];
             }
-            return sayacIDleri;
+            return okunacakSayacListesi;
         }
 
         private void barButtonItemYukProfiliOku_ItemClick(object sender, ItemClickEventArgs e)
@@ -516,8 +516,8 @@ namespace ReadY
                 if (barEditItemDenemeSayisi.EditValue == null) {
                     barEditItemDenemeSayisi.EditValue = 1;
                 } else {
-                    string bb = Convert.ToString(barEditItemDenemeSayisi.EditValue);
-                    if (bb.Length == 0) barEditItemDenemeSayisi.EditValue = 1;
+                    string denemeSayisi = Convert.ToString(barEditItemDenemeSayisi.EditValue);
+                    if (denemeSayisi.Length == 0) barEditItemDenemeSayisi.EditValue = 1;
                 }
                 CizelgeEkle(CizelgeEklemeTipi.AutoAdd);
                 okunacakSayacListesi = yukProfiliOkunacakSayacListesiniAl();
@@ -583,12 +583,11 @@ namespace ReadY
                 this.comboBoxEditAnalizEdilecekSayaclar.Properties.Items.Clear();
                 for (int i = 0; i < aktarilacakSayacSayisi; i++)
                 {
-                    string a = "";
-                    a = string.Format("{0} ({1} - {2} ) ({3})", aktarilacakSayacLokasyonlari[i]["LokasyonAdi"], aktarilacakSayacLokasyonlari[i]["SayacTipi"], aktarilacakSayacLokasyonlari[i]["SayacSeriNo"], aktarilacakSayacLokasyonlari[i]["ID"]);
-                    this.comboBoxEditAnalizEdilecekSayaclar.Properties.Items.Add(a);
+                    string itemText = "";
+                    itemText = string.Format("{0} ({1} - {2} ) ({3})", aktarilacakSayacLokasyonlari[i]["LokasyonAdi"], aktarilacakSayacLokasyonlari[i]["SayacTipi"], aktarilacakSayacLokasyonlari[i]["SayacSeriNo"], aktarilacakSayacLokasyonlari[i]["ID"]);
+                    this.comboBoxEditAnalizEdilecekSayaclar.Properties.Items.Add(itemText);
                 }
-                object o = this.comboBoxEditAnalizEdilecekSayaclar.Properties.Items[0];
-                this.comboBoxEditAnalizEdilecekSayaclar.EditValue = o;
+                this.comboBoxEditAnalizEdilecekSayaclar.EditValue = this.comboBoxEditAnalizEdilecekSayaclar.Properties.Items[0];
             }
             else
             {
@@ -599,11 +598,10 @@ namespace ReadY
         private int SeciliAnalizEdilecekSayacinIdsiniAl()
         {
 
-            string Gonderilecek = Convert.ToString(comboBoxEditAnalizEdilecekSayaclar.EditValue);
-            char[] cadrc = { '(', ')' };
-            string[] bol = Gonderilecek.Split(cadrc);
-            int id2 = Convert.ToInt32(bol[bol.Length - 2]);
-            return id2;
+            string bulunan = Convert.ToString(comboBoxEditAnalizEdilecekSayaclar.EditValue);
+            char[] delimiterChars = { '(', ')' };
+            string[] words = bulunan.Split(delimiterChars);
+            return Convert.ToInt32(words[words.Length - 2]);
         }
 
         private void simpleButtonVerileriIncele_Click(object sender, EventArgs e)
