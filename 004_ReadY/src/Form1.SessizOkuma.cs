@@ -50,14 +50,14 @@ namespace ReadY
             {
                 for (int i = 0; i < okunacakSayacListesi.Length; i++)
                 {
-                    string bir = okunacakSayacListesi[i];
+                    string okunacakSayac = okunacakSayacListesi[i];
                     char[] ilkAyrac = new char[] { '(', ')' };
                     char[] ikinciAyrac = new char[] { '-' };
                     char[] ucuncuAyrac = new char[] { '#' };
 
-                    string[] listeOgesi = bir.Split(ilkAyrac);
+                    string[] listeOgesi = okunacakSayac.Split(ilkAyrac);
                     string[] okunacakKayitTarihleri = listeOgesi[1].Split(ikinciAyrac);
-                    string[] sayacTableYukProfiliTabloAdi = bir.Split(ucuncuAyrac);
+                    string[] cizelgeParcalari = okunacakSayac.Split(ucuncuAyrac);
 
                     int okunacakKayit;
                     int denemeSayisi;
@@ -75,13 +75,13 @@ namespace ReadY
                     }
 
                     int sayacID = Convert.ToInt32(listeOgesi[3]);
-                    int YukProfiliSayacID = Convert.ToInt32(sayacTableYukProfiliTabloAdi[sayacTableYukProfiliTabloAdi.Length-1]);
-                    bir = listeOgesi[0];
+                    int cizelgeId = Convert.ToInt32(cizelgeParcalari[cizelgeParcalari.Length-1]);
+                    okunacakSayac = listeOgesi[0];
                     DataRow drSayac = veriTabaniIslemleri.SayacSorgula(sayacID);
                     if (drSayac == null)
                     {
                         MessageBox.Show(sSayacSilindiHatasi, sSayacSilindiHatasiBaslik, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        veriTabaniIslemleri.CizelgeSil(YukProfiliSayacID);
+                        veriTabaniIslemleri.CizelgeSil(cizelgeId);
                         this.Invoke(new TumCizelgeleriSorgulaDelegate(TumCizelgeleriSorgula));
                         yukProfiliOkunuyor = false;
                         barButtonItemYukProfiliOku.Caption = mevcutDilDosyasi.DegerAl("YukProfili_barButtonItemyukProfiliOku_Oku.Caption", seciliDil);
@@ -289,7 +289,7 @@ namespace ReadY
                         }
                         if (okundu && !(bool)barEditItemContinuousRead.EditValue)
                         {
-                            veriTabaniIslemleri.CizelgeSil(YukProfiliSayacID);
+                            veriTabaniIslemleri.CizelgeSil(cizelgeId);
                             this.Invoke(new TumCizelgeleriSorgulaDelegate(TumCizelgeleriSorgula));
                             break;
                         }
@@ -313,11 +313,11 @@ namespace ReadY
 
                     if (!okundu)
                     {
-                        this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), sKayit + bir + sTrialsUnsuccessfull);
+                        this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), sKayit + okunacakSayac + sTrialsUnsuccessfull);
                     }
                     else
                     {
-                        this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), sKayit + bir + sTrialsSuccessfull);
+                        this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), sKayit + okunacakSayac + sTrialsSuccessfull);
                     }
                 }
                 if (!(bool)barEditItemContinuousRead.EditValue)
