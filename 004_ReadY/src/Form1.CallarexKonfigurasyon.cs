@@ -39,16 +39,16 @@ namespace ReadY
         {
 
             Callarex callarexCihazi;
-            string ilkSorgu = "";
+            string ilkCevap = "";
             bool konfigurasyonBasarili = false;
-            string devicenetid = "";
+            string fizikselAdres = "";
             if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.ETH || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.GPRS)
             {
-                devicenetid = (string)parametreler[2];
+                fizikselAdres = (string)parametreler[2];
             }
             else
             {
-                devicenetid = (string)parametreler[1];
+                fizikselAdres = (string)parametreler[1];
             }
 
 
@@ -99,8 +99,8 @@ namespace ReadY
             try
             {
                 Thread.Sleep(1000);
-                ilkSorgu = callarexCihazi.IlkSorguYolla(devicenetid);
-                callarexCihazi.IlkCevapOnaylama(ilkSorgu, haberlesmeTipi, parametreler);
+                ilkCevap = callarexCihazi.IlkSorguYolla(fizikselAdres);
+                callarexCihazi.IlkCevapOnaylama(ilkCevap, haberlesmeTipi, parametreler);
 
                 if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIOptik || haberlesmeTipi ==EndeksIslemleri.HaberlesmeTipi.SERIRS)
                 {
@@ -158,14 +158,14 @@ namespace ReadY
                 else if (konfigurasyonTipi == Callarex.KonfigurasyonTipi.TARIH)
                 {
                     DateTime tarih = dateEdit1.DateTime;
-                    string gun = tarih.Year + "";
+                    string yil = tarih.Year + "";
                     string ay = tarih.Month + "";
-                    string yil = tarih.Day + "";
-                    if (gun.Length == 4) gun = gun.Substring(2);
+                    string gun = tarih.Day + "";
+                    if (yil.Length == 4) yil = yil.Substring(2);
                     if (ay.Length == 1) ay = "0" + ay;
-                    if (yil.Length == 1) yil = "0" + yil;
+                    if (gun.Length == 1) gun = "0" + gun;
 
-                    string yeniTarih = string.Format("{0}-{1}-{2}", gun, ay, yil);
+                    string yeniTarih = string.Format("{0}-{1}-{2}", yil, ay, gun);
                     konfigurasyonBasarili = callarexCihazi.TarihSetEt(yeniTarih);
                     if (konfigurasyonBasarili)
                         this.Invoke(new MemoEditeYazDelegate(MemoEditeYaz), new object[] { string.Format("{0} {1}", sTarihSetEdildi, yeniTarih) });
