@@ -141,7 +141,7 @@ namespace ReadY
             float fCarpan = float.Parse(dataRowSayac["Carpan"].ToString());
     
             string haberlesmeSekli = System.Convert.ToString(dataRowSayac["HaberlesmeSekli"]);
-            string sComPort = "", sIPNo = "";
+            string sComPort = "", sFizikselAdres = "";
             string ip = System.Convert.ToString(dataRowSayac["IPno"]);
             string ethport = System.Convert.ToString(dataRowSayac["PortNo"]);
             int hizKarsilastirmaZamani = System.Convert.ToInt32(dataRowSayac["HizKarsilastirmaSuresi"]);
@@ -154,24 +154,24 @@ namespace ReadY
             
 
             if (dataRowSayac["ComPort"] != DBNull.Value) sComPort = System.Convert.ToString(dataRowSayac["ComPort"]); else sComPort = "";
-            int sBaslangicBaudHizi;
-            if (dataRowSayac["BaslangicBaudHizi"] != DBNull.Value) sBaslangicBaudHizi = int.Parse(dataRowSayac["BaslangicBaudHizi"].ToString()); else sBaslangicBaudHizi = -1;
+            int baslangicBaudHizi;
+            if (dataRowSayac["BaslangicBaudHizi"] != DBNull.Value) baslangicBaudHizi = int.Parse(dataRowSayac["BaslangicBaudHizi"].ToString()); else baslangicBaudHizi = -1;
 
-            if (dataRowSayac["FizikselAdres"] != DBNull.Value) sIPNo = System.Convert.ToString(dataRowSayac["FizikselAdres"]); else sIPNo = "";
+            if (dataRowSayac["FizikselAdres"] != DBNull.Value) sFizikselAdres = System.Convert.ToString(dataRowSayac["FizikselAdres"]); else sFizikselAdres = "";
             EndeksIslemleri.HaberlesmeTipi haberlesmeTipi;
             if (string.Compare(haberlesmeSekli, "ETH", true) == 0)
             {
-                KonfigurasyonYap(konfigurasyonTipi, EndeksIslemleri.HaberlesmeTipi.ETH, new object[] { ip, ethport, sIPNo, hedefHizSabit, hedefhiz, hizKarsilastirmaZamani, iCallarexSayacID,fCarpan });
+                KonfigurasyonYap(konfigurasyonTipi, EndeksIslemleri.HaberlesmeTipi.ETH, new object[] { ip, ethport, sFizikselAdres, hedefHizSabit, hedefhiz, hizKarsilastirmaZamani, iCallarexSayacID,fCarpan });
             }
             else if (string.Compare(haberlesmeSekli, "GPRS", true) == 0)
             {
-                KonfigurasyonYap(konfigurasyonTipi, EndeksIslemleri.HaberlesmeTipi.GPRS, new object[] { ip, ethport, sIPNo, hedefHizSabit, hedefhiz, hizKarsilastirmaZamani, iCallarexSayacID, fCarpan });
+                KonfigurasyonYap(konfigurasyonTipi, EndeksIslemleri.HaberlesmeTipi.GPRS, new object[] { ip, ethport, sFizikselAdres, hedefHizSabit, hedefhiz, hizKarsilastirmaZamani, iCallarexSayacID, fCarpan });
             }
             else
             {
                 haberlesmeTipi = EndeksIslemleri.HaberlesmeTipi.SERIOptik;
                 if (haberlesmeSekli.Contains("RS")) haberlesmeTipi = EndeksIslemleri.HaberlesmeTipi.SERIRS;
-                KonfigurasyonYap(konfigurasyonTipi, haberlesmeTipi, new object[] { sComPort, sIPNo, sBaslangicBaudHizi, serialPortMain, iCallarexSayacID, fCarpan });
+                KonfigurasyonYap(konfigurasyonTipi, haberlesmeTipi, new object[] { sComPort, sFizikselAdres, baslangicBaudHizi, serialPortMain, iCallarexSayacID, fCarpan });
             }
             this.Invoke(new KonfigurasyonButonlariniEnableDisableDelegate(KonfigurasyonButonlariniEnableDisable), true);
             this.Invoke(new OkumaButonlariEnableDisableDelegate(OkumaButonlariEnableDisable), true);
