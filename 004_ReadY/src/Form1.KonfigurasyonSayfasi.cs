@@ -139,7 +139,7 @@ namespace ReadY
                 t = new Thread(() =>
                             {
 
-                                        int block_count = DemandPeriyodSetle();
+                                        DemandPeriyodSetle();
                                 });
                 t.Start();
             }
@@ -164,7 +164,7 @@ namespace ReadY
                 t = new Thread(() =>
                                 {
 
-                                    int block_count = SifreSetle();
+                                    SifreSetle();
                                 });
                 t.Start();
             }
@@ -188,7 +188,7 @@ namespace ReadY
                 OkumaButonlariEnableDisable(false);
                 t = new Thread(() =>
                                 {
-                                    int block_count = ManuelReset();
+                                    ManuelReset();
                                 });
                 t.Start();
             }
@@ -416,7 +416,7 @@ namespace ReadY
                     tarifeZoneler[i] = tarifeZoneler[i].Substring(0, 2);
 
             }
-            int[] tarifegunuzun = new int[24];
+            int[] saatlikTarifeler = new int[24];
             if (tarifeZoneler[0] == "0")
             {
                 for (int i = 0; i < zoneCount; i++)
@@ -429,32 +429,32 @@ namespace ReadY
                 zoneCount -= 1;
             }
 
-            int lasttarifesaati = 0;
+            int sonTarifeSaati = 0;
 
             for (int i = 0; i < zoneCount; i++)
             {
-                for (int j = lasttarifesaati; j < Convert.ToInt16(tarifeZoneler[i]); j++)
+                for (int j = sonTarifeSaati; j < Convert.ToInt16(tarifeZoneler[i]); j++)
                 {
                     for (int k = j; k < Convert.ToInt16(tarifeZoneler[i]); k++)
-                        tarifegunuzun[k] = Convert.ToInt16(tarifeler[i]);
-                    lasttarifesaati = Convert.ToInt16(tarifeZoneler[i]);
+                        saatlikTarifeler[k] = Convert.ToInt16(tarifeler[i]);
+                    sonTarifeSaati = Convert.ToInt16(tarifeZoneler[i]);
                 }
             }
             for (int i = 0; i < 24; i++)
             {
-                if (tarifegunuzun[i] == 0) tarifegunuzun[i] = Convert.ToInt16(tarifeler[zoneCount]);
+                if (saatlikTarifeler[i] == 0) saatlikTarifeler[i] = Convert.ToInt16(tarifeler[zoneCount]);
             }
 
             switch (type)
             {
                 case 0:
-                    TarifeYerlestirHaftaici(tarifegunuzun);
+                    TarifeYerlestirHaftaici(saatlikTarifeler);
                     break;
                 case 1:
-                    TarifeYerlestirCumartesi(tarifegunuzun);
+                    TarifeYerlestirCumartesi(saatlikTarifeler);
                     break;
                 case 2:
-                    TarifeYerlestirPazar(tarifegunuzun);
+                    TarifeYerlestirPazar(saatlikTarifeler);
                     break;
             }
 
@@ -472,7 +472,7 @@ namespace ReadY
                 OkumaButonlariEnableDisable(false);
                 t = new Thread(() =>
                                 {
-                                    int block_count = TarifeSetle();
+                                    TarifeSetle();
                                 });
                 t.Start();
             }
@@ -495,7 +495,7 @@ namespace ReadY
                 TarifeleriTemizle();
                 t = new Thread(() =>
                                 {
-                                    int block_count = TarifeOku();
+                                    TarifeOku();
                                 });
                 t.Start();
             }
@@ -521,24 +521,24 @@ namespace ReadY
         {
             try
             {
-                int s_id = SeciliCallarexSayacinIdsiniAl();
-                DataRow s_drow = veriTabaniIslemleri.SayacSorgula(s_id);
-                string haberlesmeSekli = Convert.ToString(s_drow["HaberlesmeSekli"]);
+                int callarexSayacId = SeciliCallarexSayacinIdsiniAl();
+                DataRow dataRowSayac = veriTabaniIslemleri.SayacSorgula(callarexSayacId);
+                string haberlesmeSekli = Convert.ToString(dataRowSayac["HaberlesmeSekli"]);
                 konfigurasyonYapilanSayacHaberlesmeTipi = haberlesmeSekli;
 
                 if (string.Compare(haberlesmeSekli, "ETH", true) == 0)
                 {
-                    konfigurasyonYapilanSayacIpNo = Convert.ToString(s_drow["IPno"]);
-                    konfigurasyonYapilanSayacPortNo = Convert.ToString(s_drow["PortNo"]);
+                    konfigurasyonYapilanSayacIpNo = Convert.ToString(dataRowSayac["IPno"]);
+                    konfigurasyonYapilanSayacPortNo = Convert.ToString(dataRowSayac["PortNo"]);
                 }
                 else if (string.Compare(haberlesmeSekli, "GPRS", true) == 0)
                 {
-                    konfigurasyonYapilanSayacIpNo = Convert.ToString(s_drow["IPno"]);
-                    konfigurasyonYapilanSayacPortNo = Convert.ToString(s_drow["PortNo"]);
+                    konfigurasyonYapilanSayacIpNo = Convert.ToString(dataRowSayac["IPno"]);
+                    konfigurasyonYapilanSayacPortNo = Convert.ToString(dataRowSayac["PortNo"]);
                 }
                 else if (string.Compare(haberlesmeSekli, "SERI", true) == 0)
                 {
-                    konfigurasyonYapilanSayacComPort = Convert.ToString(s_drow["ComPort"]);
+                    konfigurasyonYapilanSayacComPort = Convert.ToString(dataRowSayac["ComPort"]);
 
                 }
 
