@@ -243,8 +243,6 @@ namespace ReadY
                     MessageBox.Show(sSayacSifresiniGiriniz, sEksikGirdi, MessageBoxButtons.OK);
                     return false;
                 }
-                DateTime timeSaat = timeEdit.Time;
-
                 if (timeEdit.Time.ToString().Length == 0)
                 {
                     MessageBox.Show(sSayacSaatiniGiriniz, sEksikGirdi, MessageBoxButtons.OK);
@@ -433,17 +431,17 @@ namespace ReadY
 
         private static bool CheckTarifeDilimleriSayisi(string[] saatler)
         {
-            int saat = 1;
+            int dilimSayisi = 1;
             string buDilim = saatler[0];
             for (int i = 0; i < 24; i++)
             {
                 if (saatler[i] != buDilim)
                 {
                     buDilim = saatler[i];
-                    saat++;
+                    dilimSayisi++;
                 }
             }
-            if (saat > 8)
+            if (dilimSayisi > 8)
                 return false;
             return true;
         }
