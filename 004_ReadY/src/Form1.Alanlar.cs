@@ -139,10 +139,10 @@ namespace ReadY
         private int degerlerSplitterPositionLoadProfile;                //Yük Profili modda anlık endeks ve diğer değerlerin bulunduğu panellerin son bilinen konumları.
         private int degerlerSplitterPositionCALLAREXConfig;               //BLU-SKY Konfigurasyon modda anlık endeks ve diğer değerlerin bulunduğu panellerin son bilinen konumları.
         private readonly SQLiteDatabase db;                             //Program ile ilgili ayarların veri tabanına bağlantı yolu.
-        private string[] databaseVeri;                                  //Veri tabanından alınan verileri depolayan string dizisi.
-        private CheckEdit[] acheckEdit;                                 //Kullanıcı taradından seçilen grafiklerin işaretlenmesi amaçlı kullanılan checkEdit.
+        private string[] grafikVeriKolonlari;                           //Grafiği çizilen, veri tabanındaki sayaç verisi sütunlarının adları.
+        private CheckEdit[] grafikCheckEditleri;                        //Kullanıcı taradından seçilen grafiklerin işaretlenmesi amaçlı kullanılan checkEdit.
         private List<YukProfiliGrafik> grafikDataList;                  //Grafik oluşturmak için seçilen değerler.
-        private int listId;                                             //List ID
+        private int seriIndex;                                          //Grafiğe eklenecek serinin sırası.
 
         #endregion
 

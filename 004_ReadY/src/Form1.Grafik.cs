@@ -269,9 +269,9 @@ namespace ReadY
         }
         public void GrafikLayoutControl()
         {
-            databaseVeri = new string[] { "AktifEnerjiIndeks", "KapasitifEnerjiIndeks", "InduktifEnerjiIndeks", "V1", "V2", "V3", "I1", "I2", "I3", "AktifEnerji", "KapasitifEnerji", "InduktifEnerji", "ExpAktifEnerji", "ImpKapasitifEnerji", "ExpInduktifEnerji", "IMPAktifEnerjiAvrg", "EXPAktifEnerjiAvrg", "IMPReaktifEnerjiAvrg", "EXPReaktifEnerjiAvrg", "EXPAktifEnerjiIndeks", "IMPKapasitifEnerjiIndeks", "EXPInduktifEnerjiIndeks", "IMPRInduktifEnerjiAvrg", "EXPRKapasitifEnerjiAvrg", "EXPRInduktifEnerjiAvrg", "IMPRKapasitifEnerjiAvrg" };
+            grafikVeriKolonlari = new string[] { "AktifEnerjiIndeks", "KapasitifEnerjiIndeks", "InduktifEnerjiIndeks", "V1", "V2", "V3", "I1", "I2", "I3", "AktifEnerji", "KapasitifEnerji", "InduktifEnerji", "ExpAktifEnerji", "ImpKapasitifEnerji", "ExpInduktifEnerji", "IMPAktifEnerjiAvrg", "EXPAktifEnerjiAvrg", "IMPReaktifEnerjiAvrg", "EXPReaktifEnerjiAvrg", "EXPAktifEnerjiIndeks", "IMPKapasitifEnerjiIndeks", "EXPInduktifEnerjiIndeks", "IMPRInduktifEnerjiAvrg", "EXPRKapasitifEnerjiAvrg", "EXPRInduktifEnerjiAvrg", "IMPRKapasitifEnerjiAvrg" };
             
-            acheckEdit = new CheckEdit[] { checkEditAktifEnerjiIndeks, checkEditKapasitifEnerjiIndeks, checkEditInduktifEnerjiIndeks, checkEditV1, checkEditV2
+            grafikCheckEditleri = new CheckEdit[] { checkEditAktifEnerjiIndeks, checkEditKapasitifEnerjiIndeks, checkEditInduktifEnerjiIndeks, checkEditV1, checkEditV2
                 , checkEditV3,checkEditI1,checkEditI2,checkEditI3,checkEditAktifEnerji,checkEditKapasitifEnerji,checkEditInduktifEnerji
                 ,checkEditExpAktifEnerji,checkEditImpKapasitifEnerji,checkEditExpInduktifEnerji,checkEditIMPAktifEnerjiAvrg
                 ,checkEditEXPAktifEnerjiAvrg,checkEditIMPReaktifEnerjiAvrg,checkEditEXPReaktifEnerjiAvrg
@@ -351,13 +351,12 @@ namespace ReadY
         private void SeriesEkle()
         {
             grafikDataList.Reverse();
-            chartControl1.Series[listId].ArgumentDataMember = "DateTime";
-            chartControl1.Series[listId].ValueDataMembers[0] = "EnerjiDegeri";
-            chartControl1.Series[listId].DataSource = grafikDataList;
+            chartControl1.Series[seriIndex].ArgumentDataMember = "DateTime";
+            chartControl1.Series[seriIndex].ValueDataMembers[0] = "EnerjiDegeri";
+            chartControl1.Series[seriIndex].DataSource = grafikDataList;
         }
         private void GrafikOlustur()
         {
-            object o;
             try
             {
                 this.Invoke(new DisableGrafikDelegate(DisableGrafik));
@@ -367,9 +366,9 @@ namespace ReadY
                 string dtBitis = barEditItemBitisTarihi.EditValue.ToString();
                 tarihSaatAl(ref dtBaslangic, ref dtBitis);
                 chartControl1.Series.Clear();
-                for (int i = 0; i < databaseVeri.Length; i++)
+                for (int i = 0; i < grafikVeriKolonlari.Length; i++)
                 {
-                    chartControl1.Series.Add(databaseVeri[i], ViewType.Line);
+                    chartControl1.Series.Add(grafikVeriKolonlari[i], ViewType.Line);
                     Thread.Sleep(10);
                 }
                 DataTable dataTable = null;
@@ -378,14 +377,13 @@ namespace ReadY
                 dataTable = db.GetDataTable(veriSorgu);
 
                 grafikDataList = new List<YukProfiliGrafik>();
-                for (int i = 0; i < databaseVeri.Length; i++)
+                for (int i = 0; i < grafikVeriKolonlari.Length; i++)
                 {
                     grafikDataList = new List<YukProfiliGrafik>();
                     for (int j = 0; j < dataTable.Rows.Count; j++)
                     {
                         DateTime dateTime = (DateTime)dataTable.Rows[j]["SayacTarihZamani"];
-                        o = dataTable.Rows[j][databaseVeri[i]];
-                        double doubleSum = (double)o;
+                        double doubleSum = (double)dataTable.Rows[j][grafikVeriKolonlari[i]];
                         if (barEditItemGosterimSecenekleri.EditValue == repositoryItemComboBoxGosterimSecenekleri.Items[0])
                             grafikDataList.AddRange(new YukProfiliGrafik[] { new YukProfiliGrafik(dateTime, doubleSum) });
                         else if (barEditItemGosterimSecenekleri.EditValue == repositoryItemComboBoxGosterimSecenekleri.Items[1] || barEditItemGosterimSecenekleri.EditValue == repositoryItemComboBoxGosterimSecenekleri.Items[2])
@@ -393,7 +391,7 @@ namespace ReadY
                             for (int k = j + 1; k < dataTable.Rows.Count; k++)
                             {
                                 DateTime dt = (DateTime)dataTable.Rows[k]["SayacTarihZamani"];
-                                double valDDouble = (double)dataTable.Rows[k][databaseVeri[i]];
+                                double sonrakiDeger = (double)dataTable.Rows[k][grafikVeriKolonlari[i]];
                                 bool grafikZamanKontrolu = false;
                                 if (barEditItemGosterimSecenekleri.EditValue == repositoryItemComboBoxGosterimSecenekleri.Items[1])
                                     grafikZamanKontrolu = GrafikOlusturmaZamanKontrolu(dateTime, dt, GrafikGosterimSekli.Saatlik);
@@ -402,14 +400,14 @@ namespace ReadY
 
                                 if (grafikZamanKontrolu)
                                 {
-                                    doubleSum = Math.Round(doubleSum + valDDouble, 3);
+                                    doubleSum = Math.Round(doubleSum + sonrakiDeger, 3);
                                     j++;
                                 }
                             }
                             grafikDataList.AddRange(new YukProfiliGrafik[] { new YukProfiliGrafik(dateTime, doubleSum) });
                         }
                     }
-                    listId = i;
+                    seriIndex = i;
                     this.Invoke(new SeriesEkleDelegate(SeriesEkle));
                 }
                 this.Invoke(new EnableAtEndOfGrafikDelegate(EnableAtEndOfGrafik));
@@ -439,9 +437,9 @@ namespace ReadY
         private void popupContainerControl1_VisibleChanged(object sender, EventArgs e)
         {
             GrafikLayoutControl();
-            for (int i = 0; i < acheckEdit.Length; i++)
+            for (int i = 0; i < grafikCheckEditleri.Length; i++)
             {
-                if (acheckEdit[i].Checked)
+                if (grafikCheckEditleri[i].Checked)
                     chartControl1.Series[i].Visible = true;
                 else
                     chartControl1.Series[i].Visible = false;
