@@ -215,8 +215,7 @@ namespace ReadY
                         itemText = string.Format("{0} ({1} - {2} ) ({3})", sayacListesi[i]["LokasyonAdi"], sayacListesi[i]["SayacTipi"], sayacListesi[i]["SayacSeriNo"], sayacListesi[i]["ID"]);
                         repositoryItemComboBox7.Items.Add(itemText);
                     }
-                    Object selectedItem = repositoryItemComboBox7.Items[0];
-                    barEditItemKayitliSayaclar.EditValue = selectedItem;
+                    barEditItemKayitliSayaclar.EditValue = repositoryItemComboBox7.Items[0];
                     barEditItemKayitliSayaclarChanged(null, null);
 
                     if (!(repositoryItemComboBox9.Items.Count < 0))
@@ -225,8 +224,8 @@ namespace ReadY
                         for (int i = 0; i < sayacSayisi; i++)
                         {
                             string itemText = "";
-                            string uyumlubluskysayactipi = (string)sayacListesi[i]["SayacTipi"];
-                            if (uyumlubluskysayactipi.Contains("Callarex"))
+                            string sayacTipi = (string)sayacListesi[i]["SayacTipi"];
+                            if (sayacTipi.Contains("Callarex"))
                             {
                                 itemText = string.Format("{0} ({1} - {2} ) ({3})", sayacListesi[i]["LokasyonAdi"], sayacListesi[i]["SayacTipi"], sayacListesi[i]["SayacSeriNo"], sayacListesi[i]["ID"]);
                                 repositoryItemComboBox9.Items.Add(itemText);
@@ -234,8 +233,7 @@ namespace ReadY
                         }
                         if (repositoryItemComboBox9.Items.Count > 0)
                         {
-                            Object selectedblusky = repositoryItemComboBox9.Items[0];
-                            barEditItemCallarexSayaclar.EditValue = selectedblusky;
+                            barEditItemCallarexSayaclar.EditValue = repositoryItemComboBox9.Items[0];
                             barEditItemCallarexSayaclar_EditValueChanged(null, null);
                         }
                         else
