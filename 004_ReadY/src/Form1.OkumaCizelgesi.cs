@@ -313,8 +313,7 @@ namespace ReadY
                     }
 
                     
-                    object okurSayacListesiItem = repositoryItemComboBox8.Items[0];
-                    barEditItemOkumaListesi.EditValue = okurSayacListesiItem;
+                    barEditItemOkumaListesi.EditValue = repositoryItemComboBox8.Items[0];
 
                 }
                 else
@@ -356,9 +355,9 @@ namespace ReadY
             try
             {
 
-                string okuanlisteSayacVeDenemesayisi = (string)this.barEditItemOkumaListesi.EditValue;
+                string okumaListesiItem = (string)this.barEditItemOkumaListesi.EditValue;
                 char[] splitChar = new char[] { '#' };
-                string[] okumaListesiStr = okuanlisteSayacVeDenemesayisi.Split(splitChar);
+                string[] okumaListesiStr = okumaListesiItem.Split(splitChar);
                 cizelgeId = Convert.ToInt32(okumaListesiStr[(okumaListesiStr.Length - 1)]);
 
                 
@@ -386,11 +385,11 @@ namespace ReadY
             else if (this.yukProfiliSurekiOkumaSecenekleri == YukProfiliSurekiOkumaSecenekleri.AydaBir)
             {
                 //bugün ayın sonunu geçmemişse bugüne kadar, geçmişse ayın sonuna kadar olsun bitiş tarihi
-                DateTime oy = DateTime.Today.Date.AddHours(23).AddMinutes(59).AddSeconds(00);
+                DateTime bugununSonu = DateTime.Today.Date.AddHours(23).AddMinutes(59).AddSeconds(00);
                 DateTime ayinIlkGunu = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
                 DateTime ayinSonGunu = ayinIlkGunu.AddMonths(1).AddDays(-1).AddHours(23).AddMinutes(59).AddSeconds(00);
 
-                if (oy <= ayinSonGunu)
+                if (bugununSonu <= ayinSonGunu)
                 {
                     bitisTarih = DateTime.Today.Date.AddHours(23).AddMinutes(59).AddSeconds(00);
                 }
