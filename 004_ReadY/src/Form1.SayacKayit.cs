@@ -50,8 +50,7 @@ namespace ReadY
         {
             try
             {
-                object bulunan = repositoryItemComboBox7.Items[index];
-                barEditItemKayitliSayaclar.EditValue = bulunan;
+                barEditItemKayitliSayaclar.EditValue = repositoryItemComboBox7.Items[index];
 
             }
             catch (Exception exp)
@@ -66,8 +65,7 @@ namespace ReadY
             try
             {
                 int eklenenSayacIndex = repositoryItemComboBox7.Items.Count -1;
-                object bulunan = repositoryItemComboBox7.Items[eklenenSayacIndex];
-                barEditItemKayitliSayaclar.EditValue = bulunan;
+                barEditItemKayitliSayaclar.EditValue = repositoryItemComboBox7.Items[eklenenSayacIndex];
 
             }
             catch (Exception exp)
@@ -176,10 +174,10 @@ namespace ReadY
                         barEditItemPhysicalAddressETH.EditValue, barEditItemIPNo.EditValue, barEditItemPortNo.EditValue, barEditItemHizKarsilastirmaSuresi.EditValue
                         , Convert.ToBoolean(barEditItemHedefHizSecim.EditValue), barEditItemHedefHiz.EditValue, "0", "0", barEditItemSayacCarpani.EditValue); 
                 }
-                int guncellianenSayacIndex = repositoryItemComboBox7.Items.IndexOf(barEditItemKayitliSayaclar.EditValue);
+                int guncellenenSayacIndex = repositoryItemComboBox7.Items.IndexOf(barEditItemKayitliSayaclar.EditValue);
                 TumSayaclariSorgula();
                 AnalizEdilecekSayaclariSorgula();
-                GuncellenenSayaciSeciliDurumaGetir(guncellianenSayacIndex);
+                GuncellenenSayaciSeciliDurumaGetir(guncellenenSayacIndex);
 
             }
             catch (Exception exp)
