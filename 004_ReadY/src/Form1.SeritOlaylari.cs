@@ -171,10 +171,10 @@ namespace ReadY
             System.Threading.Thread.CurrentThread.CurrentCulture = ci;
             System.Threading.Thread.CurrentThread.CurrentUICulture = ci; 
 
-            DateTimePickerFormat oldIcon = dateTimePickerOSFTarihi.Format;
+            DateTimePickerFormat eskiFormat = dateTimePickerOSFTarihi.Format;
             Program.mainThread.CurrentCulture = ci;
             Program.mainThread.CurrentUICulture = ci;
-            dateTimePickerOSFTarihi.Format = oldIcon;
+            dateTimePickerOSFTarihi.Format = eskiFormat;
             dateTimePickerOSFTarihi.Refresh();
 
             //Dil bilgisi degisiyor.
@@ -195,10 +195,10 @@ namespace ReadY
             System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo("en-US");
             System.Threading.Thread.CurrentThread.CurrentCulture = ci;
             System.Threading.Thread.CurrentThread.CurrentUICulture = ci; 
-            DateTimePickerFormat oldIcon = dateTimePickerOSFTarihi.Format;
+            DateTimePickerFormat eskiFormat = dateTimePickerOSFTarihi.Format;
             Program.mainThread.CurrentCulture = ci;
             Program.mainThread.CurrentUICulture = ci;
-            dateTimePickerOSFTarihi.Format = oldIcon;
+            dateTimePickerOSFTarihi.Format = eskiFormat;
             dateTimePickerOSFTarihi.Refresh();
             //Dil bilgisi değişiyor.
             
@@ -302,23 +302,23 @@ namespace ReadY
             }
             else
             {
-                string[] temp = z.Lines;
+                string[] satirlar = z.Lines;
                 saveFileDialog1.DefaultExt = "txt";
                 saveFileDialog1.Filter = "Text Files(*.txt)|*.txt|All Files(*.*)|*.*";
                 if (barEditItemSayacTipi.EditValue != null && barEditItemSayacTipi.EditValue.ToString().Contains("Actaris"))
-                    saveFileDialog1.FileName = string.Format("SLB_{0}.txt", SayacVeriIslemleri.OkumaTarihZamaniAl(temp).Replace(':', '_').Replace('/', '.'));
+                    saveFileDialog1.FileName = string.Format("SLB_{0}.txt", SayacVeriIslemleri.OkumaTarihZamaniAl(satirlar).Replace(':', '_').Replace('/', '.'));
                 else if (barEditItemSayacTipi.EditValue != null && barEditItemSayacTipi.EditValue.ToString().Contains("Landis"))
-                     saveFileDialog1.FileName = string.Format("LGZ_{0}.txt", SayacVeriIslemleri.OkumaTarihZamaniAl(temp).Replace(':', '_').Replace('/', '.'));
+                     saveFileDialog1.FileName = string.Format("LGZ_{0}.txt", SayacVeriIslemleri.OkumaTarihZamaniAl(satirlar).Replace(':', '_').Replace('/', '.'));
                 else
-                     saveFileDialog1.FileName = string.Format("{0}_{1}.txt", SayacVeriIslemleri.SayacTipiKisaltmaAl(temp), SayacVeriIslemleri.OkumaTarihZamaniAl(temp).Replace(':', '_').Replace('/', '.'));
+                     saveFileDialog1.FileName = string.Format("{0}_{1}.txt", SayacVeriIslemleri.SayacTipiKisaltmaAl(satirlar), SayacVeriIslemleri.OkumaTarihZamaniAl(satirlar).Replace(':', '_').Replace('/', '.'));
 
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK) // Test result.
                 {
                     using (TextWriter textWriter = new StreamWriter(saveFileDialog1.FileName))
                     {
-                        for (int i = 0; i < temp.Length; i++)
+                        for (int i = 0; i < satirlar.Length; i++)
                         {
-                            textWriter.WriteLine(temp[i]);
+                            textWriter.WriteLine(satirlar[i]);
                         }
                         textWriter.Close();
                     }
