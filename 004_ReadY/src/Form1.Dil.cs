@@ -79,8 +79,8 @@ namespace ReadY
                 (barEditItemHedefHizSecim.Edit as RepositoryItemRadioGroup).Items[0].Description = mevcutDilDosyasi.DegerAl("ETH_barEditItemHedefHizSecim.Item_0_Description", seciliDil);
                 (barEditItemHedefHizSecim.Edit as RepositoryItemRadioGroup).Items[1].Description = mevcutDilDosyasi.DegerAl("ETH_barEditItemHedefHizSecim.Item_1_Description", seciliDil);
                 //TabPage-Group
-                int icindekiEOBSayi = repositoryItemComboBoxETHGPRS.Items.Count;
-                if (icindekiEOBSayi == 2)
+                int ethGprsSecenekSayisi = repositoryItemComboBoxETHGPRS.Items.Count;
+                if (ethGprsSecenekSayisi == 2)
                     ribbonPageETHGPRS.Text = mevcutDilDosyasi.DegerAl("ETHGPRS_ribbonPageETHGPRS.Text", seciliDil);
                 else
                 {

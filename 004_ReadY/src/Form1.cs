@@ -692,10 +692,10 @@ namespace ReadY
 
                 COMinit();
 
-                int selectedIndex = (barEditItemSeeCom.Edit as RepositoryItemComboBox).Items.Count;
+                int comSayisi = (barEditItemSeeCom.Edit as RepositoryItemComboBox).Items.Count;
 
-                if (selectedIndex > 0)
-                    barEditItemSeeCom.EditValue = (barEditItemSeeCom.Edit as RepositoryItemComboBox).Items[selectedIndex-1];
+                if (comSayisi > 0)
+                    barEditItemSeeCom.EditValue = (barEditItemSeeCom.Edit as RepositoryItemComboBox).Items[comSayisi-1];
 
                 barEditItemIntBaud.EditValue = "300";
                 barEditItemHizKarsilastirmaSuresi.EditValue = "50";
