@@ -190,26 +190,26 @@ namespace ReadY
               {
                 string physicalAdrUserEntered = "";
                 string testPhysicalAdrSoFar = "";
-                string cryptLastPhysicalAddressBookedFor = "";
+                string sayacSeriNo = "";
                 string lastFourDigits = "";
 
                 if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIOptik || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
                 {
                   physicalAdrUserEntered = Convert.ToString(barEditItemPhysicalAddress.EditValue);
                   testPhysicalAdrSoFar = (string)parametreler[1];
-                  cryptLastPhysicalAddressBookedFor = (string)parametreler[4];
+                  sayacSeriNo = (string)parametreler[4];
 
                 }
                 else
                 {
                   physicalAdrUserEntered = Convert.ToString(barEditItemPhysicalAddressETH.EditValue);
                   testPhysicalAdrSoFar = (string)parametreler[2];
-                  cryptLastPhysicalAddressBookedFor = (string)parametreler[6];
+                  sayacSeriNo = (string)parametreler[6];
 
 
                 }
 
-                lastFourDigits = cryptLastPhysicalAddressBookedFor.Substring(4, 4);
+                lastFourDigits = sayacSeriNo.Substring(4, 4);
 
                 if (testPhysicalAdrSoFar.Length < 1)
                 {
@@ -290,25 +290,25 @@ namespace ReadY
               {
                 string physicalAdrUserEntered = "";
                 string testPhysicalAdrSoFar = "";
-                string cryptLastPhysicalAddressBookedFor = "";
+                string sayacSeriNo = "";
                 string lastFourDigits = "";
 
                 if (haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIOptik || haberlesmeTipi == EndeksIslemleri.HaberlesmeTipi.SERIRS)
                 {
                   physicalAdrUserEntered = Convert.ToString(barEditItemPhysicalAddress.EditValue);
                   testPhysicalAdrSoFar = (string)parametreler[1];
-                  cryptLastPhysicalAddressBookedFor = (string)parametreler[4];
+                  sayacSeriNo = (string)parametreler[4];
 
                 }
                 else
                 {
                   physicalAdrUserEntered = Convert.ToString(barEditItemPhysicalAddressETH.EditValue);
                   testPhysicalAdrSoFar = (string)parametreler[2];
-                  cryptLastPhysicalAddressBookedFor = (string)parametreler[6];
+                  sayacSeriNo = (string)parametreler[6];
 
                 }
 
-                lastFourDigits = cryptLastPhysicalAddressBookedFor.Substring(4, 4);
+                lastFourDigits = sayacSeriNo.Substring(4, 4);
 
                 if (testPhysicalAdrSoFar.Length < 1)
                 {
