@@ -198,8 +198,8 @@ namespace ReadY
         private void textEdit_KeyDown(object sender, KeyEventArgs e)
         {
             birDortDisindaDegerGirildi = false;
-            if (((int)e.KeyCode < (int)Keys.D1 || (int)e.KeyCode > (int)Keys.D4) &&
-                ((int)e.KeyCode < (int)Keys.NumPad1 || (int)e.KeyCode > (int)Keys.NumPad4) &&
+            if ((e.KeyCode < Keys.D1 || e.KeyCode > Keys.D4) &&
+                (e.KeyCode < Keys.NumPad1 || e.KeyCode > Keys.NumPad4) &&
                 !(e.KeyCode == Keys.Back))
             {
                 birDortDisindaDegerGirildi = true;
