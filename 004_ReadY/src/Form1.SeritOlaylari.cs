@@ -179,8 +179,7 @@ namespace ReadY
 
             //Dil bilgisi degisiyor.
            
-            System.Windows.Forms.InputLanguage inpLngTR = System.Windows.Forms.InputLanguage.FromCulture(new System.Globalization.CultureInfo("tr-TR"));
-            System.Windows.Forms.InputLanguage.CurrentInputLanguage = inpLngTR;
+            System.Windows.Forms.InputLanguage.CurrentInputLanguage = System.Windows.Forms.InputLanguage.FromCulture(new System.Globalization.CultureInfo("tr-TR"));
             dateTimePickerOSFTarihi.Refresh();
 
         }
@@ -202,8 +201,7 @@ namespace ReadY
             dateTimePickerOSFTarihi.Refresh();
             //Dil bilgisi değişiyor.
             
-            System.Windows.Forms.InputLanguage inpLngUS = System.Windows.Forms.InputLanguage.FromCulture(new System.Globalization.CultureInfo("en-US"));
-            System.Windows.Forms.InputLanguage.CurrentInputLanguage = inpLngUS;
+            System.Windows.Forms.InputLanguage.CurrentInputLanguage = System.Windows.Forms.InputLanguage.FromCulture(new System.Globalization.CultureInfo("en-US"));
             dateTimePickerOSFTarihi.Refresh();
         }
 
