@@ -10,8 +10,8 @@ namespace DrariNix.XmlPdu.Auto {
 		 _ActionRequestForNextPBlock(int xmlId, XMLParser parser)  {
 			this.xmlId = xmlId;
 			parser.xmlAssertStartTagAndNext(xmlId);
-			InvokeIdAndPriority=new _InvokeIdAndPriority(Get.Tag.InvokeIdAndPriority, parser);
-			BlockNumber=new _Unsigned32(Get.Tag.BlockNumber, parser);
+			InvokeIdAndPriority=new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, parser);
+			BlockNumber=new _Unsigned32(XMLIDs.XMLBlockNumber, parser);
 			parser.xmlAssertStopTagAndNext(xmlId);
 		}
 
@@ -24,8 +24,8 @@ namespace DrariNix.XmlPdu.Auto {
 		public
 		 _ActionRequestForNextPBlock(int xmlId, PduInputStream pdu)  {
 			this.xmlId = xmlId;
-			InvokeIdAndPriority=new _InvokeIdAndPriority(Get.Tag.InvokeIdAndPriority, pdu);
-			BlockNumber=new _Unsigned32(Get.Tag.BlockNumber, pdu);
+			InvokeIdAndPriority=new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, pdu);
+			BlockNumber=new _Unsigned32(XMLIDs.XMLBlockNumber, pdu);
 		}
 		
 		public

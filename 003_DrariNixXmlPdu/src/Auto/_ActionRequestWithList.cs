@@ -11,9 +11,9 @@ namespace DrariNix.XmlPdu.Auto {
 		 _ActionRequestWithList(int xmlId, XMLParser parser)  {
 			this.xmlId = xmlId;
 			parser.xmlAssertStartTagAndNext(xmlId);
-			InvokeIdAndPriority=new _InvokeIdAndPriority(Get.Tag.InvokeIdAndPriority, parser);
-			MethodDescriptorList=new _ListOfMethodDescriptor(Get.Tag.MethodDescriptorList, parser);
-			MethodInvocationParameters=new _ListOfData(Get.Tag.MethodInvocationParameters, parser);
+			InvokeIdAndPriority=new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, parser);
+			MethodDescriptorList=new _ListOfMethodDescriptor(XMLIDs.XMLMethodDescriptorList, parser);
+			MethodInvocationParameters=new _ListOfData(XMLIDs.XMLMethodInvocationParameters, parser);
 			parser.xmlAssertStopTagAndNext(xmlId);
 		}
 
@@ -27,9 +27,9 @@ namespace DrariNix.XmlPdu.Auto {
 		public
 		 _ActionRequestWithList(int xmlId, PduInputStream pdu)  {
 			this.xmlId = xmlId;
-			InvokeIdAndPriority=new _InvokeIdAndPriority(Get.Tag.InvokeIdAndPriority, pdu);
-			MethodDescriptorList=new _ListOfMethodDescriptor(Get.Tag.MethodDescriptorList, pdu);
-			MethodInvocationParameters=new _ListOfData(Get.Tag.MethodInvocationParameters, pdu);
+			InvokeIdAndPriority=new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, pdu);
+			MethodDescriptorList=new _ListOfMethodDescriptor(XMLIDs.XMLMethodDescriptorList, pdu);
+			MethodInvocationParameters=new _ListOfData(XMLIDs.XMLMethodInvocationParameters, pdu);
 		}
 		
 		public

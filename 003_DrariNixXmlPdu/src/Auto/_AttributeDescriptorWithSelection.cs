@@ -10,9 +10,9 @@ namespace DrariNix.XmlPdu.Auto {
 		 _AttributeDescriptorWithSelection(int xmlId, XMLParser parser)  {
 			this.xmlId = xmlId;
 			parser.xmlAssertStartTagAndNext(xmlId);
-			AttributeDescriptor=new _AttributeDescriptor(Get.Tag.AttributeDescriptor, parser);
-			if (parser.isStartTag(Get.Tag.AccessSelection)) {
-				AccessSelection=new _SelectiveAccessDescriptor(Get.Tag.AccessSelection, parser);
+			AttributeDescriptor=new _AttributeDescriptor(XMLIDs.XMLAttributeDescriptor, parser);
+			if (parser.isStartTag(XMLIDs.XMLAccessSelection)) {
+				AccessSelection=new _SelectiveAccessDescriptor(XMLIDs.XMLAccessSelection, parser);
 			}
 			parser.xmlAssertStopTagAndNext(xmlId);
 		}
@@ -21,19 +21,19 @@ namespace DrariNix.XmlPdu.Auto {
 		override void ToPdu (PduOutputStream pdu)  {
 			AttributeDescriptor.ToPdu(pdu);
 			if (AccessSelection!=null) { // OPTIONAL
-				pdu.WriteByte((byte)TagHints.HasAccessSelection);
+				pdu.WriteByte(1);
 				AccessSelection.ToPdu(pdu);}
 			else
-				pdu.WriteByte((byte)TagHints.NoAccessSelection);
+				pdu.WriteByte(0);
 			
 		}
 
 		public
 		 _AttributeDescriptorWithSelection(int xmlId, PduInputStream pdu)  {
 			this.xmlId = xmlId;
-			AttributeDescriptor=new _AttributeDescriptor(Get.Tag.AttributeDescriptor, pdu);
-			if (pdu.ReadByte()!=(byte)TagHints.NoAccessSelection)
-				AccessSelection=new _SelectiveAccessDescriptor(Get.Tag.AccessSelection, pdu);
+			AttributeDescriptor=new _AttributeDescriptor(XMLIDs.XMLAttributeDescriptor, pdu);
+			if (pdu.ReadByte()!=0)
+				AccessSelection=new _SelectiveAccessDescriptor(XMLIDs.XMLAccessSelection, pdu);
 		}
 		
 		public

@@ -11,22 +11,22 @@ namespace DrariNix.XmlPdu.Auto {
 		public
 		 _GetDataResult(int xmlId, XMLParser parser)  {
 			this.xmlId = xmlId;
-			if ( xmlId != Get.Tag.Choice) {
+			if ( xmlId != XMLIDs.XMLIgnore) {
 				parser.xmlAssertStartTagAndNext(xmlId);
 			}
-			if (parser.isStartTag(Get.Tag.Data)) {
+			if (parser.isStartTag(XMLIDs.XMLData)) {
 				tag=0;
-				value=new _Data(Get.Tag.Data, parser);
+				value=new _Data(XMLIDs.XMLData, parser);
 			}
 			else 
-			if (parser.isStartTag(Get.Tag.DataAccessResult)) {
+			if (parser.isStartTag(XMLIDs.XMLDataAccessResult)) {
 				tag=1;
-				value=new _DataAccessResult(Get.Tag.DataAccessResult, parser);
+				value=new _DataAccessResult(XMLIDs.XMLDataAccessResult, parser);
 			}
 			else 
 				throw new XmlPduException ("_GetDataResult: illegal choice");
 			
-			if ( xmlId != Get.Tag.Choice) {
+			if ( xmlId != XMLIDs.XMLIgnore) {
 				parser.xmlAssertStopTagAndNext(xmlId);
 			}
 		}
@@ -42,10 +42,10 @@ namespace DrariNix.XmlPdu.Auto {
 			tag = pdu.ReadByte();
 			switch(tag) {
 				case (int)0:
-					value=new _Data(Get.Tag.Data, pdu);
+					value=new _Data(XMLIDs.XMLData, pdu);
 					break;
 				case (int)1:
-					value=new _DataAccessResult(Get.Tag.DataAccessResult, pdu);
+					value=new _DataAccessResult(XMLIDs.XMLDataAccessResult, pdu);
 					break;
 				default: 
 				throw new XmlPduException ("_GetDataResult (from pdu) : illegal tag " + tag );
@@ -60,7 +60,7 @@ namespace DrariNix.XmlPdu.Auto {
 
 		public
 		override void ToXml(XmlStringBuffer xml) {
-			if (xmlId != Get.Tag.Choice) {
+			if (xmlId != XMLIDs.XMLIgnore) {
 				xml.xmlOpenTagLn(xmlId);
 				xml.incIndent();			
 					value.ToXml(xml);

@@ -13,13 +13,13 @@ namespace DrariNix.XmlPdu.Auto {
 		 _InitiateResponse(int xmlId, XMLParser parser)  {
 			this.xmlId = xmlId;
 			parser.xmlAssertStartTagAndNext(xmlId);
-			if (parser.isStartTag(Get.Tag.NegotiatedQualityOfService)) {
-				NegotiatedQualityOfService=new _Integer8(Get.Tag.NegotiatedQualityOfService, parser);
+			if (parser.isStartTag(XMLIDs.XMLNegotiatedQualityOfService)) {
+				NegotiatedQualityOfService=new _Integer8(XMLIDs.XMLNegotiatedQualityOfService, parser);
 			}
-			NegotiatedDlmsVersionNumber=new _Unsigned8(Get.Tag.NegotiatedDlmsVersionNumber, parser);
-			NegotiatedConformance=new _Conformance(Get.Tag.NegotiatedConformance, parser);
-			NegotiatedMaxPduSize=new _Unsigned16(Get.Tag.NegotiatedMaxPduSize, parser);
-			VaaName=new _ObjectName(Get.Tag.VaaName, parser);
+			NegotiatedDlmsVersionNumber=new _Unsigned8(XMLIDs.XMLNegotiatedDlmsVersionNumber, parser);
+			NegotiatedConformance=new _Conformance(XMLIDs.XMLNegotiatedConformance, parser);
+			NegotiatedMaxPduSize=new _Unsigned16(XMLIDs.XMLNegotiatedMaxPduSize, parser);
+			VaaName=new _ObjectName(XMLIDs.XMLVaaName, parser);
 			parser.xmlAssertStopTagAndNext(xmlId);
 		}
 
@@ -27,11 +27,11 @@ namespace DrariNix.XmlPdu.Auto {
 		override void ToPdu (PduOutputStream pdu)  {
 			
 			if (NegotiatedQualityOfService!=null) { // OPTIONAL
-				pdu.WriteByte((byte)TagHints.HasQualityService);
+				pdu.WriteByte(1);
 				NegotiatedQualityOfService.ToPdu(pdu);
 			}
 			else 
-				pdu.WriteByte((byte)TagHints.NoQualityService);
+				pdu.WriteByte(0);
 				
 			NegotiatedDlmsVersionNumber.ToPdu(pdu);
 			NegotiatedConformance.ToPdu(pdu);
@@ -42,12 +42,12 @@ namespace DrariNix.XmlPdu.Auto {
 		public
 		 _InitiateResponse(int xmlId, PduInputStream pdu)  {
 			this.xmlId = xmlId;
-			if ( pdu.ReadByte()!=(byte)TagHints.NoQualityService)
-				NegotiatedQualityOfService=new _Integer8(Get.Tag.NegotiatedQualityOfService, pdu);
-			NegotiatedDlmsVersionNumber=new _Unsigned8(Get.Tag.NegotiatedDlmsVersionNumber, pdu);
-			NegotiatedConformance=new _Conformance(Get.Tag.NegotiatedConformance, pdu);
-			NegotiatedMaxPduSize=new _Unsigned16(Get.Tag.NegotiatedMaxPduSize, pdu);
-			VaaName=new _ObjectName(Get.Tag.VaaName, pdu);
+			if ( pdu.ReadByte()!=0)
+				NegotiatedQualityOfService=new _Integer8(XMLIDs.XMLNegotiatedQualityOfService, pdu);
+			NegotiatedDlmsVersionNumber=new _Unsigned8(XMLIDs.XMLNegotiatedDlmsVersionNumber, pdu);
+			NegotiatedConformance=new _Conformance(XMLIDs.XMLNegotiatedConformance, pdu);
+			NegotiatedMaxPduSize=new _Unsigned16(XMLIDs.XMLNegotiatedMaxPduSize, pdu);
+			VaaName=new _ObjectName(XMLIDs.XMLVaaName, pdu);
 		}
 		
 		public

@@ -10,7 +10,7 @@ namespace DrariNix.XmlPdu.Auto {
 		 _InvokeIdAndPriority(int xmlId, XMLParser parser)  {
 			this.xmlId = xmlId;
 			parser.XMLAssertStartTag(xmlId);
-			byte[] b = Misc.hexStrToByteArray (parser.xmlGetAttributeValue(Get.Xml.valueAttr) );
+			byte[] b = Misc.hexStrToByteArray (parser.xmlGetAttributeValue(XMLIDs.XMLValue) );
 			if (b.Length!=(int)1)
 				throw new XmlPduException ("Illegal data size, expected "+(int)1 +" ,found "+b.Length );
 			ValueBox vbox=new ValueBox(1,2);
@@ -38,7 +38,7 @@ namespace DrariNix.XmlPdu.Auto {
 		override void ToXml (XmlStringBuffer xml)  {
 			ValueBox vbox=new ValueBox(1,2);
 			vbox.setValue(Value);
-			xml.emitTagAttrLine(xmlId, Get.Xml.valueAttr, vbox.toHexStr(), 1);
+			xml.emitTagAttrLine(xmlId, XMLIDs.XMLValue, vbox.toHexStr(), 1);
 		}
 	}
 }

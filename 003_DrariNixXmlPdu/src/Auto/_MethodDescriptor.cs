@@ -11,9 +11,9 @@ namespace DrariNix.XmlPdu.Auto {
 		 _MethodDescriptor(int xmlId, XMLParser parser)  {
 			this.xmlId = xmlId;
 			parser.xmlAssertStartTagAndNext(xmlId);
-			ClassId=new _ClassId(Get.Tag.ClassId, parser);
-			InstanceId=new _ObjectInstanceId(Get.Tag.InstanceId, parser);
-			MethodId=new _ObjectMethodId(Get.Tag.MethodId, parser);
+			ClassId=new _ClassId(XMLIDs.XMLClassId, parser);
+			InstanceId=new _ObjectInstanceId(XMLIDs.XMLInstanceId, parser);
+			MethodId=new _ObjectMethodId(XMLIDs.XMLMethodId, parser);
 			parser.xmlAssertStopTagAndNext(xmlId);
 		}
 
@@ -27,9 +27,9 @@ namespace DrariNix.XmlPdu.Auto {
 		public
 		 _MethodDescriptor(int xmlId, PduInputStream pdu)  {
 			this.xmlId = xmlId;
-			ClassId=new _ClassId(Get.Tag.ClassId, pdu);
-			InstanceId=new _ObjectInstanceId(Get.Tag.InstanceId, pdu);
-			MethodId=new _ObjectMethodId(Get.Tag.MethodId, pdu);
+			ClassId=new _ClassId(XMLIDs.XMLClassId, pdu);
+			InstanceId=new _ObjectInstanceId(XMLIDs.XMLInstanceId, pdu);
+			MethodId=new _ObjectMethodId(XMLIDs.XMLMethodId, pdu);
 		}
 		
 		public

@@ -8,9 +8,9 @@ namespace DrariNix.XmlPdu.Auto {
 		public
 		 _ReadRequest(int xmlId, XMLParser parser)  {
 			this.xmlId = xmlId;
-			int sqNum, sqIndex, TagVariableAccessSpecification=Get.Tag.Choice;
+			int sqNum, sqIndex, TagVariableAccessSpecification=XMLIDs.XMLIgnore;
 			parser.XMLAssertStartTag(xmlId);
-			sqNum=parser.xmlGetAttributeIntValue(Get.Xml.number);
+			sqNum=parser.xmlGetAttributeIntValue(XMLIDs.XMLQty);
 			elements=new CosemPduBase[sqNum];
 			sqIndex=0;  parser.next();
 			while (parser.token==XMLParser.xmlTagStrt && sqIndex < elements.Length)
@@ -25,14 +25,14 @@ namespace DrariNix.XmlPdu.Auto {
 			int cnt = Misc.decodeVarLengthUnsignedInteger(pdu);
 			var items=new List<CosemPduBase>();
 			for (int i=0; i < cnt; i++)
-				items.Add(new _VariableAccessSpecification(Get.Tag.VariableAccessSpecification, pdu)); 
+				items.Add(new _VariableAccessSpecification(XMLIDs.XML_VariableAccessSpecification, pdu)); 
 			elements=items.ToArray();
 			SetTrialLimits();
 		}
 		
 		public
 		override void ToXml (XmlStringBuffer xml) {
-			SaveToXml (xml, CommonTags.SequenceOf);
+			SaveToXml (xml, 1);
 		}
 	}
 }

@@ -11,62 +11,62 @@ namespace DrariNix.XmlPdu.Auto {
 		public
 		 _ServiceError(int xmlId, XMLParser parser)  {
 			this.xmlId = xmlId;
-			if ( xmlId != Get.Tag.Choice) {
+			if ( xmlId != XMLIDs.XMLIgnore) {
 				parser.xmlAssertStartTagAndNext(xmlId);
 			}
-			if (parser.isStartTag(Get.Tag.ApplicationReference)) {
+			if (parser.isStartTag(XMLIDs.XMLApplicationReference)) {
 				tag=0;
-				value=new _ApplicationReference(Get.Tag.ApplicationReference, parser);
+				value=new _ApplicationReference(XMLIDs.XMLApplicationReference, parser);
 			}
 			else 
-			if (parser.isStartTag(Get.Tag.HardwareResource)) {
+			if (parser.isStartTag(XMLIDs.XMLHardwareResource)) {
 				tag=1;
-				value=new _HardwareResource(Get.Tag.HardwareResource, parser);
+				value=new _HardwareResource(XMLIDs.XMLHardwareResource, parser);
 			}
 			else 
-			if (parser.isStartTag(Get.Tag.VdeStateError)) {
+			if (parser.isStartTag(XMLIDs.XMLVdeStateError)) {
 				tag=2;
-				value=new _VdeStateError(Get.Tag.VdeStateError, parser);
+				value=new _VdeStateError(XMLIDs.XMLVdeStateError, parser);
 			}
 			else 
-			if (parser.isStartTag(Get.Tag.Service)) {
+			if (parser.isStartTag(XMLIDs.XMLService)) {
 				tag=3;
-				value=new _Service(Get.Tag.Service, parser);
+				value=new _Service(XMLIDs.XMLService, parser);
 			}
 			else 
-			if (parser.isStartTag(Get.Tag.Definition)) {
+			if (parser.isStartTag(XMLIDs.XMLDefinition)) {
 				tag=4;
-				value=new _Definition(Get.Tag.Definition, parser);
+				value=new _Definition(XMLIDs.XMLDefinition, parser);
 			}
 			else 
-			if (parser.isStartTag(Get.Tag.Access)) {
+			if (parser.isStartTag(XMLIDs.XMLAccess)) {
 				tag=5;
-				value=new _Access(Get.Tag.Access, parser);
+				value=new _Access(XMLIDs.XMLAccess, parser);
 			}
 			else 
-			if (parser.isStartTag(Get.Tag.Initiate)) {
+			if (parser.isStartTag(XMLIDs.XMLInitiate)) {
 				tag=6;
-				value=new _Initiate(Get.Tag.Initiate, parser);
+				value=new _Initiate(XMLIDs.XMLInitiate, parser);
 			}
 			else 
-			if (parser.isStartTag(Get.Tag.LoadDataSet)) {
+			if (parser.isStartTag(XMLIDs.XMLLoadDataSet)) {
 				tag=7;
-				value=new _LoadDataSet(Get.Tag.LoadDataSet, parser);
+				value=new _LoadDataSet(XMLIDs.XMLLoadDataSet, parser);
 			}
 			else 
-			if (parser.isStartTag(Get.Tag.Task)) {
+			if (parser.isStartTag(XMLIDs.XMLTask)) {
 				tag=9;
-				value=new _Task(Get.Tag.Task, parser);
+				value=new _Task(XMLIDs.XMLTask, parser);
 			}
 			else 
-			if (parser.isStartTag(Get.Tag.OtherError)) {
+			if (parser.isStartTag(XMLIDs.XMLOtherError)) {
 				tag=10;
-				value=new _OtherError(Get.Tag.OtherError, parser);
+				value=new _OtherError(XMLIDs.XMLOtherError, parser);
 			}
 			else 
 				throw new XmlPduException ("_ServiceError: illegal choice");
 			
-			if ( xmlId != Get.Tag.Choice) {
+			if ( xmlId != XMLIDs.XMLIgnore) {
 				parser.xmlAssertStopTagAndNext(xmlId);
 			}
 		}
@@ -82,34 +82,34 @@ namespace DrariNix.XmlPdu.Auto {
 			tag = pdu.ReadByte();
 			switch(tag) {
 				case (int)0:
-					value=new _ApplicationReference(Get.Tag.ApplicationReference, pdu);
+					value=new _ApplicationReference(XMLIDs.XMLApplicationReference, pdu);
 					break;
 				case (int)1:
-					value=new _HardwareResource(Get.Tag.HardwareResource, pdu);
+					value=new _HardwareResource(XMLIDs.XMLHardwareResource, pdu);
 					break;
 				case (int)2:
-					value=new _VdeStateError(Get.Tag.VdeStateError, pdu);
+					value=new _VdeStateError(XMLIDs.XMLVdeStateError, pdu);
 					break;
 				case (int)3:
-					value=new _Service(Get.Tag.Service, pdu);
+					value=new _Service(XMLIDs.XMLService, pdu);
 					break;
 				case (int)4:
-					value=new _Definition(Get.Tag.Definition, pdu);
+					value=new _Definition(XMLIDs.XMLDefinition, pdu);
 					break;
 				case (int)5:
-					value=new _Access(Get.Tag.Access, pdu);
+					value=new _Access(XMLIDs.XMLAccess, pdu);
 					break;
 				case (int)6:
-					value=new _Initiate(Get.Tag.Initiate, pdu);
+					value=new _Initiate(XMLIDs.XMLInitiate, pdu);
 					break;
 				case (int)7:
-					value=new _LoadDataSet(Get.Tag.LoadDataSet, pdu);
+					value=new _LoadDataSet(XMLIDs.XMLLoadDataSet, pdu);
 					break;
 				case (int)9:
-					value=new _Task(Get.Tag.Task, pdu);
+					value=new _Task(XMLIDs.XMLTask, pdu);
 					break;
 				case (int)10:
-					value=new _OtherError(Get.Tag.OtherError, pdu);
+					value=new _OtherError(XMLIDs.XMLOtherError, pdu);
 					break;
 				default: 
 				throw new XmlPduException ("_ServiceError (from pdu) : illegal tag " + tag );
@@ -124,7 +124,7 @@ namespace DrariNix.XmlPdu.Auto {
 
 		public
 		override void ToXml(XmlStringBuffer xml) {
-			if (xmlId != Get.Tag.Choice) {
+			if (xmlId != XMLIDs.XMLIgnore) {
 				xml.xmlOpenTagLn(xmlId);
 				xml.incIndent();			
 					value.ToXml(xml);

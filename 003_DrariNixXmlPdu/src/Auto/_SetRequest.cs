@@ -11,37 +11,37 @@ namespace DrariNix.XmlPdu.Auto {
 		public
 		 _SetRequest(int xmlId, XMLParser parser)  {
 			this.xmlId = xmlId;
-			if ( xmlId != Get.Tag.Choice) {
+			if ( xmlId != XMLIDs.XMLIgnore) {
 				parser.xmlAssertStartTagAndNext(xmlId);
 			}
-			if (parser.isStartTag(Get.Tag.SetRequestNormal)) {
+			if (parser.isStartTag(XMLIDs.XMLSetRequestNormal)) {
 				tag=1;
-				value=new _SetRequestNormal(Get.Tag.SetRequestNormal, parser);
+				value=new _SetRequestNormal(XMLIDs.XMLSetRequestNormal, parser);
 			}
 			else 
-			if (parser.isStartTag(Get.Tag.SetRequestWithFirstDataBlock)) {
+			if (parser.isStartTag(XMLIDs.XMLSetRequestWithFirstDataBlock)) {
 				tag=2;
-				value=new _SetRequestWithFirstDataBlock(Get.Tag.SetRequestWithFirstDataBlock, parser);
+				value=new _SetRequestWithFirstDataBlock(XMLIDs.XMLSetRequestWithFirstDataBlock, parser);
 			}
 			else 
-			if (parser.isStartTag(Get.Tag.SetRequestWithDataBlock)) {
+			if (parser.isStartTag(XMLIDs.XMLSetRequestWithDataBlock)) {
 				tag=3;
-				value=new _SetRequestWithDataBlock(Get.Tag.SetRequestWithDataBlock, parser);
+				value=new _SetRequestWithDataBlock(XMLIDs.XMLSetRequestWithDataBlock, parser);
 			}
 			else 
-			if (parser.isStartTag(Get.Tag.SetRequestNormalWithList)) {
+			if (parser.isStartTag(XMLIDs.XMLSetRequestNormalWithList)) {
 				tag=4;
-				value=new _SetRequestNormalWithList(Get.Tag.SetRequestNormalWithList, parser);
+				value=new _SetRequestNormalWithList(XMLIDs.XMLSetRequestNormalWithList, parser);
 			}
 			else 
-			if (parser.isStartTag(Get.Tag.SetRequestWithListAndWithFirstDatablock)) {
+			if (parser.isStartTag(XMLIDs.XMLSetRequestWithListAndWithFirstDatablock)) {
 				tag=5;
-				value=new _SetRequestWithListAndWithFirstDatablock(Get.Tag.SetRequestWithListAndWithFirstDatablock, parser);
+				value=new _SetRequestWithListAndWithFirstDatablock(XMLIDs.XMLSetRequestWithListAndWithFirstDatablock, parser);
 			}
 			else 
 				throw new XmlPduException ("_SetRequest: illegal choice");
 			
-			if ( xmlId != Get.Tag.Choice) {
+			if ( xmlId != XMLIDs.XMLIgnore) {
 				parser.xmlAssertStopTagAndNext(xmlId);
 			}
 		}
@@ -57,19 +57,19 @@ namespace DrariNix.XmlPdu.Auto {
 			tag = pdu.ReadByte();
 			switch(tag) {
 				case (int)1:
-					value=new _SetRequestNormal(Get.Tag.SetRequestNormal, pdu);
+					value=new _SetRequestNormal(XMLIDs.XMLSetRequestNormal, pdu);
 					break;
 				case (int)2:
-					value=new _SetRequestWithFirstDataBlock(Get.Tag.SetRequestWithFirstDataBlock, pdu);
+					value=new _SetRequestWithFirstDataBlock(XMLIDs.XMLSetRequestWithFirstDataBlock, pdu);
 					break;
 				case (int)3:
-					value=new _SetRequestWithDataBlock(Get.Tag.SetRequestWithDataBlock, pdu);
+					value=new _SetRequestWithDataBlock(XMLIDs.XMLSetRequestWithDataBlock, pdu);
 					break;
 				case (int)4:
-					value=new _SetRequestNormalWithList(Get.Tag.SetRequestNormalWithList, pdu);
+					value=new _SetRequestNormalWithList(XMLIDs.XMLSetRequestNormalWithList, pdu);
 					break;
 				case (int)5:
-					value=new _SetRequestWithListAndWithFirstDatablock(Get.Tag.SetRequestWithListAndWithFirstDatablock, pdu);
+					value=new _SetRequestWithListAndWithFirstDatablock(XMLIDs.XMLSetRequestWithListAndWithFirstDatablock, pdu);
 					break;
 				default: 
 				throw new XmlPduException ("_SetRequest (from pdu) : illegal tag " + tag );
@@ -84,7 +84,7 @@ namespace DrariNix.XmlPdu.Auto {
 
 		public
 		override void ToXml(XmlStringBuffer xml) {
-			if (xmlId != Get.Tag.Choice) {
+			if (xmlId != XMLIDs.XMLIgnore) {
 				xml.xmlOpenTagLn(xmlId);
 				xml.incIndent();			
 					value.ToXml(xml);

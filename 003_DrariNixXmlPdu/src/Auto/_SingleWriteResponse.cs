@@ -11,27 +11,27 @@ namespace DrariNix.XmlPdu.Auto {
 		public
 		 _SingleWriteResponse(int xmlId, XMLParser parser)  {
 			this.xmlId = xmlId;
-			if ( xmlId != Get.Tag.Choice) {
+			if ( xmlId != XMLIDs.XMLIgnore) {
 				parser.xmlAssertStartTagAndNext(xmlId);
 			}
-			if (parser.isStartTag(Get.Tag.Success)) {
+			if (parser.isStartTag(XMLIDs.XMLSuccess)) {
 				tag=0;
-				value=new _NullData(Get.Tag.Success, parser);
+				value=new _NullData(XMLIDs.XMLSuccess, parser);
 			}
 			else 
-			if (parser.isStartTag(Get.Tag.DataAccessResult)) {
+			if (parser.isStartTag(XMLIDs.XMLDataAccessResult)) {
 				tag=1;
-				value=new _DataAccessResult(Get.Tag.DataAccessResult, parser);
+				value=new _DataAccessResult(XMLIDs.XMLDataAccessResult, parser);
 			}
 			else 
-			if (parser.isStartTag(Get.Tag.BlockNumber)) {
+			if (parser.isStartTag(XMLIDs.XMLBlockNumber)) {
 				tag=2;
-				value=new _Unsigned16(Get.Tag.BlockNumber, parser);
+				value=new _Unsigned16(XMLIDs.XMLBlockNumber, parser);
 			}
 			else 
 				throw new XmlPduException ("_SingleWriteResponse: illegal choice");
 			
-			if ( xmlId != Get.Tag.Choice) {
+			if ( xmlId != XMLIDs.XMLIgnore) {
 				parser.xmlAssertStopTagAndNext(xmlId);
 			}
 		}
@@ -47,13 +47,13 @@ namespace DrariNix.XmlPdu.Auto {
 			tag = pdu.ReadByte();
 			switch(tag) {
 				case (int)0:
-					value=new _NullData(Get.Tag.Success, pdu);
+					value=new _NullData(XMLIDs.XMLSuccess, pdu);
 					break;
 				case (int)1:
-					value=new _DataAccessResult(Get.Tag.DataAccessResult, pdu);
+					value=new _DataAccessResult(XMLIDs.XMLDataAccessResult, pdu);
 					break;
 				case (int)2:
-					value=new _Unsigned16(Get.Tag.BlockNumber, pdu);
+					value=new _Unsigned16(XMLIDs.XMLBlockNumber, pdu);
 					break;
 				default: 
 				throw new XmlPduException ("_SingleWriteResponse (from pdu) : illegal tag " + tag );
@@ -68,7 +68,7 @@ namespace DrariNix.XmlPdu.Auto {
 
 		public
 		override void ToXml(XmlStringBuffer xml) {
-			if (xmlId != Get.Tag.Choice) {
+			if (xmlId != XMLIDs.XMLIgnore) {
 				xml.xmlOpenTagLn(xmlId);
 				xml.incIndent();			
 					value.ToXml(xml);

@@ -10,8 +10,8 @@ namespace DrariNix.XmlPdu.Auto {
 		 _WriteDataBlockAccess(int xmlId, XMLParser parser)  {
 			this.xmlId = xmlId;
 			parser.xmlAssertStartTagAndNext(xmlId);
-			LastBlock=new _Boolean(Get.Tag.LastBlock, parser);
-			BlockNumber=new _Unsigned16(Get.Tag.BlockNumber, parser);
+			LastBlock=new _Boolean(XMLIDs.XMLLastBlock, parser);
+			BlockNumber=new _Unsigned16(XMLIDs.XMLBlockNumber, parser);
 			parser.xmlAssertStopTagAndNext(xmlId);
 		}
 
@@ -24,8 +24,8 @@ namespace DrariNix.XmlPdu.Auto {
 		public
 		 _WriteDataBlockAccess(int xmlId, PduInputStream pdu)  {
 			this.xmlId = xmlId;
-			LastBlock=new _Boolean(Get.Tag.LastBlock, pdu);
-			BlockNumber=new _Unsigned16(Get.Tag.BlockNumber, pdu);
+			LastBlock=new _Boolean(XMLIDs.XMLLastBlock, pdu);
+			BlockNumber=new _Unsigned16(XMLIDs.XMLBlockNumber, pdu);
 		}
 		
 		public

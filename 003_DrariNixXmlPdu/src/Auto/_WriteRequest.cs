@@ -10,8 +10,8 @@ namespace DrariNix.XmlPdu.Auto {
 		 _WriteRequest(int xmlId, XMLParser parser)  {
 			this.xmlId = xmlId;
 			parser.xmlAssertStartTagAndNext(xmlId);
-			ListOfVariableAccessSpecification=new _ListOfVariableAccessSpecifications(Get.Tag.ListOfVariableAccessSpecification, parser);
-			ListOfData=new _ListOfData(Get.Tag.ListOfData, parser);
+			ListOfVariableAccessSpecification=new _ListOfVariableAccessSpecifications(XMLIDs.XMLListOfVariableAccessSpecification, parser);
+			ListOfData=new _ListOfData(XMLIDs.XMLListOfData, parser);
 			parser.xmlAssertStopTagAndNext(xmlId);
 		}
 
@@ -24,8 +24,8 @@ namespace DrariNix.XmlPdu.Auto {
 		public
 		 _WriteRequest(int xmlId, PduInputStream pdu)  {
                 this.xmlId = xmlId;
-                ListOfVariableAccessSpecification=new _ListOfVariableAccessSpecifications(Get.Tag.ListOfVariableAccessSpecification, pdu);
-			ListOfData=new _ListOfData(Get.Tag.ListOfData, pdu);
+                ListOfVariableAccessSpecification=new _ListOfVariableAccessSpecifications(XMLIDs.XMLListOfVariableAccessSpecification, pdu);
+			ListOfData=new _ListOfData(XMLIDs.XMLListOfData, pdu);
 		}
 		
 		public
