@@ -13,8 +13,7 @@ namespace DrariNix.XmlPdu.Auto
 		public const int xtComment = 4;
 		// the names the generated files use for the ids below
 		public const int ATTR_Value = XMLValue, value = XMLValue, ATTR_Size = XMLQty, nrofEntries = XMLQty;
-		public const int COSEMpdu_roe = XMLIgnore, Data = XML_Data, Data_data = XMLData, VariableAccessSpecification = XML_VariableAccessSpecification;
-		public const int InitiateRequest_roetype = XMLInitiateRequest, InitiateResponse_roetype = XMLInitiateResponse;
+		public const int VariableAccessSpecification = XML_VariableAccessSpecification;
 		public const int ReadRequest = XMLReadRequest, WriteRequest = XMLWriteRequest, ReadResponse = XMLReadResponse, WriteResponse = XMLWriteResponse;
 		public const int ConfirmedServiceError = XMLConfirmedServiceError, UnconfirmedWriteRequest = XMLUnconfirmedWriteRequest, InformationReportRequest = XMLInformationReportRequest, AssociationRequest = XMLAssociationRequest;
 		public const int AssociationResponse = XMLAssociationResponse, ReleaseRequest = XMLReleaseRequest, ReleaseResponse = XMLReleaseResponse, GetRequest = XMLGetRequest;
@@ -25,10 +24,6 @@ namespace DrariNix.XmlPdu.Auto
 		public const int ObjectInstanceId = XMLInstanceId, ObjectAttributeId = XMLAttributeId, SelectiveAccessDescriptor = XMLAccessSelection;
 		public const int SetResponseNormal = XMLSetResponseNormal, SetResponseForDataBlock = XMLSetResponseForDataBlock, SetResponseForLastDataBlock = XMLSetResponseForLastDataBlock;
 		public const int SetResponseForLastDataBlockWithList = XMLSetResponseForLastDataBlockWithList, SetResponseWithList = XMLSetResponseWithList;
-		public const int InitiateRequest_dedicatedkey = XMLglo_InitiateRequest, InitiateRequest_clientsystemtitle = XMLglo_ReadRequest, InitiateRequest_responderchallenge = XMLglo_WriteRequest;
-		public const int InitiateResponse_serversystemtitle = XMLglo_InitiateResponse, InitiateResponse_respondingauthenticationinformation = XMLglo_ReadResponse, InitiateResponse_clientchallenge = XMLglo_WriteResponse, InitiateResponse_serveripqbc = XMLglo_ConfirmedServiceError;
-		public const int AssociationRequest_callingauthenticationvalue = XMLglo_GetRequest, AssociationRequest_clientc22 = XMLglo_SetRequest, AssociationResponse_encryptedsecretkey = XMLglo_ActionRequest;
-		public const int AssociationResponse_encryptedstc = XMLglo_GetResponse, AssociationResponse_respondingauthenticationvalue = XMLglo_SetResponse, ReleaseRequest_responderc24 = XMLglo_ActionResponse;
 		public const int SetResponseNormalTag = 1, SetResponseForDataBlockTag = 2, SetResponseForLastDataBlockTag = 3,
 			SetResponseForLastDataBlockWithListTag = 4, SetResponseWithListTag = 5;
 

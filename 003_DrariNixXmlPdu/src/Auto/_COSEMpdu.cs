@@ -13,12 +13,12 @@ namespace DrariNix.XmlPdu.Auto {
         public _COSEMpdu(int xmlId, XMLParser parser) 
         {
             this.xmlId = xmlId;
-            if (xmlId != XMLIDs.COSEMpdu_roe) {
+            if (xmlId != XMLIDs.XMLIgnore) {
                 parser.xmlAssertStartTagAndNext(xmlId);
             }
-            if (parser.isStartTag(XMLIDs.InitiateRequest_roetype)) {
+            if (parser.isStartTag(XMLIDs.XMLInitiateRequest)) {
                 tag = 1;
-                value = new _InitiateRequest(XMLIDs.InitiateRequest_roetype, parser);
+                value = new _InitiateRequest(XMLIDs.XMLInitiateRequest, parser);
             }
             else if (parser.isStartTag(XMLIDs.ReadRequest)) {
                 tag = 5;
@@ -28,9 +28,9 @@ namespace DrariNix.XmlPdu.Auto {
                 tag = 6;
                 value = new _WriteRequest(XMLIDs.WriteRequest, parser);
             }
-            else if (parser.isStartTag(XMLIDs.InitiateResponse_roetype)) {
+            else if (parser.isStartTag(XMLIDs.XMLInitiateResponse)) {
                 tag = 8;
-                value = new _InitiateResponse(XMLIDs.InitiateResponse_roetype, parser);
+                value = new _InitiateResponse(XMLIDs.XMLInitiateResponse, parser);
             }
             else if (parser.isStartTag(XMLIDs.ReadResponse)) {
                 tag = 12;
@@ -100,66 +100,66 @@ namespace DrariNix.XmlPdu.Auto {
                 tag = 216;
                 value = new _ExceptionResponse(XMLIDs.ExceptionResponse, parser);
             }
-            else if (parser.isStartTag(XMLIDs.Data_data)) {
+            else if (parser.isStartTag(XMLIDs.XMLData)) {
                 tag = 255;
-                value = new _Data(XMLIDs.Data_data, parser);
+                value = new _Data(XMLIDs.XMLData, parser);
             }
-            else if (parser.isStartTag(XMLIDs.InitiateRequest_dedicatedkey)) {
+            else if (parser.isStartTag(XMLIDs.XMLglo_InitiateRequest)) {
                 tag = 33;
-                value = new _OctetString(XMLIDs.InitiateRequest_dedicatedkey, parser);
+                value = new _OctetString(XMLIDs.XMLglo_InitiateRequest, parser);
             }
-            else if (parser.isStartTag(XMLIDs.InitiateRequest_clientsystemtitle)) {
+            else if (parser.isStartTag(XMLIDs.XMLglo_ReadRequest)) {
                 tag = 37;
-                value = new _OctetString(XMLIDs.InitiateRequest_clientsystemtitle, parser);
+                value = new _OctetString(XMLIDs.XMLglo_ReadRequest, parser);
             }
-            else if (parser.isStartTag(XMLIDs.InitiateRequest_responderchallenge)) {
+            else if (parser.isStartTag(XMLIDs.XMLglo_WriteRequest)) {
                 tag = 38;
-                value = new _OctetString(XMLIDs.InitiateRequest_responderchallenge, parser);
+                value = new _OctetString(XMLIDs.XMLglo_WriteRequest, parser);
             }
-            else if (parser.isStartTag(XMLIDs.InitiateResponse_serversystemtitle)) {
+            else if (parser.isStartTag(XMLIDs.XMLglo_InitiateResponse)) {
                 tag = 40;
-                value = new _OctetString(XMLIDs.InitiateResponse_serversystemtitle, parser);
+                value = new _OctetString(XMLIDs.XMLglo_InitiateResponse, parser);
             }
-            else if (parser.isStartTag(XMLIDs.InitiateResponse_respondingauthenticationinformation)) {
+            else if (parser.isStartTag(XMLIDs.XMLglo_ReadResponse)) {
                 tag = 44;
-                value = new _OctetString(XMLIDs.InitiateResponse_respondingauthenticationinformation, parser);
+                value = new _OctetString(XMLIDs.XMLglo_ReadResponse, parser);
             }
-            else if (parser.isStartTag(XMLIDs.InitiateResponse_clientchallenge)) {
+            else if (parser.isStartTag(XMLIDs.XMLglo_WriteResponse)) {
                 tag = 45;
-                value = new _OctetString(XMLIDs.InitiateResponse_clientchallenge, parser);
+                value = new _OctetString(XMLIDs.XMLglo_WriteResponse, parser);
             }
-            else if (parser.isStartTag(XMLIDs.InitiateResponse_serveripqbc)) {
+            else if (parser.isStartTag(XMLIDs.XMLglo_ConfirmedServiceError)) {
                 tag = 46;
-                value = new _OctetString(XMLIDs.InitiateResponse_serveripqbc, parser);
+                value = new _OctetString(XMLIDs.XMLglo_ConfirmedServiceError, parser);
             }
-            else if (parser.isStartTag(XMLIDs.AssociationRequest_callingauthenticationvalue)) {
+            else if (parser.isStartTag(XMLIDs.XMLglo_GetRequest)) {
                 tag = 200;
-                value = new _OctetString(XMLIDs.AssociationRequest_callingauthenticationvalue, parser);
+                value = new _OctetString(XMLIDs.XMLglo_GetRequest, parser);
             }
-            else if (parser.isStartTag(XMLIDs.AssociationRequest_clientc22)) {
+            else if (parser.isStartTag(XMLIDs.XMLglo_SetRequest)) {
                 tag = 201;
-                value = new _OctetString(XMLIDs.AssociationRequest_clientc22, parser);
+                value = new _OctetString(XMLIDs.XMLglo_SetRequest, parser);
             }
-            else if (parser.isStartTag(XMLIDs.AssociationResponse_encryptedsecretkey)) {
+            else if (parser.isStartTag(XMLIDs.XMLglo_ActionRequest)) {
                 tag = 203;
-                value = new _OctetString(XMLIDs.AssociationResponse_encryptedsecretkey, parser);
+                value = new _OctetString(XMLIDs.XMLglo_ActionRequest, parser);
             }
-            else if (parser.isStartTag(XMLIDs.AssociationResponse_encryptedstc)) {
+            else if (parser.isStartTag(XMLIDs.XMLglo_GetResponse)) {
                 tag = 204;
-                value = new _OctetString(XMLIDs.AssociationResponse_encryptedstc, parser);
+                value = new _OctetString(XMLIDs.XMLglo_GetResponse, parser);
             }
-            else if (parser.isStartTag(XMLIDs.AssociationResponse_respondingauthenticationvalue)) {
+            else if (parser.isStartTag(XMLIDs.XMLglo_SetResponse)) {
                 tag = 205;
-                value = new _OctetString(XMLIDs.AssociationResponse_respondingauthenticationvalue, parser);
+                value = new _OctetString(XMLIDs.XMLglo_SetResponse, parser);
             }
-            else if (parser.isStartTag(XMLIDs.ReleaseRequest_responderc24)) {
+            else if (parser.isStartTag(XMLIDs.XMLglo_ActionResponse)) {
                 tag = 207;
-                value = new _OctetString(XMLIDs.ReleaseRequest_responderc24, parser);
+                value = new _OctetString(XMLIDs.XMLglo_ActionResponse, parser);
             }
             else {
                 throw new XmlPduException("_COSEMpdu: illegal choice");
             }
-            if (xmlId != XMLIDs.COSEMpdu_roe) {
+            if (xmlId != XMLIDs.XMLIgnore) {
                 parser.xmlAssertStopTagAndNext(xmlId);
             }
         }
@@ -173,7 +173,7 @@ namespace DrariNix.XmlPdu.Auto {
             tag = pdu.ReadByte();
             switch (tag) {
             case 1:
-                 value = new _InitiateRequest(XMLIDs.InitiateRequest_roetype, pdu);
+                 value = new _InitiateRequest(XMLIDs.XMLInitiateRequest, pdu);
                  break;
             case 5:
                  value = new _ReadRequest(XMLIDs.ReadRequest, pdu);
@@ -182,7 +182,7 @@ namespace DrariNix.XmlPdu.Auto {
                  value = new _WriteRequest(XMLIDs.WriteRequest, pdu);
                  break;
             case 8:
-                 value = new _InitiateResponse(XMLIDs.InitiateResponse_roetype, pdu);
+                 value = new _InitiateResponse(XMLIDs.XMLInitiateResponse, pdu);
                  break;
             case 12:
                  value = new _ReadResponse(XMLIDs.ReadResponse, pdu);
@@ -236,46 +236,46 @@ namespace DrariNix.XmlPdu.Auto {
                  value = new _ExceptionResponse(XMLIDs.ExceptionResponse, pdu);
                  break;
             case 255:
-                 value = new _Data(XMLIDs.Data_data, pdu);
+                 value = new _Data(XMLIDs.XMLData, pdu);
                  break;
             case 33:
-                 value = new _OctetString(XMLIDs.InitiateRequest_dedicatedkey, pdu);
+                 value = new _OctetString(XMLIDs.XMLglo_InitiateRequest, pdu);
                  break;
             case 37:
-                 value = new _OctetString(XMLIDs.InitiateRequest_clientsystemtitle, pdu);
+                 value = new _OctetString(XMLIDs.XMLglo_ReadRequest, pdu);
                  break;
             case 38:
-                 value = new _OctetString(XMLIDs.InitiateRequest_responderchallenge, pdu);
+                 value = new _OctetString(XMLIDs.XMLglo_WriteRequest, pdu);
                  break;
             case 40:
-                 value = new _OctetString(XMLIDs.InitiateResponse_serversystemtitle, pdu);
+                 value = new _OctetString(XMLIDs.XMLglo_InitiateResponse, pdu);
                  break;
             case 44:
-                 value = new _OctetString(XMLIDs.InitiateResponse_respondingauthenticationinformation, pdu);
+                 value = new _OctetString(XMLIDs.XMLglo_ReadResponse, pdu);
                  break;
             case 45:
-                 value = new _OctetString(XMLIDs.InitiateResponse_clientchallenge, pdu);
+                 value = new _OctetString(XMLIDs.XMLglo_WriteResponse, pdu);
                  break;
             case 46:
-                 value = new _OctetString(XMLIDs.InitiateResponse_serveripqbc, pdu);
+                 value = new _OctetString(XMLIDs.XMLglo_ConfirmedServiceError, pdu);
                  break;
             case 200:
-                 value = new _OctetString(XMLIDs.AssociationRequest_callingauthenticationvalue, pdu);
+                 value = new _OctetString(XMLIDs.XMLglo_GetRequest, pdu);
                  break;
             case 201:
-                 value = new _OctetString(XMLIDs.AssociationRequest_clientc22, pdu);
+                 value = new _OctetString(XMLIDs.XMLglo_SetRequest, pdu);
                  break;
             case 203:
-                 value = new _OctetString(XMLIDs.AssociationResponse_encryptedsecretkey, pdu);
+                 value = new _OctetString(XMLIDs.XMLglo_ActionRequest, pdu);
                  break;
             case 204:
-                 value = new _OctetString(XMLIDs.AssociationResponse_encryptedstc, pdu);
+                 value = new _OctetString(XMLIDs.XMLglo_GetResponse, pdu);
                  break;
             case 205:
-                 value = new _OctetString(XMLIDs.AssociationResponse_respondingauthenticationvalue, pdu);
+                 value = new _OctetString(XMLIDs.XMLglo_SetResponse, pdu);
                  break;
             case 207:
-                 value = new _OctetString(XMLIDs.ReleaseRequest_responderc24, pdu);
+                 value = new _OctetString(XMLIDs.XMLglo_ActionResponse, pdu);
                  break;
             default:
                  throw new XmlPduException("_COSEMpdu (from pdu) : illegal tag " + tag);
@@ -288,7 +288,7 @@ namespace DrariNix.XmlPdu.Auto {
         }
         
         public override void ToXml(XmlStringBuffer xml) {
-            if (xmlId != XMLIDs.COSEMpdu_roe) {
+            if (xmlId != XMLIDs.XMLIgnore) {
                 xml.xmlOpenTagLn(xmlId);
                 xml.incIndent();
                 value.ToXml(xml);

@@ -28,7 +28,7 @@ namespace DrariNix.XmlPdu.Auto {
 			int n = Misc.decodeVarLengthUnsignedInteger(pdu);
 			List<CosemPduBase> items = new List<CosemPduBase>();
 			for (int i = 0; i < n; i++) {
-				items.Add(new _Data(XMLIDs.Data, pdu));
+				items.Add(new _Data(XMLIDs.XML_Data, pdu));
 			}
 			elements = items.ToArray();
 			SetTrialLimits();			
