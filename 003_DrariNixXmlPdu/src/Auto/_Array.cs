@@ -8,7 +8,7 @@ public class _Array : SequenceOf {
 	public _Array(int xmlId, XMLParser parser) {
 		this.xmlId = xmlId;
 		int size, i;
-		int xmlIndex = _VariableAccessSpecification_XMLId;
+		int xmlIndex = XMLIDs.XMLIgnore;
 
 		parser.XMLAssertStartTag(xmlId);
 		size = parser.xmlGetAttributeIntValue(XMLKeywordsTable.nbOfElements_XMLId);

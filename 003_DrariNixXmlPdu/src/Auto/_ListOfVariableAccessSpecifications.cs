@@ -10,7 +10,7 @@ namespace DrariNix.XmlPdu.Auto {
 		public _ListOfVariableAccessSpecifications(int xmlId, XMLParser parser) {
 			this.xmlId = xmlId;
 			int size, i;
-			int varSpecificationVar = XMLParser.XMLIgnore;
+			int varSpecificationVar = XMLIDs.XMLIgnore;
 
 			parser.XMLAssertStartTag(xmlId);
 			size = parser.xmlGetAttributeIntValue(XMLIDs.ATTR_Size);

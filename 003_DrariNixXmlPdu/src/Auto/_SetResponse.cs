@@ -19,7 +19,7 @@ namespace DrariNix.XmlPdu.Auto {
 			this.xmlId = xmlId;
 			
 			// Start tag //
-			if (xmlId != XMLParser.XMLIgnore) {
+			if (xmlId != XMLIDs.XMLIgnore) {
 				parser.xmlAssertStartTagAndNext(xmlId);
 			}  
 			
@@ -44,7 +44,7 @@ namespace DrariNix.XmlPdu.Auto {
 			}								
 
 			// Stop tag //
-			if (xmlId != XMLParser.XMLIgnore) {
+			if (xmlId != XMLIDs.XMLIgnore) {
 				parser.xmlAssertStopTagAndNext(xmlId);
 			}  
 		}					
@@ -92,7 +92,7 @@ namespace DrariNix.XmlPdu.Auto {
 	//-----------------------------------------------------------
 		
 		public override void ToXml(XmlStringBuffer xml) {
-			if (xmlId != XMLParser.XMLIgnore) {
+			if (xmlId != XMLIDs.XMLIgnore) {
 	         xml.xmlOpenTagLn(xmlId);
 				xml.incIndent();
 				value.ToXml(xml);

@@ -7,7 +7,7 @@ namespace DrariNix.XmlPdu.Auto {
 		public _Structure(int xmlId, XMLParser parser) {
 			this.xmlId = xmlId;
 			int size, i;
-			int dataVar = XMLParser.XMLIgnore;
+			int dataVar = XMLIDs.XMLIgnore;
 			
 			parser.XMLAssertStartTag(xmlId);
 			size = parser.xmlGetAttributeIntValue(XMLIDs.ATTR_Size);

@@ -17,7 +17,7 @@ namespace DrariNix.XmlPdu.Auto  {
 
 		this.xmlId = xmlId;
 
-		if (xmlId != _VariableAccessSpecification_XMLId)
+		if (xmlId != XMLIDs.XMLIgnore)
 			parser.xmlAssertStartTagAndNext(xmlId);
 
 		if   (parser.isStartTag(_ObjectName_XMLId)) {
@@ -43,7 +43,7 @@ namespace DrariNix.XmlPdu.Auto  {
 
 		else throw new XmlPduException("_VariableAccessSpecification: illegal choice");
 
-		if (xmlId != _VariableAccessSpecification_XMLId)
+		if (xmlId != XMLIDs.XMLIgnore)
 			parser.xmlAssertStopTagAndNext(xmlId);
 	}
 
@@ -97,7 +97,7 @@ namespace DrariNix.XmlPdu.Auto  {
 
 
 	public override void ToXml(XmlStringBuffer xml) {
-		if (xmlId != _VariableAccessSpecification_XMLId) {
+		if (xmlId != XMLIDs.XMLIgnore) {
 			xml.xmlOpenTagLn(xmlId);
 			xml.incIndent();
 		    value.ToXml(xml);

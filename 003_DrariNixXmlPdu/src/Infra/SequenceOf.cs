@@ -30,7 +30,7 @@ namespace DrariNix.XmlPdu.Infra
 			xml.incIndent();
 			for (int i=0; i<len; i++) {
 				element = elements[i];
-				if (OfChoice == XmlStringBuffer.one) element.xmlId =  _VariableAccessSpecification_XMLId;
+				if (OfChoice == XmlStringBuffer.one) element.xmlId =  Auto.XMLIDs.XMLIgnore;
 				element.ToXml(xml);
 			}
 			xml.decIndent();

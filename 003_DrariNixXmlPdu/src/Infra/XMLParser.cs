@@ -24,8 +24,6 @@ namespace DrariNix.XmlPdu.Infra {
 		public const int xtComment = 4;
 		public const int _START = xtStartTag, xmlTagStrt = xtStartTag, XTK_START_TAG = xtStartTag;
 		
-		public const int XMLIgnore = 222;
-	
 		StringBuilder buffer;   // Warning - the buffer ends with a terminating zero (0)!
 		int nextIdx;
 		int lineNr;
