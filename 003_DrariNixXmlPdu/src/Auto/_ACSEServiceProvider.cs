@@ -60,7 +60,7 @@ public class _ACSEServiceProvider : CosemPduBase {
 		xml.emitTagAttrLine(xmlId,
                             XMLKeywordsTable.hexStr_XMLId, 
 						    box.toHexStr(),
-						    XmlStringBuffer.single);		
+						    1);		
 	}
 }
 }

@@ -84,7 +84,7 @@ public class _ActionResult : CosemPduBase {
 		}
 		xml.emitTagAttrLine(xmlId,
 				    XMLKeywordsTable.hexStr_XMLId, enumerated,
-				    XmlStringBuffer.single);		
+				    1);		
 	}
 
 

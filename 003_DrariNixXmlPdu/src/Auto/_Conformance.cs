@@ -22,7 +22,7 @@ namespace DrariNix.XmlPdu.Auto  {
 			stop = parser.tag();
 			parser.next();
 
-			while (parser.token == XMLParser._START) {
+			while (parser.token == XMLParser.xtStartTag) {
 
 				xmlIndex = parser.tag();
 
@@ -83,7 +83,7 @@ namespace DrariNix.XmlPdu.Auto  {
 					 xml.emitTagAttrLine(bitXMLId,
 								XMLKeywordsTable.name_XMLId,
 								new StringBuilder(ValToName(i)),
-								XmlStringBuffer.one);
+								1);
 				}
 			}
 			xml.decIndent();

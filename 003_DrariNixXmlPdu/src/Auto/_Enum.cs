@@ -52,7 +52,7 @@ public class _Enum : CosemPduBase {
 		xml.emitTagAttrLine(xmlId,
                             XMLKeywordsTable.hexStr_XMLId, 
 						    box.toHexStr(),
-						    XmlStringBuffer.one);		
+						    1);		
 	}
 
 

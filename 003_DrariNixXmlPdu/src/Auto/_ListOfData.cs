@@ -17,7 +17,7 @@ namespace DrariNix.XmlPdu.Auto {
             elements = new CosemPduBase[elementQty];
             i = 0;
             parser.next();
-            while (parser.token == XMLParser.XTK_START_TAG && i < elements.Length) {
+            while (parser.token == XMLParser.xtStartTag && i < elements.Length) {
                 elements[i++] = new _Data(ElementsXmlId, parser);
             }
             parser.xmlAssertStopTagAndNext(xmlId);

@@ -17,7 +17,7 @@ public class _ListOfMethodDescriptor : SequenceOf {
 	    i = 0;
 		
 	    parser.next();
-	    while (parser.token == XMLParser._START && i<elements.Length) {
+	    while (parser.token == XMLParser.xtStartTag && i<elements.Length) {
           elements[i++] = new _MethodDescriptor(xmlIndex, parser);
 		}
 
@@ -38,7 +38,7 @@ public class _ListOfMethodDescriptor : SequenceOf {
 
 
 	public override void ToXml(XmlStringBuffer xml) {
-		SaveToXml(xml, XmlStringBuffer.zero);
+		SaveToXml(xml, 0);
 	}
 
 

@@ -13,7 +13,7 @@ namespace DrariNix.XmlPdu.Auto {
 			sqNum=parser.xmlGetAttributeIntValue(XMLIDs.XMLQty);
 			elements=new CosemPduBase[sqNum];
 			sqIndex=0;  parser.next();
-			while (parser.token==XMLParser.xmlTagStrt && sqIndex < elements.Length)
+			while (parser.token==XMLParser.xtStartTag && sqIndex < elements.Length)
 				elements[sqIndex++]=new _VariableAccessSpecification(TagVariableAccessSpecification, parser); 
 			parser.xmlAssertStopTagAndNext(xmlId);
 			SetTrialLimits();

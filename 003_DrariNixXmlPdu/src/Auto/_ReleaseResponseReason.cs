@@ -57,7 +57,7 @@ public class _ReleaseResponseReason : CosemPduBase {
 		xml.emitTagAttrLine(xmlId,
 							XMLKeywordsTable.hexStr_XMLId,
 						    enumerated,
-						    XmlStringBuffer.single);		
+						    1);		
 	}
 
 

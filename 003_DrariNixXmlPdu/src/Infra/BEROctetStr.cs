@@ -33,7 +33,7 @@ namespace DrariNix.XmlPdu.Infra
            xml.emitTagAttrLine(xmlId,
 		               XMLKeywordsTable.hexStr_XMLId,
 					   Misc.byteArraytoHexStr(Value),
-					   XmlStringBuffer.one);
+					   1);
 		}
 
 

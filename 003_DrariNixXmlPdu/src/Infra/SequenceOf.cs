@@ -26,11 +26,11 @@ namespace DrariNix.XmlPdu.Infra
 			xml.emitTagAttrLine(xmlId,
 				    XMLKeywordsTable.nbOfElements_XMLId, 
 					Misc.intToHex(len, true),
-					XmlStringBuffer.zero);
+					0);
 			xml.incIndent();
 			for (int i=0; i<len; i++) {
 				element = elements[i];
-				if (OfChoice == XmlStringBuffer.one) element.xmlId =  Auto.XMLIDs.XMLIgnore;
+				if (OfChoice == 1) element.xmlId =  Auto.XMLIDs.XMLIgnore;
 				element.ToXml(xml);
 			}
 			xml.decIndent();

@@ -22,7 +22,6 @@ namespace DrariNix.XmlPdu.Infra {
 		public const int xtStopTag = 2;
 		public const int xtEndOfBuffer = 3;
 		public const int xtComment = 4;
-		public const int _START = xtStartTag, xmlTagStrt = xtStartTag, XTK_START_TAG = xtStartTag;
 		
 		StringBuilder buffer;   // Warning - the buffer ends with a terminating zero (0)!
 		int nextIdx;

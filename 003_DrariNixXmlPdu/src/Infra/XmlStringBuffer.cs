@@ -9,7 +9,6 @@ namespace DrariNix.XmlPdu.Infra
 		public StringBuilder buffer;
 		private int indent;
 		private bool lineEmpty;
-		public const int zero = 0, one = 1, single = 1;	// fullElement
 		
 		
 		public XmlStringBuffer()
@@ -65,7 +64,7 @@ namespace DrariNix.XmlPdu.Infra
 		}
 		
 		public void emitTagAttrLine(int xmlId1, int xmlId2, StringBuilder s) {
-			emitTagAttrLine(xmlId1, xmlId2, s, one);
+			emitTagAttrLine(xmlId1, xmlId2, s, 1);
 		}
 		
 		public void emitLn(String s) {
