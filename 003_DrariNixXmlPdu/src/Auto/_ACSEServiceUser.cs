@@ -52,7 +52,7 @@ namespace DrariNix.XmlPdu.Auto
     {
       ValueBox vb = new ValueBox(valueLength, 2);
       vb.setValue(Value);
-      xml.emitTagAttrLine(xmlId, 364, vb.toHexStr(), valueLength); 
+      xml.emitTagAttrLine(xmlId, 364, vb.toHexStr(), 1); 
     }
   }
 }

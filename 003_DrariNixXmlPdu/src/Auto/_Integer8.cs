@@ -53,7 +53,7 @@ namespace DrariNix.XmlPdu.Auto
     {
       ValueBox vb = new ValueBox(valueLength, 1);
       vb.setValue(Value);
-      xml.emitTagAttrLine(xmlId, 364, vb.toHexStr(), valueLength);
+      xml.emitTagAttrLine(xmlId, 364, vb.toHexStr(), 1);
     }
 
 

@@ -13,7 +13,7 @@ public class _Unsigned16 : CosemPduBase {
     if (bx.Length != sizeof(ushort)) {
       throw new XmlPduException("Illegal data size, expected " + sizeof(ushort) .ToString() + " ,found " + bx.Length.ToString()); 
     }
-    ValueBox re = new ValueBox(sizeof(ushort), sizeof(ushort));
+    ValueBox re = new ValueBox(sizeof(ushort), 2);
     re.setValue(bx);
     Value = re.asushort();
     parser.next();
@@ -22,7 +22,7 @@ public class _Unsigned16 : CosemPduBase {
 
 
   public override void ToPdu(PduOutputStream pdu) {
-    ValueBox re = new ValueBox(sizeof(ushort), sizeof(ushort));
+    ValueBox re = new ValueBox(sizeof(ushort), 2);
     re.setValue(Value);
     re.toPdu(pdu);
   }
@@ -30,14 +30,14 @@ public class _Unsigned16 : CosemPduBase {
 
   public _Unsigned16(int xmlId, PduInputStream pdu) {
     this.xmlId = xmlId;
-    ValueBox re = new ValueBox(sizeof(ushort), sizeof(ushort));
+    ValueBox re = new ValueBox(sizeof(ushort), 2);
     re.fromPdu(pdu);
     Value = re.asushort();
   }
 
 
   public override void ToXml(XmlStringBuffer xml) {
-    ValueBox re = new ValueBox(sizeof(ushort), sizeof(ushort));
+    ValueBox re = new ValueBox(sizeof(ushort), 2);
     re.setValue(Value);		// ushort -> bytes -> re.Value
     xml.emitTagAttrLine(xmlId, 364, re.toHexStr(), 1);
   }
