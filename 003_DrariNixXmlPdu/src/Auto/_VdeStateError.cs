@@ -23,19 +23,19 @@ namespace DrariNix.XmlPdu.Auto {
             parser.XMLAssertStartTag(xmlId);
             string s = parser.xmlGetAttributeValue(XMLIDs.value).ToString();
             if (s.Equals("Other")) {
-                value = 0;
+                value = Other;
             }
             else if (s.Equals("NoDlmsContext")) {
-                value = 1;
+                value = NoDlmsContext;
             }
             else if (s.Equals("LoadingDataSet")) {
-                value = 2;
+                value = LoadingDataSet;
             }
             else if (s.Equals("StatusNochange")) {
-                value = 3;
+                value = StatusNochange;
             }
             else if (s.Equals("StatusInoperable")) {
-                value = 4;
+                value = StatusInoperable;
             }
             else {
                 throw new XmlPduException("_VdeStateError: illegal element " + s);
@@ -55,19 +55,19 @@ namespace DrariNix.XmlPdu.Auto {
         public override void ToXml(XmlStringBuffer xml) {
             StringBuilder stage = new StringBuilder();
             switch (value) {
-            case 0:
+            case Other:
                 stage.Append("Other");
                 break;
-            case 1:
+            case NoDlmsContext:
                 stage.Append("NoDlmsContext");                
                 break;
-            case 2:
+            case LoadingDataSet:
                 stage.Append("LoadingDataSet");                
                 break;
-            case 3:
+            case StatusNochange:
                 stage.Append("StatusNochange");                
                 break;
-            case 4:
+            case StatusInoperable:
                 stage.Append("StatusInoperable");                
                 break;
             default:
