@@ -41,10 +41,10 @@ namespace DrariNix.XmlPdu.Auto {
 		void FromPdu(PduInputStream pdu) { 
 			tag = pdu.ReadByte();
 			switch(tag) {
-				case (int)0:
+				case 0:
 					value=new _Data(XMLIDs.XMLData, pdu);
 					break;
-				case (int)1:
+				case 1:
 					value=new _DataAccessResult(XMLIDs.XMLDataAccessResult, pdu);
 					break;
 				default: 

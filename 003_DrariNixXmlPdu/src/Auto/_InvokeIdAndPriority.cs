@@ -11,8 +11,8 @@ namespace DrariNix.XmlPdu.Auto {
 			this.xmlId = xmlId;
 			parser.XMLAssertStartTag(xmlId);
 			byte[] b = Misc.hexStrToByteArray (parser.xmlGetAttributeValue(XMLIDs.XMLValue) );
-			if (b.Length!=(int)1)
-				throw new XmlPduException ("Illegal data size, expected "+(int)1 +" ,found "+b.Length );
+			if (b.Length!=1)
+				throw new XmlPduException ("Illegal data size, expected "+1 +" ,found "+b.Length );
 			ValueBox vbox=new ValueBox(1,2);
 			vbox.setValue(b);
 			Value=vbox.asbyte();	

@@ -81,34 +81,34 @@ namespace DrariNix.XmlPdu.Auto {
 		void FromPdu(PduInputStream pdu) { 
 			tag = pdu.ReadByte();
 			switch(tag) {
-				case (int)0:
+				case 0:
 					value=new _ApplicationReference(XMLIDs.XMLApplicationReference, pdu);
 					break;
-				case (int)1:
+				case 1:
 					value=new _HardwareResource(XMLIDs.XMLHardwareResource, pdu);
 					break;
-				case (int)2:
+				case 2:
 					value=new _VdeStateError(XMLIDs.XMLVdeStateError, pdu);
 					break;
-				case (int)3:
+				case 3:
 					value=new _Service(XMLIDs.XMLService, pdu);
 					break;
-				case (int)4:
+				case 4:
 					value=new _Definition(XMLIDs.XMLDefinition, pdu);
 					break;
-				case (int)5:
+				case 5:
 					value=new _Access(XMLIDs.XMLAccess, pdu);
 					break;
-				case (int)6:
+				case 6:
 					value=new _Initiate(XMLIDs.XMLInitiate, pdu);
 					break;
-				case (int)7:
+				case 7:
 					value=new _LoadDataSet(XMLIDs.XMLLoadDataSet, pdu);
 					break;
-				case (int)9:
+				case 9:
 					value=new _Task(XMLIDs.XMLTask, pdu);
 					break;
-				case (int)10:
+				case 10:
 					value=new _OtherError(XMLIDs.XMLOtherError, pdu);
 					break;
 				default: 

@@ -56,19 +56,19 @@ namespace DrariNix.XmlPdu.Auto {
 		void FromPdu(PduInputStream pdu) { 
 			tag = pdu.ReadByte();
 			switch(tag) {
-				case (int)1:
+				case 1:
 					value=new _SetRequestNormal(XMLIDs.XMLSetRequestNormal, pdu);
 					break;
-				case (int)2:
+				case 2:
 					value=new _SetRequestWithFirstDataBlock(XMLIDs.XMLSetRequestWithFirstDataBlock, pdu);
 					break;
-				case (int)3:
+				case 3:
 					value=new _SetRequestWithDataBlock(XMLIDs.XMLSetRequestWithDataBlock, pdu);
 					break;
-				case (int)4:
+				case 4:
 					value=new _SetRequestNormalWithList(XMLIDs.XMLSetRequestNormalWithList, pdu);
 					break;
-				case (int)5:
+				case 5:
 					value=new _SetRequestWithListAndWithFirstDatablock(XMLIDs.XMLSetRequestWithListAndWithFirstDatablock, pdu);
 					break;
 				default: 

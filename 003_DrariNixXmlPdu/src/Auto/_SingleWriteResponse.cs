@@ -46,13 +46,13 @@ namespace DrariNix.XmlPdu.Auto {
 		void FromPdu(PduInputStream pdu) { 
 			tag = pdu.ReadByte();
 			switch(tag) {
-				case (int)0:
+				case 0:
 					value=new _NullData(XMLIDs.XMLSuccess, pdu);
 					break;
-				case (int)1:
+				case 1:
 					value=new _DataAccessResult(XMLIDs.XMLDataAccessResult, pdu);
 					break;
-				case (int)2:
+				case 2:
 					value=new _Unsigned16(XMLIDs.XMLBlockNumber, pdu);
 					break;
 				default: 

@@ -11,8 +11,8 @@ namespace DrariNix.XmlPdu.Auto {
 			this.xmlId = xmlId;
 			parser.XMLAssertStartTag(xmlId);
 			byte[] b = Misc.hexStrToByteArray (parser.xmlGetAttributeValue(XMLIDs.XMLValue) );
-			if (b.Length!=(int)4)
-				throw new XmlPduException ("Illegal data size, expected "+(int)4 +" ,found "+b.Length );
+			if (b.Length!=4)
+				throw new XmlPduException ("Illegal data size, expected "+4 +" ,found "+b.Length );
 			ValueBox vbox=new ValueBox(4,2);
 			vbox.setValue(b);
 			Value=vbox.asuint();	
