@@ -6,8 +6,7 @@ namespace DrariNix.XmlPdu {
             get	{
 				var assemblyName = Assembly.GetExecutingAssembly().GetName();
 				var ver = assemblyName.Version;
-				var str = string.Format("{0}, Version {1}", assemblyName.Name, ver.ToString());
-				return str;
+				return string.Format("{0}, Version {1}", assemblyName.Name, ver.ToString());
 			}
 		}
 	}

@@ -61,7 +61,7 @@ namespace DrariNix.XmlPdu.Infra
 			int bits, oct, mask;
 			System.Text.StringBuilder acc = new System.Text.StringBuilder();
 			while (length > 0) {
-				oct = (int) pdu.ReadByte();
+				oct = pdu.ReadByte();
 				length--;
 				if (length == 0) {
 					bits = 8 - NumberOfBitsInLastByte;

@@ -166,8 +166,7 @@ class ValueBox {
 
 	public float asfloat ()
 	{
-	    float value = BitConverter.ToSingle (networkOrder ((byte []) data.Clone ()), 0);
-    	    return value;
+	    return BitConverter.ToSingle (networkOrder ((byte []) data.Clone ()), 0);
 	}
 
 	public void setValue (float value)
@@ -177,8 +176,7 @@ class ValueBox {
 
 	public double asdouble ()
 	{
-	    double value = BitConverter.ToDouble (networkOrder ((byte []) data.Clone ()), 0);
-    	    return value;
+	    return BitConverter.ToDouble (networkOrder ((byte []) data.Clone ()), 0);
 	}
 
 	public void setValue (double value)
