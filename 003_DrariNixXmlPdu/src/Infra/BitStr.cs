@@ -63,7 +63,7 @@ namespace DrariNix.XmlPdu.Infra
 
       int byteSize;
       int unusedBits;
-      int unusedBit;
+      int usedBits;
       int b;
       int mask;
 
@@ -84,13 +84,13 @@ namespace DrariNix.XmlPdu.Infra
         byteSize--;
         if (byteSize == 0) 
         {
-          unusedBit = 8-unusedBits;
+          usedBits = 8-unusedBits;
         } 
         else 
         {
-          unusedBit = 8; // eight-bit
+          usedBits = 8; // eight-bit
         }
-        for(mask=0x80; unusedBit>0; mask>>=1, unusedBit--)
+        for(mask=0x80; usedBits>0; mask>>=1, usedBits--)
         {
           if ((b&mask)!=0) 
           {

@@ -5,7 +5,7 @@ namespace DrariNix.XmlPdu.Infra
        
         public int xmlId;
 
-        // the names the v2 generated classes use unqualified
+        // the names the generated classes use unqualified
         public const int _Data_XMLId = Auto.XMLIDs.XML_Data;
         public const int _InvokeIdAndPriority_XMLId = Auto.XMLIDs.XMLInvokeIdAndPriority, _MethodDescriptor_XMLId = Auto.XMLIDs.XMLMethodDescriptor;
         public const int _ObjectName_XMLId = Auto.XMLIDs.XMLVariableName, _ObjectName_Tag = 2;
