@@ -221,7 +221,7 @@ public class _LoadDataSet : CosemPduBase {
 	{
 		this.xmlId = xmlId;
 		parser.XMLAssertStartTag (xmlId);
-		string s = parser.xmlGetAttributeValue (364).ToString ();
+		string s = parser.xmlGetAttributeValue (XMLIDs.XMLValue).ToString ();
 		if (s.Equals ("Other")) {
 		    value = Other;
 		} else if (s.Equals ("PrimitiveOutOfSequence")) {
@@ -274,7 +274,7 @@ public class _LoadDataSet : CosemPduBase {
 	    	default: throw new XmlPduException ("_LoadDataSet: case range");
 	    }
 	    
-	    xml.emitTagAttrLine (xmlId, 364, s, 1);
+	    xml.emitTagAttrLine (xmlId, XMLIDs.XMLValue, s, 1);
 	}
 }
 
@@ -693,7 +693,7 @@ public class _ListOfGetDataResult : SequenceOf {
 		int xmlType = 222;
 		
 		parser.XMLAssertStartTag (xmlId);
-		n = parser.xmlGetAttributeIntValue (295);
+		n = parser.xmlGetAttributeIntValue (XMLIDs.XMLQty);
 		elements = new CosemPduBase [n];
 		i = 0;
 		parser.next ();

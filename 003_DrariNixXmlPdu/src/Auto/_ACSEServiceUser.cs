@@ -15,7 +15,7 @@ namespace DrariNix.XmlPdu.Auto
       parser.XMLAssertStartTag(xmlId);
 
       byte [] tempCosemOctetString = Misc.hexStrToByteArray(
-                                            parser.xmlGetAttributeValue(364));
+                                            parser.xmlGetAttributeValue(XMLIDs.XMLValue));
       if (tempCosemOctetString.Length != valueLength) 
       {
         throw new XmlPduException("Illegal data size, expected: " + valueLength.ToString() +
@@ -52,7 +52,7 @@ namespace DrariNix.XmlPdu.Auto
     {
       ValueBox vb = new ValueBox(valueLength, 2);
       vb.setValue(Value);
-      xml.emitTagAttrLine(xmlId, 364, vb.toHexStr(), 1); 
+      xml.emitTagAttrLine(xmlId, XMLIDs.XMLValue, vb.toHexStr(), 1); 
     }
   }
 }

@@ -24,7 +24,7 @@ public class _ApplicationReference : CosemPduBase {
 	this.xmlId = xmlId;
 
 	parser.XMLAssertStartTag(xmlId);
-	string val = parser.xmlGetAttributeValue(364).ToString();
+	string val = parser.xmlGetAttributeValue(XMLIDs.XMLValue).ToString();
 	if (val.Equals("Other")) {
 		value = Other;
 	} else if (val.Equals("TimeElapsed")) {
@@ -85,7 +85,7 @@ public class _ApplicationReference : CosemPduBase {
 	default:
 		throw new XmlPduException("_ApplicationReference: case range");
 	}
-	xml.emitTagAttrLine(xmlId, 364, strVal, 1);
+	xml.emitTagAttrLine(xmlId, XMLIDs.XMLValue, strVal, 1);
   }
 }
 }

@@ -25,7 +25,7 @@ namespace DrariNix.XmlPdu.Auto {
 		public _DataAccessResult(int xmlId, XMLParser parser) {
 			this.xmlId = xmlId;
 			parser.XMLAssertStartTag(xmlId);
-			String val = parser.xmlGetAttributeValue(364).ToString();
+			String val = parser.xmlGetAttributeValue(XMLIDs.XMLValue).ToString();
 			if (val.Equals("Success")) {
 				value = Success;
 			} else if (val.Equals("HardwareFault")) {
@@ -129,7 +129,7 @@ namespace DrariNix.XmlPdu.Auto {
 			default:
 				throw new XmlPduException("_DataAccessResult: case range");
 			}
-			xml.emitTagAttrLine(xmlId, 364, valueString, 1);
+			xml.emitTagAttrLine(xmlId, XMLIDs.XMLValue, valueString, 1);
 		}
 	}
 }

@@ -20,7 +20,7 @@ namespace DrariNix.XmlPdu.Auto
 
       parser.XMLAssertStartTag(xmlId);
 
-      string tmp = parser.xmlGetAttributeValue(364).ToString();
+      string tmp = parser.xmlGetAttributeValue(XMLIDs.XMLValue).ToString();
 
       if (tmp.Equals("Other")) 
       {
@@ -70,7 +70,7 @@ namespace DrariNix.XmlPdu.Auto
         case ObjectAttributeInconsistent:sb.Append("ObjectAttributeInconsistent");break;
         default: throw new XmlPduException("_Definition: case range");
       }
-      xml.emitTagAttrLine(xmlId, 364, sb, 1);
+      xml.emitTagAttrLine(xmlId, XMLIDs.XMLValue, sb, 1);
     }
    }
 }

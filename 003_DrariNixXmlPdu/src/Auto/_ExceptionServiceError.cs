@@ -15,7 +15,7 @@ namespace DrariNix.XmlPdu.Auto
 		public _ExceptionServiceError(int xmlId, XMLParser parser) {
 			this.xmlId = xmlId;
 			parser.XMLAssertStartTag(xmlId);
-			string v = parser.xmlGetAttributeValue(364).ToString();
+			string v = parser.xmlGetAttributeValue(XMLIDs.XMLValue).ToString();
 			if (v.Equals("OperationNotPossible")) {
 				value = OperationNotPossible;
 			} else if (v.Equals("ServiceNotSupported")) {
@@ -56,7 +56,7 @@ namespace DrariNix.XmlPdu.Auto
 					throw new XmlPduException("_ExceptionServiceError: case range");
 				}
 			}
-			xml.emitTagAttrLine(xmlId, 364, t, 1);
+			xml.emitTagAttrLine(xmlId, XMLIDs.XMLValue, t, 1);
 		}
 	}
 }

@@ -13,7 +13,7 @@ namespace DrariNix.XmlPdu.Auto
 		public _ExceptionStateError(int xmlId, XMLParser parser) {
 			this.xmlId = xmlId;
 			parser.XMLAssertStartTag(xmlId);
-			string v = parser.xmlGetAttributeValue(364).ToString();
+			string v = parser.xmlGetAttributeValue(XMLIDs.XMLValue).ToString();
 			if (v.Equals("ServiceNotAllowed")) {
 				value = ServiceNotAllowed;
 			} else if (v.Equals("ServiceUnknown")) {
@@ -48,7 +48,7 @@ namespace DrariNix.XmlPdu.Auto
 					throw new XmlPduException("_ExceptionStateError: case range");
 				}
 			}
-			xml.emitTagAttrLine(xmlId, 364, t, 1);
+			xml.emitTagAttrLine(xmlId, XMLIDs.XMLValue, t, 1);
 		}
 	}
 }

@@ -8,7 +8,7 @@ namespace DrariNix.XmlPdu.Auto
 		public _Float64(int xmlId, XMLParser parser) {
 			this.xmlId = xmlId;
 			parser.XMLAssertStartTag(xmlId);
-			byte[] v = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(364));
+			byte[] v = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(XMLIDs.XMLValue));
 			if (v.Length != 1 * 8) {
 				throw new XmlPduException("Illegal data size, expected " + 1 * 8 + " ,found " + v.Length);
 			}
@@ -34,7 +34,7 @@ namespace DrariNix.XmlPdu.Auto
 		override public void ToXml(XmlStringBuffer xml) {
 			ValueBox bc = new ValueBox(8, 3);
 			bc.setValue(Value);
-			xml.emitTagAttrLine(xmlId, 364, bc.toHexStr(), 1);
+			xml.emitTagAttrLine(xmlId, XMLIDs.XMLValue, bc.toHexStr(), 1);
 		}
 	}
 }

@@ -8,7 +8,7 @@ namespace DrariNix.XmlPdu.Auto
         {
             this.xmlId = xmlId;
             parser.XMLAssertStartTag(xmlId);
-            byte[] value = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(364));
+            byte[] value = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(XMLIDs.XMLValue));
             if (value.Length != 4) throw new XmlPduException("Illegal data size, expected " + 4.ToString() + " ,found " +  value.Length.ToString());
             ValueBox vbv= new ValueBox(4, 1);
             vbv.setValue(value);
@@ -39,7 +39,7 @@ namespace DrariNix.XmlPdu.Auto
         {
             ValueBox vbv= new ValueBox(4, 1);
             vbv.setValue(Value);
-        	xml.emitTagAttrLine(xmlId, 364, vbv.toHexStr(), 1);
+        	xml.emitTagAttrLine(xmlId, XMLIDs.XMLValue, vbv.toHexStr(), 1);
         }
     }
 

@@ -14,7 +14,7 @@ namespace DrariNix.XmlPdu.Auto
 
       parser.XMLAssertStartTag(xmlId);
 
-      size = parser.xmlGetAttributeIntValue(295);
+      size = parser.xmlGetAttributeIntValue(XMLIDs.XMLQty);
  
       elements = new CosemPduBase[size];
 

@@ -17,7 +17,7 @@ public class _ListOfSingleActionResponse : SequenceOf {
     int newXmlId = 116;
 
     parser.XMLAssertStartTag(xmlId);
-    count = parser.xmlGetAttributeIntValue(295);
+    count = parser.xmlGetAttributeIntValue(XMLIDs.XMLQty);
     elements = new CosemPduBase[count];
     i = 0;
     parser.next();

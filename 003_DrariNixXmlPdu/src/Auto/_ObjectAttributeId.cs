@@ -8,7 +8,7 @@ namespace DrariNix.XmlPdu.Auto {
 			this.xmlId = xmlId;
 			parser.XMLAssertStartTag(xmlId);
 			byte[] data = Misc.hexStrToByteArray(
-					parser.xmlGetAttributeValue(364)
+					parser.xmlGetAttributeValue(XMLIDs.XMLValue)
 					);
 			if (data.Length != 1) {
 				throw new XmlPduException("Illegal data size, expected "
@@ -36,7 +36,7 @@ namespace DrariNix.XmlPdu.Auto {
 		public override void ToXml(XmlStringBuffer xml) {
 			ValueBox vb = new ValueBox(1, 1);
 			vb.setValue(Value);
-			xml.emitTagAttrLine(xmlId, 364, vb.toHexStr(), 1);
+			xml.emitTagAttrLine(xmlId, XMLIDs.XMLValue, vb.toHexStr(), 1);
 		}
 	}
 }

@@ -18,7 +18,7 @@ public class _ReadResponse : SequenceOf {
     int newXmlId = 222;
 
     parser.XMLAssertStartTag(xmlId);
-    count = parser.xmlGetAttributeIntValue(295);
+    count = parser.xmlGetAttributeIntValue(XMLIDs.XMLQty);
     elements = new CosemPduBase[count];
     i = 0;
     parser.next();

@@ -22,7 +22,7 @@ public class _ReleaseRequestReason : CosemPduBase {
     this.xmlId = xmlId;
 
     parser.XMLAssertStartTag(xmlId);
-    string val = parser.xmlGetAttributeValue(364).ToString();
+    string val = parser.xmlGetAttributeValue(XMLIDs.XMLValue).ToString();
     if (val.Equals("Normal")) {
       value = Normal; 
     } else if  (val.Equals("Urgent")) {
@@ -66,7 +66,7 @@ public class _ReleaseRequestReason : CosemPduBase {
     default:
       throw new XmlPduException("_ReleaseRequestReason: case range");
     }
-    xml.emitTagAttrLine(xmlId, 364, strVal, 1);
+    xml.emitTagAttrLine(xmlId, XMLIDs.XMLValue, strVal, 1);
   }
 }
 }

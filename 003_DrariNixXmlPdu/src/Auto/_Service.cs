@@ -12,7 +12,7 @@ namespace DrariNix.XmlPdu.Auto {
 		public _Service(int xmlId, XMLParser parser) {
 			this.xmlId = xmlId;
 			parser.XMLAssertStartTag(xmlId);
-			String val = parser.xmlGetAttributeValue(364).ToString();
+			String val = parser.xmlGetAttributeValue(XMLIDs.XMLValue).ToString();
 			if (val.Equals("Other")) {
 				value = Other;
 			} else if (val.Equals("PduSize")) {
@@ -51,7 +51,7 @@ namespace DrariNix.XmlPdu.Auto {
 			default:
 				throw new XmlPduException("_Service: case range");
 			}
-			xml.emitTagAttrLine(xmlId, 364, valueString, 1);
+			xml.emitTagAttrLine(xmlId, XMLIDs.XMLValue, valueString, 1);
 		}
 	}
 }

@@ -22,7 +22,7 @@ public class _Task : CosemPduBase {
     this.xmlId = xmlId;
 
     parser.XMLAssertStartTag(xmlId);
-    string val = parser.xmlGetAttributeValue(364).ToString();
+    string val = parser.xmlGetAttributeValue(XMLIDs.XMLValue).ToString();
     if (val.Equals("Other")) {
       value = Other; 
     } else if (val.Equals("NoRemoteControl")) {
@@ -74,7 +74,7 @@ public class _Task : CosemPduBase {
     default:
       throw new XmlPduException("_Task: case range");
     }
-    xml.emitTagAttrLine(xmlId, 364, strVal, 1);
+    xml.emitTagAttrLine(xmlId, XMLIDs.XMLValue, strVal, 1);
   }
 }
 }

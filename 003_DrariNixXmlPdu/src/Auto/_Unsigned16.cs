@@ -9,7 +9,7 @@ public class _Unsigned16 : CosemPduBase {
   public _Unsigned16(int xmlId, XMLParser parser) {
     this.xmlId = xmlId;
     parser.XMLAssertStartTag(xmlId);
-    byte[] bx = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(364));
+    byte[] bx = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(XMLIDs.XMLValue));
     if (bx.Length != sizeof(ushort)) {
       throw new XmlPduException("Illegal data size, expected " + sizeof(ushort) .ToString() + " ,found " + bx.Length.ToString()); 
     }
@@ -39,7 +39,7 @@ public class _Unsigned16 : CosemPduBase {
   public override void ToXml(XmlStringBuffer xml) {
     ValueBox re = new ValueBox(sizeof(ushort), 2);
     re.setValue(Value);		// ushort -> bytes -> re.Value
-    xml.emitTagAttrLine(xmlId, 364, re.toHexStr(), 1);
+    xml.emitTagAttrLine(xmlId, XMLIDs.XMLValue, re.toHexStr(), 1);
   }
 }
 }

@@ -13,7 +13,7 @@ namespace DrariNix.XmlPdu.Auto
             int memberId = 222;
 
             parser.XMLAssertStartTag(xmlId);
-            count=parser.xmlGetAttributeIntValue(295);
+            count=parser.xmlGetAttributeIntValue(XMLIDs.XMLQty);
             elements= new CosemPduBase[count];
 
             i=0;

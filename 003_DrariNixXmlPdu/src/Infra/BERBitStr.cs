@@ -9,7 +9,7 @@ namespace DrariNix.XmlPdu.Infra
 
 		public BERBitStr(int xmlId, XMLParser parser) {
 			this.xmlId = xmlId;
-			Value = parser.xmlGetAttributeValue(364).ToString();
+			Value = parser.xmlGetAttributeValue(Auto.XMLIDs.XMLValue).ToString();
 			parser.next();
 		}
 		
@@ -83,7 +83,7 @@ namespace DrariNix.XmlPdu.Infra
 		}
 		
 		override public void ToXml(XmlStringBuffer xml) {
-			xml.emitTagAttrLine(xmlId, 364, new System.Text.StringBuilder(Value), 1);
+			xml.emitTagAttrLine(xmlId, Auto.XMLIDs.XMLValue, new System.Text.StringBuilder(Value), 1);
 		}
 	}
 }

@@ -54,7 +54,7 @@ namespace DrariNix.XmlPdu.Infra {
 		}
 		
 		public void LoadFromXml(XMLParser parser) {
-			string keyStr = parser.xmlGetAttributeValue(364).ToString();
+			string keyStr = parser.xmlGetAttributeValue(XMLIDs.XMLValue).ToString();
 			try {
 				Value = hashTable_[keyStr]; 
 			}

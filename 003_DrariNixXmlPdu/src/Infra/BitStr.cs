@@ -17,7 +17,7 @@ namespace DrariNix.XmlPdu.Infra
     {
       this.xmlId = xmlId;
 
-      Value = parser.xmlGetAttributeValue(364).ToString();
+      Value = parser.xmlGetAttributeValue(Auto.XMLIDs.XMLValue).ToString();
 
       parser.next();
     }
@@ -109,7 +109,7 @@ namespace DrariNix.XmlPdu.Infra
     public override void ToXml(XmlStringBuffer xml)
     {
       xml.emitTagAttrLine(
-         xmlId, 364, new StringBuilder(Value), 1);
+         xmlId, Auto.XMLIDs.XMLValue, new StringBuilder(Value), 1);
     }
   }
 }

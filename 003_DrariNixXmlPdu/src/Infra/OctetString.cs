@@ -7,7 +7,7 @@ namespace DrariNix.XmlPdu.Infra
 		public int Size { get; protected set; }
 		
 		public void LoadFromXml(XMLParser parser) {
-			Value = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(364));
+			Value = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(Auto.XMLIDs.XMLValue));
 	  
 			if (Size != -1 && Value.Length != Size) {
 				throw new XmlPduException("OctetString: Illegal data size, expected " + Size + " found " + Value.Length);
@@ -53,7 +53,7 @@ namespace DrariNix.XmlPdu.Infra
 		}
 	
 		override public void ToXml(XmlStringBuffer xml) {
-			xml.emitTagAttrLine(xmlId, 364, Misc.byteArraytoHexStr(Value), 1);
+			xml.emitTagAttrLine(xmlId, Auto.XMLIDs.XMLValue, Misc.byteArraytoHexStr(Value), 1);
 		}
 	}
 }
