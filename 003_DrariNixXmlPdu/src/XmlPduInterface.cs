@@ -12,7 +12,7 @@ namespace DrariNix.XmlPdu
     public static MemoryStream XmlToPdu(System.Text.StringBuilder xml)
     {
       XMLParser parser = new XMLParser(xml);
-      _COSEMpdu cosemPdu = new _COSEMpdu(222, parser);
+      _COSEMpdu cosemPdu = new _COSEMpdu(XMLIDs.XMLIgnore, parser);
 
       PduOutputStream pduStream = new PduOutputStream();
       cosemPdu.ToPdu(pduStream);
@@ -23,7 +23,7 @@ namespace DrariNix.XmlPdu
     public static StringBuilder PduToXml(System.IO.MemoryStream pdu)
     {
       PduInputStream pduStream = new PduInputStream(pdu.ToArray());
-      _COSEMpdu cosemPdu = new _COSEMpdu(222, pduStream);
+      _COSEMpdu cosemPdu = new _COSEMpdu(XMLIDs.XMLIgnore, pduStream);
 
       XmlStringBuffer xmlBuffer = new XmlStringBuffer();
 

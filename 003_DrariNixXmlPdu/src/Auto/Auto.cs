@@ -20,8 +20,8 @@ public class _UnconfirmedWriteRequest : CosemPduBase {
 		parser.xmlAssertStartTagAndNext (xmlId);
 		
 		
-		ListOfVariableAccessSpecification = new _ListOfVariableAccessSpecifications (236, parser);
-		ListOfData = new _ListOfData (234, parser);
+		ListOfVariableAccessSpecification = new _ListOfVariableAccessSpecifications (XMLIDs.XMLListOfVariableAccessSpecification, parser);
+		ListOfData = new _ListOfData (XMLIDs.XMLListOfData, parser);
 		
 		
 		parser.xmlAssertStopTagAndNext (xmlId);
@@ -39,8 +39,8 @@ public class _UnconfirmedWriteRequest : CosemPduBase {
 	{
 		this.xmlId = xmlId;
 	      
-		ListOfVariableAccessSpecification = new _ListOfVariableAccessSpecifications (236, pdu);
-		ListOfData = new _ListOfData (234, pdu);
+		ListOfVariableAccessSpecification = new _ListOfVariableAccessSpecifications (XMLIDs.XMLListOfVariableAccessSpecification, pdu);
+		ListOfData = new _ListOfData (XMLIDs.XMLListOfData, pdu);
 	}
 
 
@@ -72,12 +72,12 @@ public class _SetRequestWithFirstDataBlock : CosemPduBase {
 		parser.xmlAssertStartTagAndNext (xmlId);
 		
 		
-		InvokeIdAndPriority = new _InvokeIdAndPriority (232, parser);
-		AttributeDescriptor = new _AttributeDescriptor (165, parser);
-		if (parser.isStartTag (138)) {
-            		AccessSelection = new _SelectiveAccessDescriptor (138, parser);
+		InvokeIdAndPriority = new _InvokeIdAndPriority (XMLIDs.XMLInvokeIdAndPriority, parser);
+		AttributeDescriptor = new _AttributeDescriptor (XMLIDs.XMLAttributeDescriptor, parser);
+		if (parser.isStartTag (XMLIDs.XMLAccessSelection)) {
+            		AccessSelection = new _SelectiveAccessDescriptor (XMLIDs.XMLAccessSelection, parser);
 		}
-		DataBlock = new _DataBlock_SA (189, parser);
+		DataBlock = new _DataBlock_SA (XMLIDs.XMLDataBlock, parser);
 		
 		
 		parser.xmlAssertStopTagAndNext (xmlId);
@@ -102,12 +102,12 @@ public class _SetRequestWithFirstDataBlock : CosemPduBase {
 	{
 		this.xmlId = xmlId;
 	      
-		InvokeIdAndPriority = new _InvokeIdAndPriority (232, pdu);
-		AttributeDescriptor = new _AttributeDescriptor (165, pdu);
+		InvokeIdAndPriority = new _InvokeIdAndPriority (XMLIDs.XMLInvokeIdAndPriority, pdu);
+		AttributeDescriptor = new _AttributeDescriptor (XMLIDs.XMLAttributeDescriptor, pdu);
 		if (pdu.ReadByte () != 0) {
-		    AccessSelection = new _SelectiveAccessDescriptor (138, pdu);
+		    AccessSelection = new _SelectiveAccessDescriptor (XMLIDs.XMLAccessSelection, pdu);
 		}
-		DataBlock = new _DataBlock_SA (189, pdu);
+		DataBlock = new _DataBlock_SA (XMLIDs.XMLDataBlock, pdu);
 	}
 
 
@@ -143,12 +143,12 @@ public class _SetRequestNormal : CosemPduBase {
 		parser.xmlAssertStartTagAndNext (xmlId);
 		
 		
-		InvokeIdAndPriority = new _InvokeIdAndPriority (232, parser);
-		AttributeDescriptor = new _AttributeDescriptor (165, parser);
-		if (parser.isStartTag (138)) {
-		    AccessSelection = new _SelectiveAccessDescriptor (138, parser);
+		InvokeIdAndPriority = new _InvokeIdAndPriority (XMLIDs.XMLInvokeIdAndPriority, parser);
+		AttributeDescriptor = new _AttributeDescriptor (XMLIDs.XMLAttributeDescriptor, parser);
+		if (parser.isStartTag (XMLIDs.XMLAccessSelection)) {
+		    AccessSelection = new _SelectiveAccessDescriptor (XMLIDs.XMLAccessSelection, parser);
 		}
-		Value = new _Data (364, parser);
+		Value = new _Data (XMLIDs.XMLValue, parser);
 		
 		
 		parser.xmlAssertStopTagAndNext (xmlId);
@@ -173,12 +173,12 @@ public class _SetRequestNormal : CosemPduBase {
 	{
 		this.xmlId = xmlId;
 
-		InvokeIdAndPriority = new _InvokeIdAndPriority (232, pdu);
-		AttributeDescriptor = new _AttributeDescriptor (165, pdu);
+		InvokeIdAndPriority = new _InvokeIdAndPriority (XMLIDs.XMLInvokeIdAndPriority, pdu);
+		AttributeDescriptor = new _AttributeDescriptor (XMLIDs.XMLAttributeDescriptor, pdu);
 		if (pdu.ReadByte () != 0) { 
-		    AccessSelection = new _SelectiveAccessDescriptor (138, pdu);
+		    AccessSelection = new _SelectiveAccessDescriptor (XMLIDs.XMLAccessSelection, pdu);
 		}
-		Value = new _Data (364, pdu);
+		Value = new _Data (XMLIDs.XMLValue, pdu);
 	}
 
 
@@ -292,9 +292,9 @@ public class _DataBlock_SA : CosemPduBase {
 		parser.xmlAssertStartTagAndNext (xmlId);
 		
 		
-		LastBlock = new _Boolean (233, parser);
-		BlockNumber = new _Unsigned32 (171, parser);
-		RawData = new _OctetString (296, parser);
+		LastBlock = new _Boolean (XMLIDs.XMLLastBlock, parser);
+		BlockNumber = new _Unsigned32 (XMLIDs.XMLBlockNumber, parser);
+		RawData = new _OctetString (XMLIDs.XMLRawData, parser);
 		
 		
 		parser.xmlAssertStopTagAndNext (xmlId);
@@ -313,9 +313,9 @@ public class _DataBlock_SA : CosemPduBase {
 	{
 		this.xmlId = xmlId;
 	      
-		LastBlock = new _Boolean (233, pdu);
-		BlockNumber = new _Unsigned32 (171, pdu);
-		RawData = new _OctetString (296, pdu);
+		LastBlock = new _Boolean (XMLIDs.XMLLastBlock, pdu);
+		BlockNumber = new _Unsigned32 (XMLIDs.XMLBlockNumber, pdu);
+		RawData = new _OctetString (XMLIDs.XMLRawData, pdu);
 	}
 
 
@@ -348,24 +348,24 @@ public class _GetResponse : CosemPduBase {
 	{
 		this.xmlId = xmlId;
 	
-		if (xmlId != 222) {
+		if (xmlId != XMLIDs.XMLIgnore) {
 			parser.xmlAssertStartTagAndNext (xmlId);
 		}
 		
-		if (parser.isStartTag (218)) {
+		if (parser.isStartTag (XMLIDs.XMLGetResponsenormal)) {
 		    tag = 1;
-		    value = new _GetResponseNormal (218, parser);
-		} else if (parser.isStartTag (219)) {
+		    value = new _GetResponseNormal (XMLIDs.XMLGetResponsenormal, parser);
+		} else if (parser.isStartTag (XMLIDs.XMLGetResponsewithDataBlock)) {
 		    tag = 2;
-		    value = new _GetResponseWithDataBlock (219, parser);
-		} else if (parser.isStartTag (217)) {
+		    value = new _GetResponseWithDataBlock (XMLIDs.XMLGetResponsewithDataBlock, parser);
+		} else if (parser.isStartTag (XMLIDs.XMLGetResponseWithList)) {
 		    tag = 3;
-		    value = new _GetResponseWithList (217, parser);
+		    value = new _GetResponseWithList (XMLIDs.XMLGetResponseWithList, parser);
 		} else {
 			throw new XmlPduException ("_GetResponse: illegal choice");
 		}
 		
-		if (xmlId != 222) {
+		if (xmlId != XMLIDs.XMLIgnore) {
 			parser.xmlAssertStopTagAndNext (xmlId);
 		}
 
@@ -385,13 +385,13 @@ public class _GetResponse : CosemPduBase {
 		
 		switch (tag) {
 		    case 1:
-				value = new _GetResponseNormal (218, pdu);
+				value = new _GetResponseNormal (XMLIDs.XMLGetResponsenormal, pdu);
 				break;
 		    case 2:
-				value = new _GetResponseWithDataBlock (219, pdu);
+				value = new _GetResponseWithDataBlock (XMLIDs.XMLGetResponsewithDataBlock, pdu);
 				break;
 		    case 3:
-				value = new _GetResponseWithList (217, pdu);
+				value = new _GetResponseWithList (XMLIDs.XMLGetResponseWithList, pdu);
 				break;
 		    default:
 				throw new XmlPduException ("_GetResponse (from pdu) : illegal tag " + tag.ToString ());
@@ -408,7 +408,7 @@ public class _GetResponse : CosemPduBase {
 
     	public override void ToXml (XmlStringBuffer xml)
     	{
-    		if (xmlId != 222) {
+    		if (xmlId != XMLIDs.XMLIgnore) {
 			xml.xmlOpenTagLn (xmlId);
 			xml.incIndent ();
 			value.ToXml (xml);
@@ -433,7 +433,7 @@ public class _BlockNumberAccess : CosemPduBase {
 		parser.xmlAssertStartTagAndNext (xmlId);
 		
 		
-		BlockNumber = new _Unsigned16 (171, parser);
+		BlockNumber = new _Unsigned16 (XMLIDs.XMLBlockNumber, parser);
 		
 		
 		parser.xmlAssertStopTagAndNext (xmlId);
@@ -450,7 +450,7 @@ public class _BlockNumberAccess : CosemPduBase {
 	{
 		this.xmlId = xmlId;
 	      
-		BlockNumber = new _Unsigned16 (171, pdu);
+		BlockNumber = new _Unsigned16 (XMLIDs.XMLBlockNumber, pdu);
 	}
 
 
@@ -481,10 +481,10 @@ public class _ActionRequestNormal : CosemPduBase {
 		
 		
 		
-		InvokeIdAndPriority = new _InvokeIdAndPriority (232, parser);
-		MethodDescriptor = new _MethodDescriptor (249, parser);
-		if (parser.isStartTag (252)) {
-		    MethodInvocationParameters = new _Data (252, parser);
+		InvokeIdAndPriority = new _InvokeIdAndPriority (XMLIDs.XMLInvokeIdAndPriority, parser);
+		MethodDescriptor = new _MethodDescriptor (XMLIDs.XMLMethodDescriptor, parser);
+		if (parser.isStartTag (XMLIDs.XMLMethodInvocationParameters)) {
+		    MethodInvocationParameters = new _Data (XMLIDs.XMLMethodInvocationParameters, parser);
 		}
 		
 		parser.xmlAssertStopTagAndNext (xmlId);
@@ -508,10 +508,10 @@ public class _ActionRequestNormal : CosemPduBase {
 	{
 		this.xmlId = xmlId;
 	      
-		InvokeIdAndPriority = new _InvokeIdAndPriority (232, pdu);
-		MethodDescriptor = new _MethodDescriptor (249, pdu);
+		InvokeIdAndPriority = new _InvokeIdAndPriority (XMLIDs.XMLInvokeIdAndPriority, pdu);
+		MethodDescriptor = new _MethodDescriptor (XMLIDs.XMLMethodDescriptor, pdu);
 		if (pdu.ReadByte () != 0) {
-		    MethodInvocationParameters = new _Data (252, pdu);
+		    MethodInvocationParameters = new _Data (XMLIDs.XMLMethodInvocationParameters, pdu);
 		}
 	}
 
@@ -547,13 +547,13 @@ public class _ReleaseResponse : CosemPduBase {
 
 
 		// OPT: Reason
-		if (parser.isStartTag (302)) {
-		    Reason = new _ReleaseResponseReason (302, parser);
+		if (parser.isStartTag (XMLIDs.XMLReason)) {
+		    Reason = new _ReleaseResponseReason (XMLIDs.XMLReason, parser);
 		}
 
 		// OPT: UserInformation
-		if (parser.isStartTag (362)) {
-		    UserInformation = new _BERCOSEMpdu (362, parser);
+		if (parser.isStartTag (XMLIDs.XMLUserInformation)) {
+		    UserInformation = new _BERCOSEMpdu (XMLIDs.XMLUserInformation, parser);
 		}
 
 		parser.xmlAssertStopTagAndNext (xmlId);
@@ -588,7 +588,7 @@ public class _ReleaseResponse : CosemPduBase {
 		    int tag1 = pdu.ReadByte ();
 		    switch (tag1) {
 		        case CONTEXT:			// [0]
-				Reason = new _ReleaseResponseReason (302, pdu);
+				Reason = new _ReleaseResponseReason (XMLIDs.XMLReason, pdu);
 				break;
 		        case 30 + CONSTRUCTED + CONTEXT:	// [30]
 		        	pdu.ReadByte ();
@@ -596,7 +596,7 @@ public class _ReleaseResponse : CosemPduBase {
 				if (tag2 != 0x04) {
 					throw new XmlPduException ("_ReleaseResponse: Unexpected tag2 " + tag2.ToString ());
 				}
-				UserInformation = new _BERCOSEMpdu (362, pdu);
+				UserInformation = new _BERCOSEMpdu (XMLIDs.XMLUserInformation, pdu);
 		        	break;
 			default:
 				throw new XmlPduException ("_ReleaseResponse: Unexpected tag1 " + tag1.ToString ());
@@ -636,9 +636,9 @@ public class _ReadDataBlockAccess : CosemPduBase {
 		parser.xmlAssertStartTagAndNext (xmlId);
 		
 		
-		LastBlock = new _Boolean (233, parser);
-		BlockNumber = new _Unsigned16 (171, parser);
-		RawData = new _OctetString (296, parser);
+		LastBlock = new _Boolean (XMLIDs.XMLLastBlock, parser);
+		BlockNumber = new _Unsigned16 (XMLIDs.XMLBlockNumber, parser);
+		RawData = new _OctetString (XMLIDs.XMLRawData, parser);
 		
 		
 		parser.xmlAssertStopTagAndNext (xmlId);
@@ -657,9 +657,9 @@ public class _ReadDataBlockAccess : CosemPduBase {
 	{
 		this.xmlId = xmlId;
 	      
-		LastBlock = new _Boolean (233, pdu);
-		BlockNumber = new _Unsigned16 (171, pdu);
-		RawData = new _OctetString (296, pdu);
+		LastBlock = new _Boolean (XMLIDs.XMLLastBlock, pdu);
+		BlockNumber = new _Unsigned16 (XMLIDs.XMLBlockNumber, pdu);
+		RawData = new _OctetString (XMLIDs.XMLRawData, pdu);
 	}
 
 
@@ -690,7 +690,7 @@ public class _ListOfGetDataResult : SequenceOf {
 		
 		int n;
 		int i;
-		int xmlType = 222;
+		int xmlType = XMLIDs.XMLIgnore;
 		
 		parser.XMLAssertStartTag (xmlId);
 		n = parser.xmlGetAttributeIntValue (XMLIDs.XMLQty);
@@ -715,7 +715,7 @@ public class _ListOfGetDataResult : SequenceOf {
 		}
 		elements = new CosemPduBase [v];
 		for (int i = 0; i < v; i++) {
-		    elements [i] = new _GetDataResult (55, pdu);
+		    elements [i] = new _GetDataResult (XMLIDs.XML_GetDataResult, pdu);
 		}
 		
 		SetTrialLimits ();
@@ -740,8 +740,8 @@ public class _ExceptionResponse : CosemPduBase {
 		parser.xmlAssertStartTagAndNext (xmlId);
 		
 		
-		StateError = new _ExceptionStateError (343, parser);
-		ServiceError = new _ExceptionServiceError (325, parser);
+		StateError = new _ExceptionStateError (XMLIDs.XMLStateError, parser);
+		ServiceError = new _ExceptionServiceError (XMLIDs.XMLServiceError, parser);
 		
 		
 		parser.xmlAssertStopTagAndNext (xmlId);
@@ -759,8 +759,8 @@ public class _ExceptionResponse : CosemPduBase {
 	{
 		this.xmlId = xmlId;
 	      
-		StateError = new _ExceptionStateError (343, pdu);
-		ServiceError = new _ExceptionServiceError (325, pdu);
+		StateError = new _ExceptionStateError (XMLIDs.XMLStateError, pdu);
+		ServiceError = new _ExceptionServiceError (XMLIDs.XMLServiceError, pdu);
 	}
 
 

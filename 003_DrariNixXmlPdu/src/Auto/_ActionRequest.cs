@@ -31,31 +31,31 @@ public class _ActionRequest : CosemPduBase {
     public _ActionRequest(int xmlId, XMLParser parser) {
 		this.xmlId = xmlId;
 
-		if (xmlId != 222) {
+		if (xmlId != XMLIDs.XMLIgnore) {
 			parser.xmlAssertStartTagAndNext(xmlId);
 		}
-		if (parser.isStartTag(143)) {
+		if (parser.isStartTag(XMLIDs.XMLActionRequestNormal)) {
 			tag = 1;
-			value = new _ActionRequestNormal(143, parser);
-		} else if (parser.isStartTag(142)) {
+			value = new _ActionRequestNormal(XMLIDs.XMLActionRequestNormal, parser);
+		} else if (parser.isStartTag(XMLIDs.XMLActionRequestForNextPBlock)) {
 			tag = 2;
-			value = new _ActionRequestForNextPBlock(142, parser);
-		} else if (parser.isStartTag(145)) {
+			value = new _ActionRequestForNextPBlock(XMLIDs.XMLActionRequestForNextPBlock, parser);
+		} else if (parser.isStartTag(XMLIDs.XMLActionRequestWithList)) {
 			tag = 3;
-			value = new _ActionRequestWithList(145, parser);
-		} else if (parser.isStartTag(144)) {
+			value = new _ActionRequestWithList(XMLIDs.XMLActionRequestWithList, parser);
+		} else if (parser.isStartTag(XMLIDs.XMLActionRequestWithFirstPBlock)) {
 			tag = 4;
-			value = new _ActionRequestWithFirstPBlock(144, parser);
-		} else if (parser.isStartTag(146)) {
+			value = new _ActionRequestWithFirstPBlock(XMLIDs.XMLActionRequestWithFirstPBlock, parser);
+		} else if (parser.isStartTag(XMLIDs.XMLActionRequestWithListAndFirstPBlock)) {
 			tag = 5;
-			value = new _ActionRequestWithListAndWithFirstPBlock(146, parser);
-		} else if (parser.isStartTag(147)) {
+			value = new _ActionRequestWithListAndWithFirstPBlock(XMLIDs.XMLActionRequestWithListAndFirstPBlock, parser);
+		} else if (parser.isStartTag(XMLIDs.XMLActionRequestWithPBlock)) {
 			tag = 6;
-			value = new _ActionRequestWithPBlock(147, parser);
+			value = new _ActionRequestWithPBlock(XMLIDs.XMLActionRequestWithPBlock, parser);
 		} else {
 			throw new XmlPduException("_ActionRequest: illegal choice");
 		}
-		if (xmlId != 222) {
+		if (xmlId != XMLIDs.XMLIgnore) {
 			parser.xmlAssertStopTagAndNext(xmlId);
 		}
 	}
@@ -72,22 +72,22 @@ public class _ActionRequest : CosemPduBase {
 		tag = pdu.ReadByte();
 		switch (tag) {
 		case 1:
-			value = new _ActionRequestNormal(143, pdu);
+			value = new _ActionRequestNormal(XMLIDs.XMLActionRequestNormal, pdu);
 			break;
 		case 2:
-			value = new _ActionRequestForNextPBlock(142, pdu);
+			value = new _ActionRequestForNextPBlock(XMLIDs.XMLActionRequestForNextPBlock, pdu);
 			break;
 		case 3:
-			value = new _ActionRequestWithList(145, pdu);
+			value = new _ActionRequestWithList(XMLIDs.XMLActionRequestWithList, pdu);
 			break;
 		case 4:
-			value = new _ActionRequestWithFirstPBlock(144, pdu);
+			value = new _ActionRequestWithFirstPBlock(XMLIDs.XMLActionRequestWithFirstPBlock, pdu);
 			break;
 		case 5:
-			value = new _ActionRequestWithListAndWithFirstPBlock(146, pdu);
+			value = new _ActionRequestWithListAndWithFirstPBlock(XMLIDs.XMLActionRequestWithListAndFirstPBlock, pdu);
 			break;
 		case 6:
-			value = new _ActionRequestWithPBlock(147, pdu);
+			value = new _ActionRequestWithPBlock(XMLIDs.XMLActionRequestWithPBlock, pdu);
 			break;
 		default:
 			throw new XmlPduException("_ActionRequest (from pdu) : illegal tag " + tag.ToString());
@@ -102,7 +102,7 @@ public class _ActionRequest : CosemPduBase {
 
 	
    public override void ToXml(XmlStringBuffer xml) {
-		if (xmlId != 222) {
+		if (xmlId != XMLIDs.XMLIgnore) {
 			xml.xmlOpenTagLn(xmlId);
 			xml.incIndent();
 			value.ToXml(xml);

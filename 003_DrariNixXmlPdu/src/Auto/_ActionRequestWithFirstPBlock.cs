@@ -11,11 +11,11 @@ namespace DrariNix.XmlPdu.Auto {
 			this.xmlId = xmlId;
 			parser.xmlAssertStartTagAndNext(xmlId);
 			// Attribute InvokeIdAndPriority requires special care
-			InvokeIdAndPriority = new _InvokeIdAndPriority(232, parser);
+			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, parser);
 			// Attribute MethodDescriptor requires special care
-			MethodDescriptor = new _MethodDescriptor(249, parser);
+			MethodDescriptor = new _MethodDescriptor(XMLIDs.XMLMethodDescriptor, parser);
 			// Attribute PBlock requires special care
-			PBlock = new _DataBlock_SA(280, parser);
+			PBlock = new _DataBlock_SA(XMLIDs.XMLPBlock, parser);
 			parser.xmlAssertStopTagAndNext(xmlId);
 		}
 
@@ -27,9 +27,9 @@ namespace DrariNix.XmlPdu.Auto {
 
 		public _ActionRequestWithFirstPBlock(int xmlId, PduInputStream pdu) {
 			this.xmlId = xmlId;
-			InvokeIdAndPriority = new _InvokeIdAndPriority(232, pdu);
-			MethodDescriptor = new _MethodDescriptor(249, pdu);
-			PBlock = new _DataBlock_SA(280, pdu);
+			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, pdu);
+			MethodDescriptor = new _MethodDescriptor(XMLIDs.XMLMethodDescriptor, pdu);
+			PBlock = new _DataBlock_SA(XMLIDs.XMLPBlock, pdu);
 		}
 
 		public override void ToXml(XmlStringBuffer xml) {

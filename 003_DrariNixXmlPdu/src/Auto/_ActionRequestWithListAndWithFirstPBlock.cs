@@ -11,9 +11,9 @@ namespace DrariNix.XmlPdu.Auto
 		public _ActionRequestWithListAndWithFirstPBlock(int xmlId, XMLParser parser) {
 			this.xmlId = xmlId;
 			parser.xmlAssertStartTagAndNext(xmlId);
-			InvokeIdAndPriority = new _InvokeIdAndPriority(232,parser);
-			MethodDescriptorList = new _ListOfMethodDescriptor(250,parser);
-			PBlock = new _DataBlock_SA(280,parser);
+			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority,parser);
+			MethodDescriptorList = new _ListOfMethodDescriptor(XMLIDs.XMLMethodDescriptorList,parser);
+			PBlock = new _DataBlock_SA(XMLIDs.XMLPBlock,parser);
 			parser.xmlAssertStopTagAndNext(xmlId);
 		}
 
@@ -25,9 +25,9 @@ namespace DrariNix.XmlPdu.Auto
 
 		public _ActionRequestWithListAndWithFirstPBlock(int xmlId, PduInputStream pdu) {
 			this.xmlId = xmlId;
-			InvokeIdAndPriority = new _InvokeIdAndPriority(232, pdu);
-			MethodDescriptorList = new _ListOfMethodDescriptor(250, pdu);
-			PBlock = new _DataBlock_SA(280, pdu);
+			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, pdu);
+			MethodDescriptorList = new _ListOfMethodDescriptor(XMLIDs.XMLMethodDescriptorList, pdu);
+			PBlock = new _DataBlock_SA(XMLIDs.XMLPBlock, pdu);
 		}
 
 		override public void ToXml(XmlStringBuffer xml) {

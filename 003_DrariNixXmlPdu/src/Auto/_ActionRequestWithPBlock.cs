@@ -12,8 +12,8 @@ namespace DrariNix.XmlPdu.Auto
       this.xmlId = xmlId;
       parser.xmlAssertStartTagAndNext(xmlId);
 
-      InvokeIdAndPriority = new _InvokeIdAndPriority  (232, parser);
-      PBlock = new _DataBlock_SA(280, parser);
+      InvokeIdAndPriority = new _InvokeIdAndPriority  (XMLIDs.XMLInvokeIdAndPriority, parser);
+      PBlock = new _DataBlock_SA(XMLIDs.XMLPBlock, parser);
 
       parser.xmlAssertStopTagAndNext(xmlId);
     }
@@ -29,8 +29,8 @@ namespace DrariNix.XmlPdu.Auto
     {
       this.xmlId = xmlId;
 
-      InvokeIdAndPriority = new _InvokeIdAndPriority  (232, pdu);
-      PBlock = new _DataBlock_SA(280, pdu);
+      InvokeIdAndPriority = new _InvokeIdAndPriority  (XMLIDs.XMLInvokeIdAndPriority, pdu);
+      PBlock = new _DataBlock_SA(XMLIDs.XMLPBlock, pdu);
     }
     
     public override void ToXml(XmlStringBuffer xml)

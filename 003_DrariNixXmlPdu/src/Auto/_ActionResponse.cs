@@ -12,29 +12,29 @@ namespace DrariNix.XmlPdu.Auto
         public _ActionResponse(int xmlId, XMLParser parser)
         {
             this.xmlId=xmlId;
-            if (xmlId!=222) parser.xmlAssertStartTagAndNext(xmlId);
-            if (parser.isStartTag(150))
+            if (xmlId!=XMLIDs.XMLIgnore) parser.xmlAssertStartTagAndNext(xmlId);
+            if (parser.isStartTag(XMLIDs.XMLActionResponseNormal))
             {
                 tag=1;
-                value = new _ActionResponseNormal(150, parser);
+                value = new _ActionResponseNormal(XMLIDs.XMLActionResponseNormal, parser);
             }
-            else if (parser.isStartTag(152))
+            else if (parser.isStartTag(XMLIDs.XMLActionResponseWithPBlock))
             {
                 tag=2;
-                value = new _ActionResponseWithPBlock(152, parser);
+                value = new _ActionResponseWithPBlock(XMLIDs.XMLActionResponseWithPBlock, parser);
             }
-            else if (parser.isStartTag(151))
+            else if (parser.isStartTag(XMLIDs.XMLActionResponseWithList))
             {
                 tag=3;
-                value = new _ActionResponseWithList(151, parser);
+                value = new _ActionResponseWithList(XMLIDs.XMLActionResponseWithList, parser);
             }
-            else if (parser.isStartTag(149))
+            else if (parser.isStartTag(XMLIDs.XMLActionResponseForNextPBlock))
             {
                 tag=4;
-                value = new _ActionResponseForNextPBlock(149, parser);
+                value = new _ActionResponseForNextPBlock(XMLIDs.XMLActionResponseForNextPBlock, parser);
             }
             else throw new XmlPduException("_ActionResponse: illegal choice");
-            if (xmlId!=222) parser.xmlAssertStopTagAndNext(xmlId);
+            if (xmlId!=XMLIDs.XMLIgnore) parser.xmlAssertStopTagAndNext(xmlId);
         }
 
         public _ActionResponse(int xmlId, PduInputStream pdu) 
@@ -48,16 +48,16 @@ namespace DrariNix.XmlPdu.Auto
             switch (tag)
             {
                 case 1:
-                    value = new _ActionResponseNormal(150, pdu);
+                    value = new _ActionResponseNormal(XMLIDs.XMLActionResponseNormal, pdu);
                     break;
                 case 2:
-                    value = new _ActionResponseWithPBlock(152, pdu);
+                    value = new _ActionResponseWithPBlock(XMLIDs.XMLActionResponseWithPBlock, pdu);
                     break;
                 case 3:
-                    value = new _ActionResponseWithList(151, pdu);
+                    value = new _ActionResponseWithList(XMLIDs.XMLActionResponseWithList, pdu);
                     break;
                 case 4:
-                    value = new _ActionResponseForNextPBlock(149, pdu);
+                    value = new _ActionResponseForNextPBlock(XMLIDs.XMLActionResponseForNextPBlock, pdu);
                     break;
                     default  : 
                     throw new XmlPduException("_ActionResponse (from pdu) : illegal tag " + tag.ToString());
@@ -72,7 +72,7 @@ namespace DrariNix.XmlPdu.Auto
 
         public override void ToXml(XmlStringBuffer xml)
         {
-        	if (xmlId!=222)		
+        	if (xmlId!=XMLIDs.XMLIgnore)		
         	{
 	        	xml.xmlOpenTagLn(xmlId);
         		xml.incIndent();

@@ -11,12 +11,12 @@ namespace DrariNix.XmlPdu.Auto {
 			this.xmlId = xmlId;
 			parser.xmlAssertStartTagAndNext(xmlId);
 			// Attribute InvokeIdAndPriority requires special care
-			InvokeIdAndPriority = new _InvokeIdAndPriority(232, parser);
+			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, parser);
 			// Attribute Result requires special care
-			Result = new _ActionResult(317, parser);
-			if (parser.isStartTag(319)) {
+			Result = new _ActionResult(XMLIDs.XMLResult, parser);
+			if (parser.isStartTag(XMLIDs.XMLReturnParameters)) {
 				// Attribute ReturnParameters requires special care
-				ReturnParameters = new _GetDataResult(319, parser);
+				ReturnParameters = new _GetDataResult(XMLIDs.XMLReturnParameters, parser);
 			}
 			parser.xmlAssertStopTagAndNext(xmlId);
 		}
@@ -34,10 +34,10 @@ namespace DrariNix.XmlPdu.Auto {
 
 		public _ActionResponseNormal(int xmlId, PduInputStream pdu) {
 			this.xmlId = xmlId;
-			InvokeIdAndPriority = new _InvokeIdAndPriority(232, pdu);
-			Result = new _ActionResult(317, pdu);
+			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, pdu);
+			Result = new _ActionResult(XMLIDs.XMLResult, pdu);
 			if (pdu.ReadByte() != 0) {
-				ReturnParameters = new _GetDataResult(319, pdu);
+				ReturnParameters = new _GetDataResult(XMLIDs.XMLReturnParameters, pdu);
 			}
 		}
 

@@ -18,8 +18,8 @@ public class _ActionResponseWithList : CosemPduBase {
 	this.xmlId = xmlId;
 
 	parser.xmlAssertStartTagAndNext(xmlId);
-	InvokeIdAndPriority = new _InvokeIdAndPriority(232, parser);
-	ListOfSingleActionResponse = new _ListOfSingleActionResponse(235, parser);
+	InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, parser);
+	ListOfSingleActionResponse = new _ListOfSingleActionResponse(XMLIDs.XMLListOfSingleActionResponse, parser);
 	parser.xmlAssertStopTagAndNext(xmlId);
 
   }
@@ -35,8 +35,8 @@ public class _ActionResponseWithList : CosemPduBase {
   public _ActionResponseWithList(int xmlId, PduInputStream pdu) {
 	this.xmlId = xmlId;
 
-	InvokeIdAndPriority = new _InvokeIdAndPriority(232, pdu);
-	ListOfSingleActionResponse = new _ListOfSingleActionResponse(235, pdu);
+	InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, pdu);
+	ListOfSingleActionResponse = new _ListOfSingleActionResponse(XMLIDs.XMLListOfSingleActionResponse, pdu);
   }
 
 

@@ -23,8 +23,8 @@ public class _ActionResponseWithPBlock : CosemPduBase {
 	this.xmlId = xmlId;
 
 	parser.xmlAssertStartTagAndNext(xmlId);
-	InvokeIdAndPriority = new _InvokeIdAndPriority(232, parser);
-	PBlock = new _DataBlock_SA(280, parser);
+	InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, parser);
+	PBlock = new _DataBlock_SA(XMLIDs.XMLPBlock, parser);
 	parser.xmlAssertStopTagAndNext(xmlId);
 
   }
@@ -40,8 +40,8 @@ public class _ActionResponseWithPBlock : CosemPduBase {
   public _ActionResponseWithPBlock(int xmlId, PduInputStream pdu) {
 	this.xmlId = xmlId;
 
-	InvokeIdAndPriority = new _InvokeIdAndPriority(232, pdu);
-    PBlock = new _DataBlock_SA(280, pdu);
+	InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, pdu);
+    PBlock = new _DataBlock_SA(XMLIDs.XMLPBlock, pdu);
   }
 
 

@@ -17,32 +17,32 @@ namespace DrariNix.XmlPdu.Auto {
 		public _AssociationRequest(int xmlId, XMLParser parser) {
 			this.xmlId = xmlId;
 			parser.xmlAssertStartTagAndNext(xmlId);
-			if (parser.isStartTag(293)) {
+			if (parser.isStartTag(XMLIDs.XMLProtocolVersion)) {
 				// Attribute ProtocolVersion requires special care
-				ProtocolVersion = new _ProtocolVersion(293, parser);
+				ProtocolVersion = new _ProtocolVersion(XMLIDs.XMLProtocolVersion, parser);
 			}
-			ApplicationContextName = new _ApplicationContextName(153, parser);
-			if (parser.isStartTag(179)) {
+			ApplicationContextName = new _ApplicationContextName(XMLIDs.XMLApplicationContextName, parser);
+			if (parser.isStartTag(XMLIDs.XMLCalledAPTitle)) {
 				// Attribute CalledAPTitle requires special care
-				CalledAPTitle = new _APTitle(179, parser);
+				CalledAPTitle = new _APTitle(XMLIDs.XMLCalledAPTitle, parser);
 			}
-			if (parser.isStartTag(180)) {
+			if (parser.isStartTag(XMLIDs.XMLCallingAPTitle)) {
 				// Attribute CallingAPTitle requires special care
-				CallingAPTitle = new _APTitle(180, parser);
+				CallingAPTitle = new _APTitle(XMLIDs.XMLCallingAPTitle, parser);
 			}
-			if (parser.isStartTag(323)) {
+			if (parser.isStartTag(XMLIDs.XMLSenderACSERequirements)) {
 				// Attribute SenderACSERequirements requires special care
-				SenderACSERequirements = new _ACSERequirement(323, parser);
+				SenderACSERequirements = new _ACSERequirement(XMLIDs.XMLSenderACSERequirements, parser);
 			}
-			if (parser.isStartTag(247)) {
+			if (parser.isStartTag(XMLIDs.XMLMechanismName)) {
 				// Attribute MechanismName requires special care
-				MechanismName = new _MechanismName(247, parser);
+				MechanismName = new _MechanismName(XMLIDs.XMLMechanismName, parser);
 			}
-			if (parser.isStartTag(181)) {
+			if (parser.isStartTag(XMLIDs.XMLCallingAuthenticationValue)) {
 				// Attribute CallingAuthenticationValue requires special care
-				CallingAuthenticationValue = new _AuthenticationValue(181, parser);
+				CallingAuthenticationValue = new _AuthenticationValue(XMLIDs.XMLCallingAuthenticationValue, parser);
 			}
-			UserInformation = new _BERCOSEMpdu(222, parser);
+			UserInformation = new _BERCOSEMpdu(XMLIDs.XMLIgnore, parser);
 			parser.xmlAssertStopTagAndNext(xmlId);
 		}
 
@@ -125,7 +125,7 @@ namespace DrariNix.XmlPdu.Auto {
 				int len;
 				switch (tag) {
 				case (CONTEXT | 0): // protocol-version
-					ProtocolVersion = new _ProtocolVersion(293, pdu);
+					ProtocolVersion = new _ProtocolVersion(XMLIDs.XMLProtocolVersion, pdu);
 					continue;
 				case (CONTEXT | CONSTRUCTED | 1): // application-context-name
 					pdu.ReadByte(); // skip length
@@ -135,7 +135,7 @@ namespace DrariNix.XmlPdu.Auto {
 								"_AssociationRequest: Unexpected tag2 " + len
 								);
 					}
-					ApplicationContextName = new _ApplicationContextName(153, pdu);
+					ApplicationContextName = new _ApplicationContextName(XMLIDs.XMLApplicationContextName, pdu);
 					continue;
 				case (CONTEXT | CONSTRUCTED | 2): // called-AP-title
 					pdu.ReadByte(); // skip length
@@ -145,7 +145,7 @@ namespace DrariNix.XmlPdu.Auto {
 								"_AssociationRequest: Unexpected tag2 "+len
 								);
 					}
-					CalledAPTitle = new _APTitle(179, pdu);
+					CalledAPTitle = new _APTitle(XMLIDs.XMLCalledAPTitle, pdu);
 					continue;
 				case (CONTEXT | CONSTRUCTED | 6): // calling-AP-title
 					pdu.ReadByte(); // skip length
@@ -155,13 +155,13 @@ namespace DrariNix.XmlPdu.Auto {
 								"_AssociationRequest: Unexpected tag2 "+len
 								);
 					}
-					CallingAPTitle = new _APTitle(180, pdu);
+					CallingAPTitle = new _APTitle(XMLIDs.XMLCallingAPTitle, pdu);
 					continue;
 				case (CONTEXT | 10): // sender-acse-requirements
-					SenderACSERequirements = new _ACSERequirement(323, pdu);
+					SenderACSERequirements = new _ACSERequirement(XMLIDs.XMLSenderACSERequirements, pdu);
 					continue;
 				case (CONTEXT | 11): // mechanism-name
-					MechanismName = new _MechanismName(247, pdu);
+					MechanismName = new _MechanismName(XMLIDs.XMLMechanismName, pdu);
 					continue;
 				case (CONTEXT | CONSTRUCTED | 12): // calling-authentication-value
 					pdu.ReadByte(); // skip length
@@ -171,7 +171,7 @@ namespace DrariNix.XmlPdu.Auto {
 								"_AssociationRequest: Unexpected tag2 "+len
 								);
 					}
-					CallingAuthenticationValue = new _AuthenticationValue(181, pdu);
+					CallingAuthenticationValue = new _AuthenticationValue(XMLIDs.XMLCallingAuthenticationValue, pdu);
 					continue;
 				case (CONTEXT | CONSTRUCTED | 30): // user-information
 					pdu.ReadByte(); // skip length
@@ -181,7 +181,7 @@ namespace DrariNix.XmlPdu.Auto {
 								"_AssociationRequest: Unexpected tag2 "+len
 								);
 					}
-					UserInformation = new _BERCOSEMpdu(222, pdu);
+					UserInformation = new _BERCOSEMpdu(XMLIDs.XMLIgnore, pdu);
 					continue;
 				default:
 					// throw error

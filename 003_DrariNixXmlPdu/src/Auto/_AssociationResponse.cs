@@ -29,34 +29,34 @@ namespace DrariNix.XmlPdu.Auto
 
       parser.xmlAssertStartTagAndNext(xmlId);
 
-      if (parser.isStartTag(293))
+      if (parser.isStartTag(XMLIDs.XMLProtocolVersion))
       {
-        ProtocolVersion = new _ProtocolVersion(293, parser);
+        ProtocolVersion = new _ProtocolVersion(XMLIDs.XMLProtocolVersion, parser);
       }
 
-      ApplicationContextName = new _ApplicationContextName(153, parser);
-      AssociationResult = new _AssociationResult(161, parser);
-      ResultSourceDiagnostic = new _ResultSourceDiagnostic(318, parser);
+      ApplicationContextName = new _ApplicationContextName(XMLIDs.XMLApplicationContextName, parser);
+      AssociationResult = new _AssociationResult(XMLIDs.XMLAssociationResult, parser);
+      ResultSourceDiagnostic = new _ResultSourceDiagnostic(XMLIDs.XMLResultSourceDiagnostic, parser);
 
-      if (parser.isStartTag(314))
+      if (parser.isStartTag(XMLIDs.XMLRespondingAPTitle))
       {
-        RespondingAPTitle = new _APTitle(314, parser);
+        RespondingAPTitle = new _APTitle(XMLIDs.XMLRespondingAPTitle, parser);
       }
-      if (parser.isStartTag(313))
+      if (parser.isStartTag(XMLIDs.XMLResponderACSERequirement))
       {
-        ResponderACSERequirement = new _ACSERequirement(313, parser);
+        ResponderACSERequirement = new _ACSERequirement(XMLIDs.XMLResponderACSERequirement, parser);
       }
-      if (parser.isStartTag(247))
+      if (parser.isStartTag(XMLIDs.XMLMechanismName))
       {
-        MechanismName = new _MechanismName(247, parser);
-      }
-
-      if (parser.isStartTag(315))
-      {
-        RespondingAuthenticationValue = new _AuthenticationValue(315, parser);
+        MechanismName = new _MechanismName(XMLIDs.XMLMechanismName, parser);
       }
 
-      UserInformation = new _BERCOSEMpdu(222, parser);
+      if (parser.isStartTag(XMLIDs.XMLRespondingAuthenticationValue))
+      {
+        RespondingAuthenticationValue = new _AuthenticationValue(XMLIDs.XMLRespondingAuthenticationValue, parser);
+      }
+
+      UserInformation = new _BERCOSEMpdu(XMLIDs.XMLIgnore, parser);
 
       parser.xmlAssertStopTagAndNext(xmlId);
     }
@@ -165,7 +165,7 @@ namespace DrariNix.XmlPdu.Auto
         {
           //protocol-version-front[0]
           case CONTEXT:
-            ProtocolVersion = new _ProtocolVersion(293, pdu);
+            ProtocolVersion = new _ProtocolVersion(XMLIDs.XMLProtocolVersion, pdu);
             break;
           // a1
           case 0xA1:
@@ -173,7 +173,7 @@ namespace DrariNix.XmlPdu.Auto
               pdu.ReadByte();
               int localTag2 = pdu.ReadByte();
               if (localTag2 != 0x06) throw new XmlPduException("_AssociationResponse: Unexpected tag2 " + localTag2.ToString());
-              ApplicationContextName = new _ApplicationContextName(153, pdu);
+              ApplicationContextName = new _ApplicationContextName(XMLIDs.XMLApplicationContextName, pdu);
             }
             break;
           // a2
@@ -182,12 +182,12 @@ namespace DrariNix.XmlPdu.Auto
               pdu.ReadByte();
               int localTag2 = pdu.ReadByte();
               if (localTag2 != 0x02) throw new XmlPduException("_AssociationResponse: Unexpected tag2 " + localTag2.ToString());
-              AssociationResult = new _AssociationResult(161, pdu);
+              AssociationResult = new _AssociationResult(XMLIDs.XMLAssociationResult, pdu);
             }
             break;
           // a3
           case 0xA3:
-                ResultSourceDiagnostic = new _ResultSourceDiagnostic(318, pdu);
+                ResultSourceDiagnostic = new _ResultSourceDiagnostic(XMLIDs.XMLResultSourceDiagnostic, pdu);
             break;
           // a4
           case 0xA4:
@@ -195,21 +195,21 @@ namespace DrariNix.XmlPdu.Auto
               pdu.ReadByte();
               int localTag2 = pdu.ReadByte();
               if (localTag2 != 0x04) throw new XmlPduException("_AssociationResponse: Unexpected tag2 " + localTag2.ToString());
-              RespondingAPTitle = new _APTitle(314, pdu);
+              RespondingAPTitle = new _APTitle(XMLIDs.XMLRespondingAPTitle, pdu);
             }
             break;
           case 0x88:
-            ResponderACSERequirement = new _ACSERequirement(313, pdu);
+            ResponderACSERequirement = new _ACSERequirement(XMLIDs.XMLResponderACSERequirement, pdu);
             break;
           case 0x89:
-            MechanismName = new _MechanismName(247, pdu);
+            MechanismName = new _MechanismName(XMLIDs.XMLMechanismName, pdu);
             break;
           case 0xAA:
             {
               pdu.ReadByte();
               int localTag2 = pdu.ReadByte();
               if (localTag2 != CONTEXT) throw new XmlPduException("_AssociationResponse: Unexpected tag2 " + localTag2.ToString());
-              RespondingAuthenticationValue = new _AuthenticationValue(315, pdu);
+              RespondingAuthenticationValue = new _AuthenticationValue(XMLIDs.XMLRespondingAuthenticationValue, pdu);
             }
             break;
           case 0xBE:
@@ -217,7 +217,7 @@ namespace DrariNix.XmlPdu.Auto
               pdu.ReadByte();
               int localTag2 = pdu.ReadByte();
               if (localTag2 != 0x04) throw new XmlPduException("_AssociationResponse: Unexpected tag2 " + localTag2.ToString());
-              UserInformation = new _BERCOSEMpdu(222, pdu);
+              UserInformation = new _BERCOSEMpdu(XMLIDs.XMLIgnore, pdu);
             }
             break;
           default:

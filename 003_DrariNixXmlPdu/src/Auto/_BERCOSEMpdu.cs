@@ -10,11 +10,11 @@ namespace DrariNix.XmlPdu.Auto  {
 
 		public _BERCOSEMpdu(int xmlId, XMLParser parser) {
 			this.xmlId = xmlId;
-			if (xmlId != 222) {
+			if (xmlId != XMLIDs.XMLIgnore) {
 				parser.xmlAssertStartTagAndNext(xmlId);
 			}
-			Value = new _COSEMpdu(222, parser);
-			if (xmlId != 222) {
+			Value = new _COSEMpdu(XMLIDs.XMLIgnore, parser);
+			if (xmlId != XMLIDs.XMLIgnore) {
 				parser.xmlAssertStopTagAndNext(xmlId);
 			}
 		}
@@ -35,11 +35,11 @@ namespace DrariNix.XmlPdu.Auto  {
 			}
 			byte[] bytes = new byte[len];
 			pdu.Read(bytes, 0, len);
-			Value = new _COSEMpdu(222, new PduInputStream(bytes));
+			Value = new _COSEMpdu(XMLIDs.XMLIgnore, new PduInputStream(bytes));
 		}
 
 		public override void ToXml(XmlStringBuffer xml) {
-			if (xmlId != 222) {
+			if (xmlId != XMLIDs.XMLIgnore) {
 				xml.xmlOpenTagLn(xmlId);
 				xml.incIndent();
 				Value.ToXml(xml);

@@ -10,8 +10,8 @@ namespace DrariNix.XmlPdu.Auto
 		public _ConfirmedServiceError(int xmlId, XMLParser parser) {
 			this.xmlId = xmlId;
 			parser.xmlAssertStartTagAndNext(xmlId);
-			Service = new _Unsigned8(324,parser);
-			ServiceError = new _ServiceError(325,parser);
+			Service = new _Unsigned8(XMLIDs.XMLService,parser);
+			ServiceError = new _ServiceError(XMLIDs.XMLServiceError,parser);
 			parser.xmlAssertStopTagAndNext(xmlId);
 		}
 
@@ -22,8 +22,8 @@ namespace DrariNix.XmlPdu.Auto
 
 		public _ConfirmedServiceError(int xmlId, PduInputStream pdu) {
 			this.xmlId = xmlId;
-			Service = new _Unsigned8(324, pdu);
-			ServiceError = new _ServiceError(325, pdu);
+			Service = new _Unsigned8(XMLIDs.XMLService, pdu);
+			ServiceError = new _ServiceError(XMLIDs.XMLServiceError, pdu);
 		}
 
 		override public void ToXml(XmlStringBuffer xml) {

@@ -16,85 +16,85 @@ namespace DrariNix.XmlPdu.Auto {
 		/// </summary>
 		public _Data(int xmlId, XMLParser parser) {
 			this.xmlId = xmlId;
-			if (xmlId != 222) {
+			if (xmlId != XMLIDs.XMLIgnore) {
 				parser.xmlAssertStartTagAndNext(xmlId);
 			}
-			if (parser.isStartTag(268)) {
+			if (parser.isStartTag(XMLIDs.XMLNullData)) {
 				tag = 0;
-				value = new _NullData(268, parser);
-			} else if (parser.isStartTag(158)) {
+				value = new _NullData(XMLIDs.XMLNullData, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLArray)) {
 				tag = 1;
-				value = new _Array(158, parser);
-			} else if (parser.isStartTag(347)) {
+				value = new _Array(XMLIDs.XMLArray, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLStructure)) {
 				tag = 2;
-				value = new _Structure(347, parser);
-			} else if (parser.isStartTag(178)) {
+				value = new _Structure(XMLIDs.XMLStructure, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLBoolean)) {
 				tag = 3;
-				value = new _Boolean(178, parser);
-			} else if (parser.isStartTag(170)) {
+				value = new _Boolean(XMLIDs.XMLBoolean, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLBitString)) {
 				tag = 4;
-				value = new _BitString(170, parser);
-			} else if (parser.isStartTag(202)) {
+				value = new _BitString(XMLIDs.XMLBitString, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLDoubleLong)) {
 				tag = 5;
-				value = new _Integer32(202, parser);
-			} else if (parser.isStartTag(203)) {
+				value = new _Integer32(XMLIDs.XMLDoubleLong, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLDoubleLongUnsigned)) {
 				tag = 6;
-				value = new _Unsigned32(203, parser);
-			} else if (parser.isStartTag(210)) {
+				value = new _Unsigned32(XMLIDs.XMLDoubleLongUnsigned, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLFloatingPoint)) {
 				tag = 7;
-				value = new _FloatingPoint(210, parser);
-			} else if (parser.isStartTag(274)) {
+				value = new _FloatingPoint(XMLIDs.XMLFloatingPoint, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLOctetString)) {
 				tag = 9;
-				value = new _OctetString(274, parser);
-			} else if (parser.isStartTag(368)) {
+				value = new _OctetString(XMLIDs.XMLOctetString, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLVisibleString)) {
 				tag = 10;
-				value = new _VisibleString(368, parser);
-			} else if (parser.isStartTag(169)) {
+				value = new _VisibleString(XMLIDs.XMLVisibleString, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLBcd)) {
 				tag = 13;
-				value = new _Bcd(169, parser);
-			} else if (parser.isStartTag(230)) {
+				value = new _Bcd(XMLIDs.XMLBcd, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLInteger)) {
 				tag = 15;
-				value = new _Integer8(230, parser);
-			} else if (parser.isStartTag(239)) {
+				value = new _Integer8(XMLIDs.XMLInteger, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLLong)) {
 				tag = 16;
-				value = new _Integer16(239, parser);
-			} else if (parser.isStartTag(359)) {
+				value = new _Integer16(XMLIDs.XMLLong, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLUnsigned)) {
 				tag = 17;
-				value = new _Unsigned8(359, parser);
-			} else if (parser.isStartTag(245)) {
+				value = new _Unsigned8(XMLIDs.XMLUnsigned, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLLongUnsigned)) {
 				tag = 18;
-				value = new _Unsigned16(245, parser);
-			} else if (parser.isStartTag(240)) {
+				value = new _Unsigned16(XMLIDs.XMLLongUnsigned, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLLong64)) {
 				tag = 20;
-				value = new _Integer64(240, parser);
-			} else if (parser.isStartTag(241)) {
+				value = new _Integer64(XMLIDs.XMLLong64, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLLong64Unsigned)) {
 				tag = 21;
-				value = new _Unsigned64(241, parser);
-			} else if (parser.isStartTag(204)) {
+				value = new _Unsigned64(XMLIDs.XMLLong64Unsigned, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLEnum)) {
 				tag = 22;
-				value = new _Enum(204, parser);
-			} else if (parser.isStartTag(208)) {
+				value = new _Enum(XMLIDs.XMLEnum, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLFloat32)) {
 				tag = 23;
-				value = new _Float32(208, parser);
-			} else if (parser.isStartTag(209)) {
+				value = new _Float32(XMLIDs.XMLFloat32, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLFloat64)) {
 				tag = 24;
-				value = new _Float64(209, parser);
-			} else if (parser.isStartTag(196)) {
+				value = new _Float64(XMLIDs.XMLFloat64, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLDateTime)) {
 				tag = 25;
-				value = new _DateTime(196, parser);
-			} else if (parser.isStartTag(195)) {
+				value = new _DateTime(XMLIDs.XMLDateTime, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLDate)) {
 				tag = 26;
-				value = new _Date(195, parser);
-			} else if (parser.isStartTag(354)) {
+				value = new _Date(XMLIDs.XMLDate, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLTime)) {
 				tag = 27;
-				value = new _Time(354, parser);
-			} else if (parser.isStartTag(201)) {
+				value = new _Time(XMLIDs.XMLTime, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLDontCare)) {
 				tag = 255;
-				value = new _DontCare(201, parser);
+				value = new _DontCare(XMLIDs.XMLDontCare, parser);
 			} else {
 				throw new XmlPduException("_Data: illegal choice");
 			}
-			if (xmlId != 222) {
+			if (xmlId != XMLIDs.XMLIgnore) {
 				parser.xmlAssertStopTagAndNext(xmlId);
 			}
 		}
@@ -113,76 +113,76 @@ namespace DrariNix.XmlPdu.Auto {
 			tag = pdu.ReadByte();
 			switch (tag) {
 			case 0:
-				value = new _NullData(268, pdu);
+				value = new _NullData(XMLIDs.XMLNullData, pdu);
 				break;
 			case 1:
-				value = new _Array(158, pdu);
+				value = new _Array(XMLIDs.XMLArray, pdu);
 				break;
 			case 2:
-				value = new _Structure(347, pdu);
+				value = new _Structure(XMLIDs.XMLStructure, pdu);
 				break;
 			case 3:
-				value = new _Boolean(178, pdu);
+				value = new _Boolean(XMLIDs.XMLBoolean, pdu);
 				break;
 			case 4:
-				value = new _BitString(170, pdu);
+				value = new _BitString(XMLIDs.XMLBitString, pdu);
 				break;
 			case 5:
-				value = new _Integer32(202, pdu);
+				value = new _Integer32(XMLIDs.XMLDoubleLong, pdu);
 				break;
 			case 6:
-				value = new _Unsigned32(203, pdu);
+				value = new _Unsigned32(XMLIDs.XMLDoubleLongUnsigned, pdu);
 				break;
 			case 7:
-				value = new _FloatingPoint(210, pdu);
+				value = new _FloatingPoint(XMLIDs.XMLFloatingPoint, pdu);
 				break;
 			case 9:
-				value = new _OctetString(274, pdu);
+				value = new _OctetString(XMLIDs.XMLOctetString, pdu);
 				break;
 			case 10:
-				value = new _VisibleString(368, pdu);
+				value = new _VisibleString(XMLIDs.XMLVisibleString, pdu);
 				break;
 			case 13:
-				value = new _Bcd(169, pdu);
+				value = new _Bcd(XMLIDs.XMLBcd, pdu);
 				break;
 			case 15:
-				value = new _Integer8(230, pdu);
+				value = new _Integer8(XMLIDs.XMLInteger, pdu);
 				break;
 			case 16:
-				value = new _Integer16(239, pdu);
+				value = new _Integer16(XMLIDs.XMLLong, pdu);
 				break;
 			case 17:
-				value = new _Unsigned8(359, pdu);
+				value = new _Unsigned8(XMLIDs.XMLUnsigned, pdu);
 				break;
 			case 18:
-				value = new _Unsigned16(245, pdu);
+				value = new _Unsigned16(XMLIDs.XMLLongUnsigned, pdu);
 				break;
 			case 20:
-				value = new _Integer64(240, pdu);
+				value = new _Integer64(XMLIDs.XMLLong64, pdu);
 				break;
 			case 21:
-				value = new _Unsigned64(241, pdu);
+				value = new _Unsigned64(XMLIDs.XMLLong64Unsigned, pdu);
 				break;
 			case 22:
-				value = new _Enum(204, pdu);
+				value = new _Enum(XMLIDs.XMLEnum, pdu);
 				break;
 			case 23:
-				value = new _Float32(208, pdu);
+				value = new _Float32(XMLIDs.XMLFloat32, pdu);
 				break;
 			case 24:
-				value = new _Float64(209, pdu);
+				value = new _Float64(XMLIDs.XMLFloat64, pdu);
 				break;
 			case 25:
-				value = new _DateTime(196, pdu);
+				value = new _DateTime(XMLIDs.XMLDateTime, pdu);
 				break;
 			case 26:
-				value = new _Date(195, pdu);
+				value = new _Date(XMLIDs.XMLDate, pdu);
 				break;
 			case 27:
-				value = new _Time(354, pdu);
+				value = new _Time(XMLIDs.XMLTime, pdu);
 				break;
 			case 255:
-				value = new _DontCare(201, pdu);
+				value = new _DontCare(XMLIDs.XMLDontCare, pdu);
 				break;
 			default:
 				throw new XmlPduException("_Data (from pdu) : illegal tag " + tag);
@@ -190,7 +190,7 @@ namespace DrariNix.XmlPdu.Auto {
 		}
 
 		public override void ToXml(XmlStringBuffer xml) {
-			if (xmlId != 222) {
+			if (xmlId != XMLIDs.XMLIgnore) {
 				xml.xmlOpenTagLn(xmlId);
 				xml.incIndent();
 				value.ToXml(xml);

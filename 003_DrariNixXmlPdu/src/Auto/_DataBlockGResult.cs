@@ -12,19 +12,19 @@ namespace DrariNix.XmlPdu.Auto
         public _DataBlockGResult(int xmlId, XMLParser parser)
         {
             this.xmlId=xmlId;
-            if (xmlId!=222) parser.xmlAssertStartTagAndNext(xmlId);
-            if (parser.isStartTag(296))
+            if (xmlId!=XMLIDs.XMLIgnore) parser.xmlAssertStartTagAndNext(xmlId);
+            if (parser.isStartTag(XMLIDs.XMLRawData))
             {
                 tag=0;
-                value = new _OctetString(296, parser);
+                value = new _OctetString(XMLIDs.XMLRawData, parser);
             }
-            else if (parser.isStartTag(188))
+            else if (parser.isStartTag(XMLIDs.XMLDataAccessResult))
             {
                 tag=1;
-                value = new _DataAccessResult(188, parser);
+                value = new _DataAccessResult(XMLIDs.XMLDataAccessResult, parser);
             }
             else throw new XmlPduException("_DataBlockGResult: illegal choice");
-            if (xmlId!=222) parser.xmlAssertStopTagAndNext(xmlId);
+            if (xmlId!=XMLIDs.XMLIgnore) parser.xmlAssertStopTagAndNext(xmlId);
         }
 
         public _DataBlockGResult(int xmlId, PduInputStream pdu) 
@@ -38,10 +38,10 @@ namespace DrariNix.XmlPdu.Auto
             switch (tag)
             {
                 case 0:
-                    value = new _OctetString(296, pdu);
+                    value = new _OctetString(XMLIDs.XMLRawData, pdu);
                     break;
                 case 1:
-                    value = new _DataAccessResult(188, pdu);
+                    value = new _DataAccessResult(XMLIDs.XMLDataAccessResult, pdu);
                     break;
                     default  : 
                     throw new XmlPduException("_DataBlockGResult (from pdu) : illegal tag " + tag.ToString());
@@ -56,7 +56,7 @@ namespace DrariNix.XmlPdu.Auto
 
         public override void ToXml(XmlStringBuffer xml)
         {
-        	if (xmlId!=222)		
+        	if (xmlId!=XMLIDs.XMLIgnore)		
         	{
 	        	xml.xmlOpenTagLn(xmlId);
         		xml.incIndent();

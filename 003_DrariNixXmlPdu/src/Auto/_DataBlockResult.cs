@@ -14,9 +14,9 @@ namespace DrariNix.XmlPdu.Auto
 
       parser.xmlAssertStartTagAndNext(xmlId);
 
-      LastBlock   = new _Boolean(233, parser);
-      BlockNumber = new _Unsigned16(171, parser);
-      RawData     = new _OctetString(296, parser);
+      LastBlock   = new _Boolean(XMLIDs.XMLLastBlock, parser);
+      BlockNumber = new _Unsigned16(XMLIDs.XMLBlockNumber, parser);
+      RawData     = new _OctetString(XMLIDs.XMLRawData, parser);
 
       parser.xmlAssertStopTagAndNext(xmlId);
     }
@@ -32,9 +32,9 @@ namespace DrariNix.XmlPdu.Auto
     {
       this.xmlId = xmlId;
 
-      LastBlock = new _Boolean(233, pdu);
-      BlockNumber = new _Unsigned16(171, pdu);
-      RawData     = new _OctetString(296, pdu);
+      LastBlock = new _Boolean(XMLIDs.XMLLastBlock, pdu);
+      BlockNumber = new _Unsigned16(XMLIDs.XMLBlockNumber, pdu);
+      RawData     = new _OctetString(XMLIDs.XMLRawData, pdu);
     }
 
     public override void ToXml(XmlStringBuffer xml)

@@ -14,9 +14,9 @@ namespace DrariNix.XmlPdu.Auto
 
       parser.xmlAssertStartTagAndNext(xmlId);
 
-      LastBlock   = new _Boolean(233, parser);
-      BlockNumber = new _Unsigned32(171, parser);
-      Result      = new _DataBlockGResult(317, parser);
+      LastBlock   = new _Boolean(XMLIDs.XMLLastBlock, parser);
+      BlockNumber = new _Unsigned32(XMLIDs.XMLBlockNumber, parser);
+      Result      = new _DataBlockGResult(XMLIDs.XMLResult, parser);
 
       parser.xmlAssertStopTagAndNext(xmlId);
     }
@@ -32,9 +32,9 @@ namespace DrariNix.XmlPdu.Auto
     {
       this.xmlId = xmlId;
 
-      LastBlock   = new _Boolean(233, pdu);
-      BlockNumber = new _Unsigned32(171, pdu);
-      Result      = new _DataBlockGResult(317, pdu);
+      LastBlock   = new _Boolean(XMLIDs.XMLLastBlock, pdu);
+      BlockNumber = new _Unsigned32(XMLIDs.XMLBlockNumber, pdu);
+      Result      = new _DataBlockGResult(XMLIDs.XMLResult, pdu);
     }
 
     public override void ToXml(XmlStringBuffer xml)

@@ -26,11 +26,11 @@ public class _EventNotificationRequest : CosemPduBase {
   public _EventNotificationRequest(int xmlId, XMLParser parser) {
 	this.xmlId = xmlId;
 	parser.xmlAssertStartTagAndNext(xmlId);
-	if (parser.isStartTag(354)) {
-		Time = new _DateTime(354, parser);
+	if (parser.isStartTag(XMLIDs.XMLTime)) {
+		Time = new _DateTime(XMLIDs.XMLTime, parser);
 	}
-	AttributeDescriptor = new _AttributeDescriptor(165, parser);
-	AttributeValue = new _Data(168, parser);
+	AttributeDescriptor = new _AttributeDescriptor(XMLIDs.XMLAttributeDescriptor, parser);
+	AttributeValue = new _Data(XMLIDs.XMLAttributeValue, parser);
 	parser.xmlAssertStopTagAndNext(xmlId);
   }
 
@@ -51,10 +51,10 @@ public class _EventNotificationRequest : CosemPduBase {
 	this.xmlId = xmlId;
 
 	if (pdu.ReadByte() != 0) {
-		Time = new _DateTime(354, pdu);
+		Time = new _DateTime(XMLIDs.XMLTime, pdu);
 	}
-	AttributeDescriptor = new _AttributeDescriptor(165, pdu);
-	AttributeValue = new _Data(168, pdu);
+	AttributeDescriptor = new _AttributeDescriptor(XMLIDs.XMLAttributeDescriptor, pdu);
+	AttributeValue = new _Data(XMLIDs.XMLAttributeValue, pdu);
   }
 
 

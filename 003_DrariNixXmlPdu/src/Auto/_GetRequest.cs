@@ -12,29 +12,29 @@ namespace DrariNix.XmlPdu.Auto
     public _GetRequest (int xmlId, XMLParser parser)
     {
       this.xmlId = xmlId;
-      if (xmlId != 222) parser.xmlAssertStartTagAndNext(xmlId);
+      if (xmlId != XMLIDs.XMLIgnore) parser.xmlAssertStartTagAndNext(xmlId);
 
-      if (parser.isStartTag(214))
+      if (parser.isStartTag(XMLIDs.XMLGetRequestNormal))
       {
         this.tag = 1;
-        value = new _GetRequestNormal(214, parser);
+        value = new _GetRequestNormal(XMLIDs.XMLGetRequestNormal, parser);
       }
-      else if (parser.isStartTag(213))
+      else if (parser.isStartTag(XMLIDs.XMLGetRequestForNextDataBlock))
       {
         this.tag = 2;
-        value = new _GetRequestForNextDatablock(213, parser);
+        value = new _GetRequestForNextDatablock(XMLIDs.XMLGetRequestForNextDataBlock, parser);
       }
-      else if (parser.isStartTag(215))
+      else if (parser.isStartTag(XMLIDs.XMLGetRequestWithList))
       {
         this.tag = 3;
-        value = new _GetRequestWithList(215, parser);
+        value = new _GetRequestWithList(XMLIDs.XMLGetRequestWithList, parser);
       }
       else
       {
         throw new XmlPduException("_GetRequest: illegal choice");
       }
 
-      if (xmlId != 222) parser.xmlAssertStopTagAndNext(xmlId);
+      if (xmlId != XMLIDs.XMLIgnore) parser.xmlAssertStopTagAndNext(xmlId);
     }
 
     public _GetRequest (int xmlId, PduInputStream pdu) 
@@ -49,13 +49,13 @@ namespace DrariNix.XmlPdu.Auto
       switch (this.tag)
       {
         case 1:
-          value = new _GetRequestNormal(214, pdu);
+          value = new _GetRequestNormal(XMLIDs.XMLGetRequestNormal, pdu);
           break;
         case 2:
-          value = new _GetRequestForNextDatablock(213, pdu);
+          value = new _GetRequestForNextDatablock(XMLIDs.XMLGetRequestForNextDataBlock, pdu);
           break;
         case 3:
-          value = new _GetRequestWithList(215, pdu);
+          value = new _GetRequestWithList(XMLIDs.XMLGetRequestWithList, pdu);
           break;
         default:
           throw new XmlPduException("_GetRequest (from pdu) : illegal tag " + tag.ToString());
@@ -86,7 +86,7 @@ namespace DrariNix.XmlPdu.Auto
     */   
     public override void ToXml(XmlStringBuffer xml)
     {
-      if (xmlId != 222)
+      if (xmlId != XMLIDs.XMLIgnore)
       {
         xml.xmlOpenTagLn(xmlId);
         xml.incIndent();

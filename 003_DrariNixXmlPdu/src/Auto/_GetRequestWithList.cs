@@ -11,8 +11,8 @@ namespace DrariNix.XmlPdu.Auto
         {
             this.xmlId=xmlId;
             parser.xmlAssertStartTagAndNext(xmlId);
-            InvokeIdAndPriority= new _InvokeIdAndPriority(232, parser);
-            AttributeDescriptorList= new _ListOfAttributeDescriptorWithSelection(166, parser);
+            InvokeIdAndPriority= new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, parser);
+            AttributeDescriptorList= new _ListOfAttributeDescriptorWithSelection(XMLIDs.XMLAttributeDescriptorList, parser);
             parser.xmlAssertStopTagAndNext(xmlId);
         }
 
@@ -25,8 +25,8 @@ namespace DrariNix.XmlPdu.Auto
         public _GetRequestWithList(int xmlId, PduInputStream pdu) 
         {
             this.xmlId = xmlId;
-            InvokeIdAndPriority= new _InvokeIdAndPriority(232, pdu);
-            AttributeDescriptorList= new _ListOfAttributeDescriptorWithSelection(166, pdu);
+            InvokeIdAndPriority= new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, pdu);
+            AttributeDescriptorList= new _ListOfAttributeDescriptorWithSelection(XMLIDs.XMLAttributeDescriptorList, pdu);
         }
 
 

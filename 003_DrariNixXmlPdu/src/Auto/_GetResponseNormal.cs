@@ -18,8 +18,8 @@ public class _GetResponseNormal : CosemPduBase {
 	this.xmlId = xmlId;
 
 	parser.xmlAssertStartTagAndNext(xmlId);
-	InvokeIdAndPriority = new _InvokeIdAndPriority(232, parser);
-	Result = new _GetDataResult(317, parser);
+	InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, parser);
+	Result = new _GetDataResult(XMLIDs.XMLResult, parser);
 	parser.xmlAssertStopTagAndNext(xmlId);
 
   }
@@ -35,8 +35,8 @@ public class _GetResponseNormal : CosemPduBase {
   public _GetResponseNormal(int xmlId, PduInputStream pdu) {
 	this.xmlId = xmlId;
 
-	InvokeIdAndPriority = new _InvokeIdAndPriority(232, pdu);
-	Result = new _GetDataResult(317, pdu);
+	InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, pdu);
+	Result = new _GetDataResult(XMLIDs.XMLResult, pdu);
   }
 
 

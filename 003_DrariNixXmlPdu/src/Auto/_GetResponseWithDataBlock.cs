@@ -23,8 +23,8 @@ public class _GetResponseWithDataBlock : CosemPduBase {
 	this.xmlId = xmlId;
 
 	parser.xmlAssertStartTagAndNext(xmlId);
-	InvokeIdAndPriority = new _InvokeIdAndPriority(232, parser);
-	Result = new _DataBlock_G(317, parser);
+	InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, parser);
+	Result = new _DataBlock_G(XMLIDs.XMLResult, parser);
 	parser.xmlAssertStopTagAndNext(xmlId);
 
   }
@@ -40,8 +40,8 @@ public class _GetResponseWithDataBlock : CosemPduBase {
   public _GetResponseWithDataBlock(int xmlId, PduInputStream pdu) {
 	this.xmlId = xmlId;
 
-	InvokeIdAndPriority = new _InvokeIdAndPriority(232, pdu);
-	Result = new _DataBlock_G(317, pdu);
+	InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, pdu);
+	Result = new _DataBlock_G(XMLIDs.XMLResult, pdu);
   }
 
 

@@ -14,18 +14,18 @@ namespace DrariNix.XmlPdu.Auto
 		public _InitiateRequest(int xmlId, XMLParser parser) {
 			this.xmlId = xmlId;
 			parser.xmlAssertStartTagAndNext(xmlId);
-			if (parser.isStartTag(198)) {
-				DedicatedKey = new _OctetString(198,parser);
+			if (parser.isStartTag(XMLIDs.XMLDedicatedKey)) {
+				DedicatedKey = new _OctetString(XMLIDs.XMLDedicatedKey,parser);
 			}
-			if (parser.isStartTag(316)) {
-				ResponseAllowed = new _Boolean(316,parser);
+			if (parser.isStartTag(XMLIDs.XMLResponseAllowed)) {
+				ResponseAllowed = new _Boolean(XMLIDs.XMLResponseAllowed,parser);
 			}
-			if (parser.isStartTag(292)) {
-				ProposedQualityOfService = new _Integer8(292,parser);
+			if (parser.isStartTag(XMLIDs.XMLProposedQualityOfService)) {
+				ProposedQualityOfService = new _Integer8(XMLIDs.XMLProposedQualityOfService,parser);
 			}
-			ProposedDlmsVersionNumber = new _Unsigned8(290,parser);
-			ProposedConformance = new _Conformance(289,parser);
-			ProposedMaxPduSize = new _Unsigned16(291,parser);
+			ProposedDlmsVersionNumber = new _Unsigned8(XMLIDs.XMLProposedDlmsVersionNumber,parser);
+			ProposedConformance = new _Conformance(XMLIDs.XMLProposedConformance,parser);
+			ProposedMaxPduSize = new _Unsigned16(XMLIDs.XMLProposedMaxPduSize,parser);
 			parser.xmlAssertStopTagAndNext(xmlId);
 		}
 
@@ -56,17 +56,17 @@ namespace DrariNix.XmlPdu.Auto
 		public _InitiateRequest(int xmlId, PduInputStream pdu) {
 			this.xmlId = xmlId;
 			if (pdu.ReadByte() != 0) {
-				DedicatedKey = new _OctetString(198, pdu);
+				DedicatedKey = new _OctetString(XMLIDs.XMLDedicatedKey, pdu);
 			}
 			if (pdu.ReadByte() != 0) {
-				ResponseAllowed = new _Boolean(316, pdu);
+				ResponseAllowed = new _Boolean(XMLIDs.XMLResponseAllowed, pdu);
 			}
 			if (pdu.ReadByte() != 0) {
-				ProposedQualityOfService = new _Integer8(292, pdu);
+				ProposedQualityOfService = new _Integer8(XMLIDs.XMLProposedQualityOfService, pdu);
 			}
-			ProposedDlmsVersionNumber = new _Unsigned8(290, pdu);
-			ProposedConformance = new _Conformance(289, pdu);
-			ProposedMaxPduSize = new _Unsigned16(291, pdu);
+			ProposedDlmsVersionNumber = new _Unsigned8(XMLIDs.XMLProposedDlmsVersionNumber, pdu);
+			ProposedConformance = new _Conformance(XMLIDs.XMLProposedConformance, pdu);
+			ProposedMaxPduSize = new _Unsigned16(XMLIDs.XMLProposedMaxPduSize, pdu);
 		}
 
 		override public void ToXml(XmlStringBuffer xml) {

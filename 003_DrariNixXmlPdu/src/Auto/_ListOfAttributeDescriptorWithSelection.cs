@@ -10,7 +10,7 @@ namespace DrariNix.XmlPdu.Auto
             this.xmlId=xmlId;
 
             int count, i;
-            int memberId = 26;
+            int memberId = XMLIDs.XML_AttributeDescriptorWithSelection;
 
             parser.XMLAssertStartTag(xmlId);
             count=parser.xmlGetAttributeIntValue(XMLIDs.XMLQty);
@@ -34,7 +34,7 @@ namespace DrariNix.XmlPdu.Auto
             List<CosemPduBase> items = new List<CosemPduBase>();
             for(int i=0;i<count; i++)
             {
-                items.Add(new _AttributeDescriptorWithSelection(26, pdu));
+                items.Add(new _AttributeDescriptorWithSelection(XMLIDs.XML_AttributeDescriptorWithSelection, pdu));
             }
             elements= items.ToArray();
             SetTrialLimits();

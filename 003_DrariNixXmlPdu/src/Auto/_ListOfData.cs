@@ -8,7 +8,7 @@ namespace DrariNix.XmlPdu.Auto {
         {
             this.xmlId = xmlId;
             int i, elementQty;            
-            const int ElementsXmlId = 222;
+            const int ElementsXmlId = XMLIDs.XMLIgnore;
             parser.XMLAssertStartTag(xmlId);
             elementQty = parser.xmlGetAttributeIntValue(XMLIDs.nrofEntries);
             if (elementQty < 0 || elementQty > 65535) {
@@ -29,7 +29,7 @@ namespace DrariNix.XmlPdu.Auto {
             int i, arrayLength = Misc.decodeVarLengthUnsignedInteger(pdu);
             elements = new CosemPduBase[arrayLength];
             for (i = 0; i < arrayLength; i++) {
-                elements[i] = new _Data(37, pdu);
+                elements[i] = new _Data(XMLIDs.XML_Data, pdu);
             }
             SetTrialLimits();
         }

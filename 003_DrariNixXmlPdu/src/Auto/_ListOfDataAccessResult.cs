@@ -10,7 +10,7 @@ namespace DrariNix.XmlPdu.Auto
     {
       this.xmlId = xmlId;
       int i, size;
-      int expectedElementXmlTag = 38;
+      int expectedElementXmlTag = XMLIDs.XML_DataAccessResult;
 
       parser.XMLAssertStartTag(xmlId);
 
@@ -45,7 +45,7 @@ namespace DrariNix.XmlPdu.Auto
 
       for (i = 0; i < size; i++) 
       {
-        elements[i] = new _DataAccessResult(38, pdu);
+        elements[i] = new _DataAccessResult(XMLIDs.XML_DataAccessResult, pdu);
       }
 
       SetTrialLimits();

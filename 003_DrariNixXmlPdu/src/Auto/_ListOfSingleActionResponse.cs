@@ -14,7 +14,7 @@ public class _ListOfSingleActionResponse : SequenceOf {
   public _ListOfSingleActionResponse(int xmlId, XMLParser parser) {
     this.xmlId = xmlId;
     int count, i;
-    int newXmlId = 116;
+    int newXmlId = XMLIDs.XML_SingleActionResponse;
 
     parser.XMLAssertStartTag(xmlId);
     count = parser.xmlGetAttributeIntValue(XMLIDs.XMLQty);
@@ -39,7 +39,7 @@ public class _ListOfSingleActionResponse : SequenceOf {
     System.Collections.Generic.List<CosemPduBase> items = new System.Collections.Generic.List<CosemPduBase>();
 
     for (int i = 0; i < count; i++) {
-      items.Add(new _SingleActionResponse(116, pdu));
+      items.Add(new _SingleActionResponse(XMLIDs.XML_SingleActionResponse, pdu));
     }
     elements = items.ToArray();
     SetTrialLimits();

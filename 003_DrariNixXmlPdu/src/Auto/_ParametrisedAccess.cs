@@ -19,9 +19,9 @@ public class _ParametrisedAccess : CosemPduBase {
   public _ParametrisedAccess(int xmlId, XMLParser parser) {
 	this.xmlId = xmlId;
 	parser.xmlAssertStartTagAndNext(xmlId);
-	VariableName = new _ObjectName(366, parser);
-	Selector = new _Unsigned8(322, parser);
-	Parameter = new _Data(281, parser);
+	VariableName = new _ObjectName(XMLIDs.XMLVariableName, parser);
+	Selector = new _Unsigned8(XMLIDs.XMLSelector, parser);
+	Parameter = new _Data(XMLIDs.XMLParameter, parser);
 	parser.xmlAssertStopTagAndNext(xmlId);
   }
 
@@ -35,9 +35,9 @@ public class _ParametrisedAccess : CosemPduBase {
 
   public _ParametrisedAccess(int xmlId, PduInputStream pdu) {
 	this.xmlId = xmlId;
-	VariableName = new _ObjectName(366, pdu);
-	Selector = new _Unsigned8(322, pdu);
-	Parameter = new _Data(281, pdu);
+	VariableName = new _ObjectName(XMLIDs.XMLVariableName, pdu);
+	Selector = new _Unsigned8(XMLIDs.XMLSelector, pdu);
+	Parameter = new _Data(XMLIDs.XMLParameter, pdu);
   }
 
 

@@ -15,7 +15,7 @@ public class _ReadResponse : SequenceOf {
     this.xmlId = xmlId;
 
     int count, i;
-    int newXmlId = 222;
+    int newXmlId = XMLIDs.XMLIgnore;
 
     parser.XMLAssertStartTag(xmlId);
     count = parser.xmlGetAttributeIntValue(XMLIDs.XMLQty);
@@ -42,7 +42,7 @@ public class _ReadResponse : SequenceOf {
     System.Collections.Generic.List<CosemPduBase> items = new System.Collections.Generic.List<CosemPduBase>();
 
     for (int i = 0; i < count; i++) {
-      items.Add(new _SingleReadResponse(117, pdu));
+      items.Add(new _SingleReadResponse(XMLIDs.XML_SingleReadResponse, pdu));
     }
     elements = items.ToArray();
     SetTrialLimits();

@@ -11,13 +11,13 @@ namespace DrariNix.XmlPdu.Auto {
 		public _ReleaseRequest(int xmlId, XMLParser parser) {
 			this.xmlId = xmlId;
 			parser.xmlAssertStartTagAndNext(xmlId);
-			if (parser.isStartTag(302)) {
+			if (parser.isStartTag(XMLIDs.XMLReason)) {
 				// Attribute Reason requires special care
-				Reason = new _ReleaseRequestReason(302, parser);
+				Reason = new _ReleaseRequestReason(XMLIDs.XMLReason, parser);
 			}
-			if (parser.isStartTag(362)) {
+			if (parser.isStartTag(XMLIDs.XMLUserInformation)) {
 				// Attribute UserInformation requires special care
-				UserInformation = new _BERCOSEMpdu(362, parser);
+				UserInformation = new _BERCOSEMpdu(XMLIDs.XMLUserInformation, parser);
 			}
 			parser.xmlAssertStopTagAndNext(xmlId);
 		}
@@ -49,7 +49,7 @@ namespace DrariNix.XmlPdu.Auto {
 				int len;
 				switch (tag) {
 				case (CONTEXT | 0): // reason
-					Reason = new _ReleaseRequestReason(302, pdu);
+					Reason = new _ReleaseRequestReason(XMLIDs.XMLReason, pdu);
 					continue;
 				case (CONTEXT | CONSTRUCTED | 30): // user-information
 					pdu.ReadByte(); // skip length
@@ -58,7 +58,7 @@ namespace DrariNix.XmlPdu.Auto {
 						throw new XmlPduException(
 								"_ReleaseRequest: Unexpected tag2 " + len);
 					}
-					UserInformation = new _BERCOSEMpdu(362, pdu);
+					UserInformation = new _BERCOSEMpdu(XMLIDs.XMLUserInformation, pdu);
 					continue;
 				default:
 					// throw error

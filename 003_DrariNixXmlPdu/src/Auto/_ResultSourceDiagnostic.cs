@@ -14,19 +14,19 @@ namespace DrariNix.XmlPdu.Auto
         public _ResultSourceDiagnostic(int xmlId, XMLParser parser)
         {
             this.xmlId=xmlId;
-            if (xmlId!=222) parser.xmlAssertStartTagAndNext(xmlId);
-            if (parser.isStartTag(135))
+            if (xmlId!=XMLIDs.XMLIgnore) parser.xmlAssertStartTagAndNext(xmlId);
+            if (parser.isStartTag(XMLIDs.XMLACSEServiceUser))
             {
                 Tag1= (CONTEXT | CONSTRUCTED | 1);
-                Value = new _ACSEServiceUser(135, parser);
+                Value = new _ACSEServiceUser(XMLIDs.XMLACSEServiceUser, parser);
             }
-            else if (parser.isStartTag(134))
+            else if (parser.isStartTag(XMLIDs.XMLACSEServiceProvider))
             {
                 Tag1= (CONTEXT | CONSTRUCTED | 2);
-                Value = new _ACSEServiceProvider(134, parser);
+                Value = new _ACSEServiceProvider(XMLIDs.XMLACSEServiceProvider, parser);
             }
             else throw new XmlPduException("_ResultSourceDiagnostic : illegal choice");
-            if (xmlId!=222) parser.xmlAssertStopTagAndNext(xmlId);
+            if (xmlId!=XMLIDs.XMLIgnore) parser.xmlAssertStopTagAndNext(xmlId);
         }
 
         public _ResultSourceDiagnostic(int xmlId, PduInputStream pdu) 
@@ -39,12 +39,12 @@ namespace DrariNix.XmlPdu.Auto
                 case (CONTEXT | CONSTRUCTED | 1):
                     pdu.ReadByte(); // len tag1
                     pdu.Expect(2);
-                    Value= new _ACSEServiceUser(135, pdu);
+                    Value= new _ACSEServiceUser(XMLIDs.XMLACSEServiceUser, pdu);
                     break;
                 case (CONTEXT | CONSTRUCTED | 2):
                     pdu.ReadByte(); // len tag1
                     pdu.Expect(2);
-                    Value= new _ACSEServiceProvider(134, pdu);
+                    Value= new _ACSEServiceProvider(XMLIDs.XMLACSEServiceProvider, pdu);
                     break;
                 default: 
                     throw new XmlPduException("_ResultSourceDiagnostic: Unexpected tag1 -" + Tag1.ToString());
@@ -86,7 +86,7 @@ namespace DrariNix.XmlPdu.Auto
 
         public override void ToXml(XmlStringBuffer xml)
         {
-        	if (xmlId!=222)		
+        	if (xmlId!=XMLIDs.XMLIgnore)		
         	{
 	        	xml.xmlOpenTagLn(xmlId);
         		xml.incIndent();

@@ -10,9 +10,9 @@ namespace DrariNix.XmlPdu.Auto {
 			this.xmlId = xmlId;
 			parser.xmlAssertStartTagAndNext(xmlId);
 			// Attribute AccessSelector requires special care
-			AccessSelector = new _Unsigned8(139, parser);
+			AccessSelector = new _Unsigned8(XMLIDs.XMLAccessSelector, parser);
 			// Attribute AccessParameters requires special care
-			AccessParameters = new _Data(137, parser);
+			AccessParameters = new _Data(XMLIDs.XMLAccessParameters, parser);
 			parser.xmlAssertStopTagAndNext(xmlId);
 		}
 
@@ -23,8 +23,8 @@ namespace DrariNix.XmlPdu.Auto {
 
 		public _SelectiveAccessDescriptor(int xmlId, PduInputStream pdu) {
 			this.xmlId = xmlId;
-			AccessSelector = new _Unsigned8(139, pdu);
-			AccessParameters = new _Data(137, pdu);
+			AccessSelector = new _Unsigned8(XMLIDs.XMLAccessSelector, pdu);
+			AccessParameters = new _Data(XMLIDs.XMLAccessParameters, pdu);
 		}
 
 		public override void ToXml(XmlStringBuffer xml) {

@@ -11,9 +11,9 @@ namespace DrariNix.XmlPdu.Auto
 		public _SetRequestNormalWithList(int xmlId, XMLParser parser) {
 			this.xmlId = xmlId;
 			parser.xmlAssertStartTagAndNext(xmlId);
-			InvokeIdAndPriority = new _InvokeIdAndPriority(232,parser);
-			AttributeDescriptorList = new _ListOfAttributeDescriptorWithSelection(166,parser);
-			ValueList = new _ListOfData(365,parser);
+			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority,parser);
+			AttributeDescriptorList = new _ListOfAttributeDescriptorWithSelection(XMLIDs.XMLAttributeDescriptorList,parser);
+			ValueList = new _ListOfData(XMLIDs.XMLValueList,parser);
 			parser.xmlAssertStopTagAndNext(xmlId);
 		}
 
@@ -25,9 +25,9 @@ namespace DrariNix.XmlPdu.Auto
 
 		public _SetRequestNormalWithList(int xmlId, PduInputStream pdu) {
 			this.xmlId = xmlId;
-			InvokeIdAndPriority = new _InvokeIdAndPriority(232, pdu);
-			AttributeDescriptorList = new _ListOfAttributeDescriptorWithSelection(166, pdu);
-			ValueList = new _ListOfData(365, pdu);
+			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, pdu);
+			AttributeDescriptorList = new _ListOfAttributeDescriptorWithSelection(XMLIDs.XMLAttributeDescriptorList, pdu);
+			ValueList = new _ListOfData(XMLIDs.XMLValueList, pdu);
 		}
 
 		override public void ToXml(XmlStringBuffer xml) {

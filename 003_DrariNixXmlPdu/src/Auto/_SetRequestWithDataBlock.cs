@@ -23,8 +23,8 @@ public class _SetRequestWithDataBlock : CosemPduBase {
 	this.xmlId = xmlId;
 
 	parser.xmlAssertStartTagAndNext(xmlId);
-	InvokeIdAndPriority = new _InvokeIdAndPriority(232, parser);
-	DataBlock = new _DataBlock_SA(189, parser);
+	InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, parser);
+	DataBlock = new _DataBlock_SA(XMLIDs.XMLDataBlock, parser);
 	parser.xmlAssertStopTagAndNext(xmlId);
 
   }
@@ -39,8 +39,8 @@ public class _SetRequestWithDataBlock : CosemPduBase {
   public _SetRequestWithDataBlock(int xmlId, PduInputStream pdu) {
 	this.xmlId = xmlId;
 
-	InvokeIdAndPriority = new _InvokeIdAndPriority(232, pdu);
-	DataBlock = new _DataBlock_SA(189, pdu);
+	InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, pdu);
+	DataBlock = new _DataBlock_SA(XMLIDs.XMLDataBlock, pdu);
   }
 
 

@@ -11,9 +11,9 @@ namespace DrariNix.XmlPdu.Auto
 		public _SetRequestWithListAndWithFirstDatablock(int xmlId, XMLParser parser) {
 			this.xmlId = xmlId;
 			parser.xmlAssertStartTagAndNext(xmlId);
-			InvokeIdAndPriority = new _InvokeIdAndPriority(232,parser);
-			AttributeDescriptorList = new _ListOfAttributeDescriptorWithSelection(166,parser);
-			DataBlock = new _DataBlock_SA(189,parser);
+			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority,parser);
+			AttributeDescriptorList = new _ListOfAttributeDescriptorWithSelection(XMLIDs.XMLAttributeDescriptorList,parser);
+			DataBlock = new _DataBlock_SA(XMLIDs.XMLDataBlock,parser);
 			parser.xmlAssertStopTagAndNext(xmlId);
 		}
 
@@ -25,9 +25,9 @@ namespace DrariNix.XmlPdu.Auto
 
 		public _SetRequestWithListAndWithFirstDatablock(int xmlId, PduInputStream pdu) {
 			this.xmlId = xmlId;
-			InvokeIdAndPriority = new _InvokeIdAndPriority(232, pdu);
-			AttributeDescriptorList = new _ListOfAttributeDescriptorWithSelection(166, pdu);
-			DataBlock = new _DataBlock_SA(189, pdu);
+			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, pdu);
+			AttributeDescriptorList = new _ListOfAttributeDescriptorWithSelection(XMLIDs.XMLAttributeDescriptorList, pdu);
+			DataBlock = new _DataBlock_SA(XMLIDs.XMLDataBlock, pdu);
 		}
 
 		override public void ToXml(XmlStringBuffer xml) {

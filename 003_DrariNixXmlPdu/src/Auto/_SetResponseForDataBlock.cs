@@ -10,8 +10,8 @@ namespace DrariNix.XmlPdu.Auto
 		public _SetResponseForDataBlock(int xmlId, XMLParser parser) {
 			this.xmlId = xmlId;
 			parser.xmlAssertStartTagAndNext(xmlId);
-			InvokeIdAndPriority = new _InvokeIdAndPriority(232,parser);
-			BlockNumber = new _Unsigned32(171,parser);
+			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority,parser);
+			BlockNumber = new _Unsigned32(XMLIDs.XMLBlockNumber,parser);
 			parser.xmlAssertStopTagAndNext(xmlId);
 		}
 
@@ -22,8 +22,8 @@ namespace DrariNix.XmlPdu.Auto
 
 		public _SetResponseForDataBlock(int xmlId, PduInputStream pdu) {
 			this.xmlId = xmlId;
-			InvokeIdAndPriority = new _InvokeIdAndPriority(232, pdu);
-			BlockNumber = new _Unsigned32(171, pdu);
+			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, pdu);
+			BlockNumber = new _Unsigned32(XMLIDs.XMLBlockNumber, pdu);
 		}
 
 		override public void ToXml(XmlStringBuffer xml) {

@@ -11,11 +11,11 @@ namespace DrariNix.XmlPdu.Auto {
 			this.xmlId = xmlId;
 			parser.xmlAssertStartTagAndNext(xmlId);
 			// Attribute InvokeIdAndPriority requires special care
-			InvokeIdAndPriority = new _InvokeIdAndPriority(232, parser);
+			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, parser);
 			// Attribute Result requires special care
-			Result = new _DataAccessResult(317, parser);
+			Result = new _DataAccessResult(XMLIDs.XMLResult, parser);
 			// Attribute BlockNumber requires special care
-			BlockNumber = new _Unsigned32(171, parser);
+			BlockNumber = new _Unsigned32(XMLIDs.XMLBlockNumber, parser);
 			parser.xmlAssertStopTagAndNext(xmlId);
 		}
 
@@ -27,9 +27,9 @@ namespace DrariNix.XmlPdu.Auto {
 
 		public _SetResponseForLastDataBlock(int xmlId, PduInputStream pdu) {
 			this.xmlId = xmlId;
-			InvokeIdAndPriority = new _InvokeIdAndPriority(232, pdu);
-			Result = new _DataAccessResult(317, pdu);
-			BlockNumber = new _Unsigned32(171, pdu);
+			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, pdu);
+			Result = new _DataAccessResult(XMLIDs.XMLResult, pdu);
+			BlockNumber = new _Unsigned32(XMLIDs.XMLBlockNumber, pdu);
 		}
 
 		public override void ToXml(XmlStringBuffer xml) {

@@ -19,9 +19,9 @@ public class _SetResponseForLastDataBlockWithList : CosemPduBase {
 	this.xmlId = xmlId;
 
 	parser.xmlAssertStartTagAndNext(xmlId);
-	InvokeIdAndPriority = new _InvokeIdAndPriority(232, parser);
-	Result = new _ListOfDataAccessResult(317, parser);
-	BlockNumber = new _Unsigned32(171, parser);
+	InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, parser);
+	Result = new _ListOfDataAccessResult(XMLIDs.XMLResult, parser);
+	BlockNumber = new _Unsigned32(XMLIDs.XMLBlockNumber, parser);
 	parser.xmlAssertStopTagAndNext(xmlId);
 
   }
@@ -38,9 +38,9 @@ public class _SetResponseForLastDataBlockWithList : CosemPduBase {
   public _SetResponseForLastDataBlockWithList(int xmlId, PduInputStream pdu) {
 	this.xmlId = xmlId;
 
-	InvokeIdAndPriority = new _InvokeIdAndPriority(232, pdu);
-    Result = new _ListOfDataAccessResult(317, pdu);
-	BlockNumber = new _Unsigned32(171, pdu);
+	InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, pdu);
+    Result = new _ListOfDataAccessResult(XMLIDs.XMLResult, pdu);
+	BlockNumber = new _Unsigned32(XMLIDs.XMLBlockNumber, pdu);
   }
 
 

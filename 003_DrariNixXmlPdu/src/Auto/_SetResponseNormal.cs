@@ -18,8 +18,8 @@ public class _SetResponseNormal : CosemPduBase {
 	this.xmlId = xmlId;
 
 	parser.xmlAssertStartTagAndNext(xmlId);
-	InvokeIdAndPriority = new _InvokeIdAndPriority(232, parser);
-	Result = new _DataAccessResult(317, parser);
+	InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, parser);
+	Result = new _DataAccessResult(XMLIDs.XMLResult, parser);
 	parser.xmlAssertStopTagAndNext(xmlId);
 
   }
@@ -35,8 +35,8 @@ public class _SetResponseNormal : CosemPduBase {
   public _SetResponseNormal(int xmlId, PduInputStream pdu) {
 	this.xmlId = xmlId;
 
-	InvokeIdAndPriority = new _InvokeIdAndPriority(232, pdu);
-	Result = new _DataAccessResult(317, pdu);
+	InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, pdu);
+	Result = new _DataAccessResult(XMLIDs.XMLResult, pdu);
   }
 
 

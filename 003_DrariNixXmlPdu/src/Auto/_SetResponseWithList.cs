@@ -10,8 +10,8 @@ namespace DrariNix.XmlPdu.Auto
 		public _SetResponseWithList(int xmlId, XMLParser parser) {
 			this.xmlId = xmlId;
 			parser.xmlAssertStartTagAndNext(xmlId);
-			InvokeIdAndPriority = new _InvokeIdAndPriority(232,parser);
-			Result = new _ListOfDataAccessResult(317,parser);
+			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority,parser);
+			Result = new _ListOfDataAccessResult(XMLIDs.XMLResult,parser);
 			parser.xmlAssertStopTagAndNext(xmlId);
 		}
 
@@ -22,8 +22,8 @@ namespace DrariNix.XmlPdu.Auto
 
 		public _SetResponseWithList(int xmlId, PduInputStream pdu) {
 			this.xmlId = xmlId;
-			InvokeIdAndPriority = new _InvokeIdAndPriority(232, pdu);
-			Result = new _ListOfDataAccessResult(317, pdu);
+			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, pdu);
+			Result = new _ListOfDataAccessResult(XMLIDs.XMLResult, pdu);
 		}
 
 		override public void ToXml(XmlStringBuffer xml) {

@@ -13,10 +13,10 @@ namespace DrariNix.XmlPdu.Auto
 
       parser.xmlAssertStartTagAndNext(xmlId);
 
-      Result          = new _ActionResult(317, parser);
-      if (parser.isStartTag(319)) 
+      Result          = new _ActionResult(XMLIDs.XMLResult, parser);
+      if (parser.isStartTag(XMLIDs.XMLReturnParameters)) 
       {
-        ReturnParameters = new _GetDataResult(319, parser);
+        ReturnParameters = new _GetDataResult(XMLIDs.XMLReturnParameters, parser);
       }
 
       parser.xmlAssertStopTagAndNext(xmlId);
@@ -41,11 +41,11 @@ namespace DrariNix.XmlPdu.Auto
     {
       this.xmlId=xmlId;
 
-      Result          = new _ActionResult(317, pdu);
+      Result          = new _ActionResult(XMLIDs.XMLResult, pdu);
 
       if (pdu.ReadByte() != 0x00) 
       {
-        ReturnParameters = new _GetDataResult(319, pdu);
+        ReturnParameters = new _GetDataResult(XMLIDs.XMLReturnParameters, pdu);
       }
     }
     

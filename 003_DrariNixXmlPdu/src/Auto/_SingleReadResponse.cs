@@ -12,29 +12,29 @@ namespace DrariNix.XmlPdu.Auto
         public _SingleReadResponse(int xmlId, XMLParser parser)
         {
             this.xmlId=xmlId;
-            if (xmlId!=222) parser.xmlAssertStartTagAndNext(xmlId);
-            if (parser.isStartTag(186))
+            if (xmlId!=XMLIDs.XMLIgnore) parser.xmlAssertStartTagAndNext(xmlId);
+            if (parser.isStartTag(XMLIDs.XMLData))
             {
                 tag=0;
-                value = new _Data(186, parser);
+                value = new _Data(XMLIDs.XMLData, parser);
             }
-            else if (parser.isStartTag(187))
+            else if (parser.isStartTag(XMLIDs.XMLDataAccessError))
             {
                 tag=1;
-                value = new _DataAccessResult(187, parser);
+                value = new _DataAccessResult(XMLIDs.XMLDataAccessError, parser);
             }
-            else if (parser.isStartTag(191))
+            else if (parser.isStartTag(XMLIDs.XMLDataBlockResult))
             {
                 tag=2;
-                value = new _DataBlockResult(191, parser);
+                value = new _DataBlockResult(XMLIDs.XMLDataBlockResult, parser);
             }
-            else if (parser.isStartTag(171))
+            else if (parser.isStartTag(XMLIDs.XMLBlockNumber))
             {
                 tag=3;
-                value = new _Unsigned16(171, parser);
+                value = new _Unsigned16(XMLIDs.XMLBlockNumber, parser);
             }
             else throw new XmlPduException("_SingleReadResponse: illegal choice");
-            if (xmlId!=222) parser.xmlAssertStopTagAndNext(xmlId);
+            if (xmlId!=XMLIDs.XMLIgnore) parser.xmlAssertStopTagAndNext(xmlId);
         }
 
         public _SingleReadResponse(int xmlId, PduInputStream pdu) 
@@ -48,16 +48,16 @@ namespace DrariNix.XmlPdu.Auto
             switch (tag)
             {
                 case 0:
-                    value = new _Data(186, pdu);
+                    value = new _Data(XMLIDs.XMLData, pdu);
                     break;
                 case 1:
-                    value = new _DataAccessResult(187, pdu);
+                    value = new _DataAccessResult(XMLIDs.XMLDataAccessError, pdu);
                     break;
                 case 2:
-                    value = new _DataBlockResult(191, pdu);
+                    value = new _DataBlockResult(XMLIDs.XMLDataBlockResult, pdu);
                     break;
                 case 3:
-                    value = new _Unsigned16(171, pdu);
+                    value = new _Unsigned16(XMLIDs.XMLBlockNumber, pdu);
                     break;
                 default  : 
                     throw new XmlPduException("_SingleReadResponse (from pdu) : illegal tag " + tag.ToString());
@@ -72,7 +72,7 @@ namespace DrariNix.XmlPdu.Auto
 
         public override void ToXml(XmlStringBuffer xml)
         {
-        	if (xmlId!=222)		
+        	if (xmlId!=XMLIDs.XMLIgnore)		
         	{
 	        	xml.xmlOpenTagLn(xmlId);
         		xml.incIndent();

@@ -10,7 +10,7 @@ namespace DrariNix.XmlPdu.Auto
             this.xmlId=xmlId;
 
             int count, i;
-            int memberId = 222;
+            int memberId = XMLIDs.XMLIgnore;
 
             parser.XMLAssertStartTag(xmlId);
             count=parser.xmlGetAttributeIntValue(XMLIDs.XMLQty);
@@ -34,7 +34,7 @@ namespace DrariNix.XmlPdu.Auto
             List<CosemPduBase> items = new List<CosemPduBase>();
             for(int i=0;i<count; i++)
             {
-                items.Add(new _SingleWriteResponse(118, pdu));
+                items.Add(new _SingleWriteResponse(XMLIDs.XML_SingleWriteResponse, pdu));
             }
             elements= items.ToArray();
             SetTrialLimits();
