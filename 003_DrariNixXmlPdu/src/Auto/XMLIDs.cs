@@ -11,19 +11,6 @@ namespace DrariNix.XmlPdu.Auto
 		public const int xtStopTag = 2;
 		public const int xtEndOfBuffer = 3;
 		public const int xtComment = 4;
-		// the names the generated files use for the ids below
-		public const int ATTR_Value = XMLValue, value = XMLValue, ATTR_Size = XMLQty, nrofEntries = XMLQty;
-		public const int VariableAccessSpecification = XML_VariableAccessSpecification;
-		public const int ReadRequest = XMLReadRequest, WriteRequest = XMLWriteRequest, ReadResponse = XMLReadResponse, WriteResponse = XMLWriteResponse;
-		public const int ConfirmedServiceError = XMLConfirmedServiceError, UnconfirmedWriteRequest = XMLUnconfirmedWriteRequest, InformationReportRequest = XMLInformationReportRequest, AssociationRequest = XMLAssociationRequest;
-		public const int AssociationResponse = XMLAssociationResponse, ReleaseRequest = XMLReleaseRequest, ReleaseResponse = XMLReleaseResponse, GetRequest = XMLGetRequest;
-		public const int SetRequest = XMLSetRequest, EventNotificationRequest = XMLEventNotificationRequest, ActionRequest = XMLActionRequest, GetResponse = XMLGetResponse;
-		public const int SetResponse = XMLSetResponse, ActionResponse = XMLActionResponse, ExceptionResponse = XMLExceptionResponse;
-		public const int AttributeDescriptor = XMLAttributeDescriptor, ClassId = XMLClassId, InvokeIdAndPriority = XMLInvokeIdAndPriority;
-		public const int Result = XMLResult, ListOfVariableAccessSpecification = XMLListOfVariableAccessSpecification, ListOfData = XMLListOfData;
-		public const int ObjectInstanceId = XMLInstanceId, ObjectAttributeId = XMLAttributeId, SelectiveAccessDescriptor = XMLAccessSelection;
-		public const int SetResponseNormal = XMLSetResponseNormal, SetResponseForDataBlock = XMLSetResponseForDataBlock, SetResponseForLastDataBlock = XMLSetResponseForLastDataBlock;
-		public const int SetResponseForLastDataBlockWithList = XMLSetResponseForLastDataBlockWithList, SetResponseWithList = XMLSetResponseWithList;
 		public const int SetResponseNormalTag = 1, SetResponseForDataBlockTag = 2, SetResponseForLastDataBlockTag = 3,
 			SetResponseForLastDataBlockWithListTag = 4, SetResponseWithListTag = 5;
 

@@ -25,7 +25,7 @@ namespace DrariNix.XmlPdu.Auto {
 			parser.XMLAssertStartTag(xmlId);
 			
 			// Value attribute //
-			string attr = parser.xmlGetAttributeValue(XMLIDs.ATTR_Value).ToString();
+			string attr = parser.xmlGetAttributeValue(XMLIDs.XMLValue).ToString();
 			if (attr.Equals("Other")) {
 				value = Other;
 			}
@@ -85,7 +85,7 @@ namespace DrariNix.XmlPdu.Auto {
 					throw new XmlPduException("_Access: case range");
 			}
 			
-			xml.emitTagAttrLine(xmlId, XMLIDs.ATTR_Value, attr);
+			xml.emitTagAttrLine(xmlId, XMLIDs.XMLValue, attr);
 		}
 	}	
 }

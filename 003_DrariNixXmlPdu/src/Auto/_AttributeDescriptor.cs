@@ -11,9 +11,9 @@ namespace DrariNix.XmlPdu.Auto {
         public _AttributeDescriptor(int xmlId, XMLParser parser) {
             this.xmlId = xmlId;
             parser.xmlAssertStartTagAndNext(xmlId);
-            ClassId = new _ClassId(XMLIDs.ClassId, parser);
-            InstanceId = new _ObjectInstanceId(XMLIDs.ObjectInstanceId, parser);
-            AttributeId = new _ObjectAttributeId(XMLIDs.ObjectAttributeId, parser);
+            ClassId = new _ClassId(XMLIDs.XMLClassId, parser);
+            InstanceId = new _ObjectInstanceId(XMLIDs.XMLInstanceId, parser);
+            AttributeId = new _ObjectAttributeId(XMLIDs.XMLAttributeId, parser);
             parser.xmlAssertStopTagAndNext(xmlId);
         }
         
@@ -25,9 +25,9 @@ namespace DrariNix.XmlPdu.Auto {
         
         public _AttributeDescriptor(int xmlId, PduInputStream pdu) {
             this.xmlId = xmlId;
-            ClassId = new _ClassId(XMLIDs.ClassId, pdu);
-            InstanceId = new _ObjectInstanceId(XMLIDs.ObjectInstanceId, pdu);
-            AttributeId = new _ObjectAttributeId(XMLIDs.ObjectAttributeId, pdu);
+            ClassId = new _ClassId(XMLIDs.XMLClassId, pdu);
+            InstanceId = new _ObjectInstanceId(XMLIDs.XMLInstanceId, pdu);
+            AttributeId = new _ObjectAttributeId(XMLIDs.XMLAttributeId, pdu);
         }
         
         public override void ToXml(XmlStringBuffer xml) {

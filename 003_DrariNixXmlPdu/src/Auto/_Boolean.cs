@@ -18,7 +18,7 @@ namespace DrariNix.XmlPdu.Auto {
 			parser.XMLAssertStartTag(xmlId);
 			
 			// Attribute //
-			byte[] bytes = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(XMLIDs.ATTR_Value));
+			byte[] bytes = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(XMLIDs.XMLValue));
 			if (bytes.Length != 1) {
 				throw new XmlPduException("Illegal data size, expected " + 1.ToString() + " ,found " + bytes.Length.ToString());
 			}
@@ -59,7 +59,7 @@ namespace DrariNix.XmlPdu.Auto {
 		public override void ToXml(XmlStringBuffer xml) {
 			ValueBox v_Boolean = new ValueBox(1, 0);
 			v_Boolean.setValue(Value);
-			xml.emitTagAttrLine(xmlId, XMLIDs.ATTR_Value, v_Boolean.toHexStr());
+			xml.emitTagAttrLine(xmlId, XMLIDs.XMLValue, v_Boolean.toHexStr());
 		}
 	}
 }

@@ -20,85 +20,85 @@ namespace DrariNix.XmlPdu.Auto {
                 tag = 1;
                 value = new _InitiateRequest(XMLIDs.XMLInitiateRequest, parser);
             }
-            else if (parser.isStartTag(XMLIDs.ReadRequest)) {
+            else if (parser.isStartTag(XMLIDs.XMLReadRequest)) {
                 tag = 5;
-                value = new _ReadRequest(XMLIDs.ReadRequest, parser);
+                value = new _ReadRequest(XMLIDs.XMLReadRequest, parser);
             }
-            else if (parser.isStartTag(XMLIDs.WriteRequest)) {
+            else if (parser.isStartTag(XMLIDs.XMLWriteRequest)) {
                 tag = 6;
-                value = new _WriteRequest(XMLIDs.WriteRequest, parser);
+                value = new _WriteRequest(XMLIDs.XMLWriteRequest, parser);
             }
             else if (parser.isStartTag(XMLIDs.XMLInitiateResponse)) {
                 tag = 8;
                 value = new _InitiateResponse(XMLIDs.XMLInitiateResponse, parser);
             }
-            else if (parser.isStartTag(XMLIDs.ReadResponse)) {
+            else if (parser.isStartTag(XMLIDs.XMLReadResponse)) {
                 tag = 12;
-                value = new _ReadResponse(XMLIDs.ReadResponse, parser);
+                value = new _ReadResponse(XMLIDs.XMLReadResponse, parser);
             }
-            else if (parser.isStartTag(XMLIDs.WriteResponse)) {
+            else if (parser.isStartTag(XMLIDs.XMLWriteResponse)) {
                 tag = 13;
-                value = new _WriteResponse(XMLIDs.WriteResponse, parser);
+                value = new _WriteResponse(XMLIDs.XMLWriteResponse, parser);
             }
-            else if (parser.isStartTag(XMLIDs.ConfirmedServiceError)) {
+            else if (parser.isStartTag(XMLIDs.XMLConfirmedServiceError)) {
                 tag = 14;
-                value = new _ConfirmedServiceError(XMLIDs.ConfirmedServiceError, parser);
+                value = new _ConfirmedServiceError(XMLIDs.XMLConfirmedServiceError, parser);
             }
-            else if (parser.isStartTag(XMLIDs.UnconfirmedWriteRequest)) {
+            else if (parser.isStartTag(XMLIDs.XMLUnconfirmedWriteRequest)) {
                 tag = 22;
-                value = new _UnconfirmedWriteRequest(XMLIDs.UnconfirmedWriteRequest, parser);
+                value = new _UnconfirmedWriteRequest(XMLIDs.XMLUnconfirmedWriteRequest, parser);
             }
-            else if (parser.isStartTag(XMLIDs.InformationReportRequest)) {
+            else if (parser.isStartTag(XMLIDs.XMLInformationReportRequest)) {
                 tag = 24;
-                value = new _InformationReportRequest(XMLIDs.InformationReportRequest, parser);
+                value = new _InformationReportRequest(XMLIDs.XMLInformationReportRequest, parser);
             }
-            else if (parser.isStartTag(XMLIDs.AssociationRequest)) {
+            else if (parser.isStartTag(XMLIDs.XMLAssociationRequest)) {
                 tag = 96;
-                value = new _AssociationRequest(XMLIDs.AssociationRequest, parser);
+                value = new _AssociationRequest(XMLIDs.XMLAssociationRequest, parser);
             }
-            else if (parser.isStartTag(XMLIDs.AssociationResponse)) {
+            else if (parser.isStartTag(XMLIDs.XMLAssociationResponse)) {
                 tag = 97;
-                value = new _AssociationResponse(XMLIDs.AssociationResponse, parser);
+                value = new _AssociationResponse(XMLIDs.XMLAssociationResponse, parser);
             }
-            else if (parser.isStartTag(XMLIDs.ReleaseRequest)) {
+            else if (parser.isStartTag(XMLIDs.XMLReleaseRequest)) {
                 tag = 98;
-                value = new _ReleaseRequest(XMLIDs.ReleaseRequest, parser);
+                value = new _ReleaseRequest(XMLIDs.XMLReleaseRequest, parser);
             }
-            else if (parser.isStartTag(XMLIDs.ReleaseResponse)) {
+            else if (parser.isStartTag(XMLIDs.XMLReleaseResponse)) {
                 tag = 99;
-                value = new _ReleaseResponse(XMLIDs.ReleaseResponse, parser);
+                value = new _ReleaseResponse(XMLIDs.XMLReleaseResponse, parser);
             }
-            else if (parser.isStartTag(XMLIDs.GetRequest)) {
+            else if (parser.isStartTag(XMLIDs.XMLGetRequest)) {
                 tag = 192;
-                value = new _GetRequest(XMLIDs.GetRequest, parser);
+                value = new _GetRequest(XMLIDs.XMLGetRequest, parser);
             }
-            else if (parser.isStartTag(XMLIDs.SetRequest)) {
+            else if (parser.isStartTag(XMLIDs.XMLSetRequest)) {
                 tag = 193;
-                value = new _SetRequest(XMLIDs.SetRequest, parser);
+                value = new _SetRequest(XMLIDs.XMLSetRequest, parser);
             }
-            else if (parser.isStartTag(XMLIDs.EventNotificationRequest)) {
+            else if (parser.isStartTag(XMLIDs.XMLEventNotificationRequest)) {
                 tag = 194;
-                value = new _EventNotificationRequest(XMLIDs.EventNotificationRequest, parser);
+                value = new _EventNotificationRequest(XMLIDs.XMLEventNotificationRequest, parser);
             }
-            else if (parser.isStartTag(XMLIDs.ActionRequest)) {
+            else if (parser.isStartTag(XMLIDs.XMLActionRequest)) {
                 tag = 195;
-                value = new _ActionRequest(XMLIDs.ActionRequest, parser);
+                value = new _ActionRequest(XMLIDs.XMLActionRequest, parser);
             }
-            else if (parser.isStartTag(XMLIDs.GetResponse)) {
+            else if (parser.isStartTag(XMLIDs.XMLGetResponse)) {
                 tag = 196;
-                value = new _GetResponse(XMLIDs.GetResponse, parser);
+                value = new _GetResponse(XMLIDs.XMLGetResponse, parser);
             }
-            else if (parser.isStartTag(XMLIDs.SetResponse)) {
+            else if (parser.isStartTag(XMLIDs.XMLSetResponse)) {
                 tag = 197;
-                value = new _SetResponse(XMLIDs.SetResponse, parser);
+                value = new _SetResponse(XMLIDs.XMLSetResponse, parser);
             }
-            else if (parser.isStartTag(XMLIDs.ActionResponse)) {
+            else if (parser.isStartTag(XMLIDs.XMLActionResponse)) {
                 tag = 199;
-                value = new _ActionResponse(XMLIDs.ActionResponse, parser);
+                value = new _ActionResponse(XMLIDs.XMLActionResponse, parser);
             }
-            else if (parser.isStartTag(XMLIDs.ExceptionResponse)) {
+            else if (parser.isStartTag(XMLIDs.XMLExceptionResponse)) {
                 tag = 216;
-                value = new _ExceptionResponse(XMLIDs.ExceptionResponse, parser);
+                value = new _ExceptionResponse(XMLIDs.XMLExceptionResponse, parser);
             }
             else if (parser.isStartTag(XMLIDs.XMLData)) {
                 tag = 255;
@@ -176,64 +176,64 @@ namespace DrariNix.XmlPdu.Auto {
                  value = new _InitiateRequest(XMLIDs.XMLInitiateRequest, pdu);
                  break;
             case 5:
-                 value = new _ReadRequest(XMLIDs.ReadRequest, pdu);
+                 value = new _ReadRequest(XMLIDs.XMLReadRequest, pdu);
                  break;
             case 6:
-                 value = new _WriteRequest(XMLIDs.WriteRequest, pdu);
+                 value = new _WriteRequest(XMLIDs.XMLWriteRequest, pdu);
                  break;
             case 8:
                  value = new _InitiateResponse(XMLIDs.XMLInitiateResponse, pdu);
                  break;
             case 12:
-                 value = new _ReadResponse(XMLIDs.ReadResponse, pdu);
+                 value = new _ReadResponse(XMLIDs.XMLReadResponse, pdu);
                  break;
             case 13:
-                 value = new _WriteResponse(XMLIDs.WriteResponse, pdu);
+                 value = new _WriteResponse(XMLIDs.XMLWriteResponse, pdu);
                  break;
             case 14:
-                 value = new _ConfirmedServiceError(XMLIDs.ConfirmedServiceError, pdu);
+                 value = new _ConfirmedServiceError(XMLIDs.XMLConfirmedServiceError, pdu);
                  break;
             case 22:
-                 value = new _UnconfirmedWriteRequest(XMLIDs.UnconfirmedWriteRequest, pdu);
+                 value = new _UnconfirmedWriteRequest(XMLIDs.XMLUnconfirmedWriteRequest, pdu);
                  break;
             case 24:
-                 value = new _InformationReportRequest(XMLIDs.InformationReportRequest, pdu);
+                 value = new _InformationReportRequest(XMLIDs.XMLInformationReportRequest, pdu);
                  break;
             case 96:
-                 value = new _AssociationRequest(XMLIDs.AssociationRequest, pdu);
+                 value = new _AssociationRequest(XMLIDs.XMLAssociationRequest, pdu);
                  break;
             case 97:
-                 value = new _AssociationResponse(XMLIDs.AssociationResponse, pdu);
+                 value = new _AssociationResponse(XMLIDs.XMLAssociationResponse, pdu);
                  break;
             case 98:
-                 value = new _ReleaseRequest(XMLIDs.ReleaseRequest, pdu);
+                 value = new _ReleaseRequest(XMLIDs.XMLReleaseRequest, pdu);
                  break;
             case 99:
-                 value = new _ReleaseResponse(XMLIDs.ReleaseResponse, pdu);
+                 value = new _ReleaseResponse(XMLIDs.XMLReleaseResponse, pdu);
                  break;
             case 192:
-                 value = new _GetRequest(XMLIDs.GetRequest, pdu);
+                 value = new _GetRequest(XMLIDs.XMLGetRequest, pdu);
                  break;
             case 193:
-                 value = new _SetRequest(XMLIDs.SetRequest, pdu);
+                 value = new _SetRequest(XMLIDs.XMLSetRequest, pdu);
                  break;
             case 194:
-                 value = new _EventNotificationRequest(XMLIDs.EventNotificationRequest, pdu);
+                 value = new _EventNotificationRequest(XMLIDs.XMLEventNotificationRequest, pdu);
                  break;
             case 195:
-                 value = new _ActionRequest(XMLIDs.ActionRequest, pdu);
+                 value = new _ActionRequest(XMLIDs.XMLActionRequest, pdu);
                  break;
             case 196:
-                 value = new _GetResponse(XMLIDs.GetResponse, pdu);
+                 value = new _GetResponse(XMLIDs.XMLGetResponse, pdu);
                  break;
             case 197:
-                 value = new _SetResponse(XMLIDs.SetResponse, pdu);
+                 value = new _SetResponse(XMLIDs.XMLSetResponse, pdu);
                  break;
             case 199:
-                 value = new _ActionResponse(XMLIDs.ActionResponse, pdu);
+                 value = new _ActionResponse(XMLIDs.XMLActionResponse, pdu);
                  break;
             case 216:
-                 value = new _ExceptionResponse(XMLIDs.ExceptionResponse, pdu);
+                 value = new _ExceptionResponse(XMLIDs.XMLExceptionResponse, pdu);
                  break;
             case 255:
                  value = new _Data(XMLIDs.XMLData, pdu);

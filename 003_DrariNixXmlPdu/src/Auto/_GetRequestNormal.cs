@@ -23,10 +23,10 @@ namespace DrariNix.XmlPdu.Auto {
 			parser.xmlAssertStartTagAndNext(xmlId);
 			
 			// members //
-			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.InvokeIdAndPriority, parser);
-			AttributeDescriptor = new _AttributeDescriptor(XMLIDs.AttributeDescriptor, parser);
-			if (parser.isStartTag(XMLIDs.SelectiveAccessDescriptor)) {
-				AccessSelection = new _SelectiveAccessDescriptor(XMLIDs.SelectiveAccessDescriptor, parser);
+			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, parser);
+			AttributeDescriptor = new _AttributeDescriptor(XMLIDs.XMLAttributeDescriptor, parser);
+			if (parser.isStartTag(XMLIDs.XMLAccessSelection)) {
+				AccessSelection = new _SelectiveAccessDescriptor(XMLIDs.XMLAccessSelection, parser);
 			}
 						
 			// Stop tag //
@@ -50,10 +50,10 @@ namespace DrariNix.XmlPdu.Auto {
 		public _GetRequestNormal(int xmlId, PduInputStream pdu) {
 			this.xmlId = xmlId;
 			
-			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.InvokeIdAndPriority, pdu);
-			AttributeDescriptor = new _AttributeDescriptor(XMLIDs.AttributeDescriptor, pdu);
+			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, pdu);
+			AttributeDescriptor = new _AttributeDescriptor(XMLIDs.XMLAttributeDescriptor, pdu);
 			if (pdu.ReadByte() != 0) {
-				AccessSelection = new _SelectiveAccessDescriptor(XMLIDs.SelectiveAccessDescriptor, pdu);
+				AccessSelection = new _SelectiveAccessDescriptor(XMLIDs.XMLAccessSelection, pdu);
 			}									
 		}
 	//

@@ -22,8 +22,8 @@ namespace DrariNix.XmlPdu.Auto {
 			parser.xmlAssertStartTagAndNext(xmlId);
 			
 			// members //
-			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.InvokeIdAndPriority, parser);
-			Result = new _ListOfGetDataResult(XMLIDs.Result, parser);
+			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, parser);
+			Result = new _ListOfGetDataResult(XMLIDs.XMLResult, parser);
 						
 			// Stop tag //
 			parser.xmlAssertStopTagAndNext(xmlId);										
@@ -41,8 +41,8 @@ namespace DrariNix.XmlPdu.Auto {
 		public _GetResponseWithList(int xmlId, PduInputStream pdu) {
 			this.xmlId = xmlId;
 			
-			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.InvokeIdAndPriority, pdu);
-			Result = new _ListOfGetDataResult(XMLIDs.Result, pdu);
+			InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, pdu);
+			Result = new _ListOfGetDataResult(XMLIDs.XMLResult, pdu);
 		}
 	//
 	//------------------------ ToXml

@@ -27,8 +27,8 @@ namespace DrariNix.XmlPdu.Auto {
 	      if (parser.isStartTag(XMLIDs.XMLCurrentTime)){
 				CurrentTime = new _OctetString(XMLIDs.XMLCurrentTime, parser);
 			}
-			ListOfVariableAccessSpecification = new _ListOfVariableAccessSpecifications(XMLIDs.ListOfVariableAccessSpecification, parser);
-			ListOfData = new _ListOfData(XMLIDs.ListOfData, parser);
+			ListOfVariableAccessSpecification = new _ListOfVariableAccessSpecifications(XMLIDs.XMLListOfVariableAccessSpecification, parser);
+			ListOfData = new _ListOfData(XMLIDs.XMLListOfData, parser);
 						
 			// Stop tag //
 			parser.xmlAssertStopTagAndNext(xmlId);										
@@ -55,8 +55,8 @@ namespace DrariNix.XmlPdu.Auto {
          if (pdu.ReadByte() != 0) {
 				CurrentTime = new _OctetString(XMLIDs.XMLCurrentTime, pdu);
 			}
-			ListOfVariableAccessSpecification = new _ListOfVariableAccessSpecifications(XMLIDs.ListOfVariableAccessSpecification, pdu);
-			ListOfData = new _ListOfData(XMLIDs.ListOfData, pdu);
+			ListOfVariableAccessSpecification = new _ListOfVariableAccessSpecifications(XMLIDs.XMLListOfVariableAccessSpecification, pdu);
+			ListOfData = new _ListOfData(XMLIDs.XMLListOfData, pdu);
 		}
 		//
 		//----------------------- ToXml

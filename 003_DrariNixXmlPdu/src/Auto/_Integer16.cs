@@ -19,7 +19,7 @@ namespace DrariNix.XmlPdu.Auto {
 			parser.XMLAssertStartTag(xmlId);
 			
 			// Attributes //
-			byte[] bytes = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(XMLIDs.ATTR_Value));
+			byte[] bytes = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(XMLIDs.XMLValue));
 			if (bytes.Length != 2) {
 				throw new XmlPduException("Illegal data size, expected " + 2.ToString() + " ,found " + bytes.Length.ToString());
 			}
@@ -60,7 +60,7 @@ namespace DrariNix.XmlPdu.Auto {
 		public override void ToXml(XmlStringBuffer xml) {
 			ValueBox vbS16 = new ValueBox(2, 1);
 			vbS16.setValue(Value);
-			xml.emitTagAttrLine(xmlId, XMLIDs.ATTR_Value, vbS16.toHexStr());
+			xml.emitTagAttrLine(xmlId, XMLIDs.XMLValue, vbS16.toHexStr());
 		}
 	}
 }

@@ -10,7 +10,7 @@ namespace DrariNix.XmlPdu.Auto {
             int i, elementQty;            
             const int ElementsXmlId = XMLIDs.XMLIgnore;
             parser.XMLAssertStartTag(xmlId);
-            elementQty = parser.xmlGetAttributeIntValue(XMLIDs.nrofEntries);
+            elementQty = parser.xmlGetAttributeIntValue(XMLIDs.XMLQty);
             if (elementQty < 0 || elementQty > 65535) {
                 throw new XmlPduException("_ListOfData: illegal element qty " + elementQty);
             }

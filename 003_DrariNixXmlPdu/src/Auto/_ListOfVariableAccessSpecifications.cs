@@ -13,7 +13,7 @@ namespace DrariNix.XmlPdu.Auto {
 			int varSpecificationVar = XMLIDs.XMLIgnore;
 
 			parser.XMLAssertStartTag(xmlId);
-			size = parser.xmlGetAttributeIntValue(XMLIDs.ATTR_Size);
+			size = parser.xmlGetAttributeIntValue(XMLIDs.XMLQty);
 			List<CosemPduBase> items = new List<CosemPduBase>();
 			i = 0;
 			parser.next();
@@ -31,7 +31,7 @@ namespace DrariNix.XmlPdu.Auto {
 			int n = Misc.decodeVarLengthUnsignedInteger(pdu);
 			List<CosemPduBase> items = new List<CosemPduBase>();
 			for (int i = 0; i < n; i++) {
-				items.Add(new _VariableAccessSpecification(XMLIDs.VariableAccessSpecification, pdu));
+				items.Add(new _VariableAccessSpecification(XMLIDs.XML_VariableAccessSpecification, pdu));
 			}
 			elements = items.ToArray();
 			SetTrialLimits();

@@ -9,7 +9,7 @@ namespace DrariNix.XmlPdu.Auto {
         public _ObjectMethodId(int xmlId, XMLParser parser) {
             this.xmlId = xmlId;
             parser.XMLAssertStartTag(xmlId);
-            byte[] b = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(XMLIDs.value));
+            byte[] b = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(XMLIDs.XMLValue));
             if (b.Length != 1) {
                 throw new XmlPduException("Illegal data size, expected " + 1 + " ,found " + b.Length);
             }
@@ -35,7 +35,7 @@ namespace DrariNix.XmlPdu.Auto {
         public override void ToXml(XmlStringBuffer xml) {
             ValueBox v = new ValueBox(1, 1);
             v.setValue(Value);
-            xml.emitTagAttrLine(xmlId, XMLIDs.value, v.toHexStr(), 1);
+            xml.emitTagAttrLine(xmlId, XMLIDs.XMLValue, v.toHexStr(), 1);
         }
     }
 }

@@ -24,21 +24,21 @@ namespace DrariNix.XmlPdu.Auto {
 			}  
 			
 			// Members //
-			if (parser.isStartTag(XMLIDs.SetResponseNormal)) {
+			if (parser.isStartTag(XMLIDs.XMLSetResponseNormal)) {
 				tag = XMLIDs.SetResponseNormalTag;
-				value = new _SetResponseNormal(XMLIDs.SetResponseNormal, parser);
-			} else if (parser.isStartTag(XMLIDs.SetResponseForDataBlock)) {
+				value = new _SetResponseNormal(XMLIDs.XMLSetResponseNormal, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLSetResponseForDataBlock)) {
 				tag = XMLIDs.SetResponseForDataBlockTag;
-				value = new _SetResponseForDataBlock(XMLIDs.SetResponseForDataBlock, parser);
-			} else if (parser.isStartTag(XMLIDs.SetResponseForLastDataBlock)) {
+				value = new _SetResponseForDataBlock(XMLIDs.XMLSetResponseForDataBlock, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLSetResponseForLastDataBlock)) {
 				tag = XMLIDs.SetResponseForLastDataBlockTag;
-				value = new _SetResponseForLastDataBlock(XMLIDs.SetResponseForLastDataBlock, parser);
-			} else if (parser.isStartTag(XMLIDs.SetResponseForLastDataBlockWithList)) {
+				value = new _SetResponseForLastDataBlock(XMLIDs.XMLSetResponseForLastDataBlock, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLSetResponseForLastDataBlockWithList)) {
 				tag = XMLIDs.SetResponseForLastDataBlockWithListTag;
-				value = new _SetResponseForLastDataBlockWithList(XMLIDs.SetResponseForLastDataBlockWithList, parser);
-			} else if (parser.isStartTag(XMLIDs.SetResponseWithList)) {
+				value = new _SetResponseForLastDataBlockWithList(XMLIDs.XMLSetResponseForLastDataBlockWithList, parser);
+			} else if (parser.isStartTag(XMLIDs.XMLSetResponseWithList)) {
 				tag = XMLIDs.SetResponseWithListTag;
-				value = new _SetResponseWithList(XMLIDs.SetResponseWithList, parser);
+				value = new _SetResponseWithList(XMLIDs.XMLSetResponseWithList, parser);
 			} else {
 				throw new XmlPduException("_SetResponse: illegal choice");
 			}								
@@ -59,19 +59,19 @@ namespace DrariNix.XmlPdu.Auto {
 			tag = pdu.ReadByte();
 			switch (tag) {
 				case XMLIDs.SetResponseNormalTag:
-					value = new _SetResponseNormal(XMLIDs.SetResponseNormal, pdu);
+					value = new _SetResponseNormal(XMLIDs.XMLSetResponseNormal, pdu);
 					break;
 				case XMLIDs.SetResponseForDataBlockTag:
-					value = new _SetResponseForDataBlock(XMLIDs.SetResponseForDataBlock, pdu);
+					value = new _SetResponseForDataBlock(XMLIDs.XMLSetResponseForDataBlock, pdu);
 					break;
 				case XMLIDs.SetResponseForLastDataBlockTag:
-					value = new _SetResponseForLastDataBlock(XMLIDs.SetResponseForLastDataBlock, pdu);
+					value = new _SetResponseForLastDataBlock(XMLIDs.XMLSetResponseForLastDataBlock, pdu);
 					break;
 				case XMLIDs.SetResponseForLastDataBlockWithListTag:
-					value = new _SetResponseForLastDataBlockWithList(XMLIDs.SetResponseForLastDataBlockWithList, pdu);
+					value = new _SetResponseForLastDataBlockWithList(XMLIDs.XMLSetResponseForLastDataBlockWithList, pdu);
 					break;
 				case XMLIDs.SetResponseWithListTag:
-					value = new _SetResponseWithList(XMLIDs.SetResponseWithList, pdu);
+					value = new _SetResponseWithList(XMLIDs.XMLSetResponseWithList, pdu);
 					break;
 				default:
 			         throw new XmlPduException("_SetResponse (from pdu) : illegal tag " + tag.ToString());

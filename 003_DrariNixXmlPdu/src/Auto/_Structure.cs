@@ -10,7 +10,7 @@ namespace DrariNix.XmlPdu.Auto {
 			int dataVar = XMLIDs.XMLIgnore;
 			
 			parser.XMLAssertStartTag(xmlId);
-			size = parser.xmlGetAttributeIntValue(XMLIDs.ATTR_Size);
+			size = parser.xmlGetAttributeIntValue(XMLIDs.XMLQty);
 			List<CosemPduBase> items = new List<CosemPduBase>();
 			i = 0;
 			parser.next();

@@ -21,7 +21,7 @@ namespace DrariNix.XmlPdu.Auto {
         public _VdeStateError(int xmlId, XMLParser parser) {
             this.xmlId = xmlId;
             parser.XMLAssertStartTag(xmlId);
-            string s = parser.xmlGetAttributeValue(XMLIDs.value).ToString();
+            string s = parser.xmlGetAttributeValue(XMLIDs.XMLValue).ToString();
             if (s.Equals("Other")) {
                 value = Other;
             }
@@ -74,7 +74,7 @@ namespace DrariNix.XmlPdu.Auto {
                 throw new XmlPduException("_VdeStateError: case range");
             }
 
-            xml.emitTagAttrLine(xmlId, XMLIDs.value, stage, 1);
+            xml.emitTagAttrLine(xmlId, XMLIDs.XMLValue, stage, 1);
         }
     }
 }

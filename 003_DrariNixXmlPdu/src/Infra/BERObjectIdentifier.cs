@@ -171,7 +171,7 @@ namespace DrariNix.XmlPdu.Infra {
 		
 		public override void ToXml(XmlStringBuffer xml) {
 			StringBuilder attr = new StringBuilder(IdToStr(Value));
-			xml.emitTagAttrLine(xmlId, XMLIDs.ATTR_Value, attr);
+			xml.emitTagAttrLine(xmlId, XMLIDs.XMLValue, attr);
 		}
 	}
 }
