@@ -581,10 +581,10 @@ namespace ReadY
                 ana = new char[42];
             else 
                 ana = new char[14];
-            ana[0] = Convert.ToChar(SOH);//1
+            ana[0] = SOH;//1
             ana[1] = Convert.ToChar(0X52);//R
             ana[2] = Convert.ToChar(0X35);//5
-            ana[3] = Convert.ToChar(STX);//2
+            ana[3] = STX;//2
             ana[4] = Convert.ToChar(0x39);//9
             ana[5] = Convert.ToChar(0x39);//9
             ana[6] = Convert.ToChar(0x2E);//.
@@ -597,7 +597,7 @@ namespace ReadY
                 for (int i = 10; i < ana.Length - 3; i++)
                     ana[i] = dizi[i - 10];
             ana[ana.Length - 3] = Convert.ToChar(0x29);//)
-            ana[ana.Length - 2] = Convert.ToChar(ETX);//3
+            ana[ana.Length - 2] = ETX;//3
             ana[ana.Length - 1] = SonKarakterUret(ana);          
             return ana;
         }
@@ -605,10 +605,10 @@ namespace ReadY
         private static char[] SaatSetEtMessage(String saatString)
         {
             char[] ana = new char[21];
-            ana[0] = Convert.ToChar(SOH);//1
+            ana[0] = SOH;//1
             ana[1] = Convert.ToChar(0x57);//W
             ana[2] = Convert.ToChar(0x32);//2
-            ana[3] = Convert.ToChar(STX);//2
+            ana[3] = STX;//2
             ana[4] = Convert.ToChar(0x30);//0
             ana[5] = Convert.ToChar(0x2E);//.
             ana[6] = Convert.ToChar(0x39);//9
@@ -621,7 +621,7 @@ namespace ReadY
                 ana[i] = saatString[i - 10];
 
             ana[i++] = Convert.ToChar(0x29);//)
-            ana[i++] = Convert.ToChar(ETX);//3
+            ana[i++] = ETX;//3
 
             ana[i] = SonKarakterUret(ana);
             return ana;
@@ -630,10 +630,10 @@ namespace ReadY
         private static char[] DemandPeriyotSetEtMessage(String demandPeriyotString)
         {
             char[] ana = new char[17+demandPeriyotString.Length];
-            ana[0] = Convert.ToChar(SOH);//1
+            ana[0] = SOH;//1
             ana[1] = Convert.ToChar(0x57);//W
             ana[2] = Convert.ToChar(0x32);//2
-            ana[3] = Convert.ToChar(STX);//2
+            ana[3] = STX;//2
             ana[4] = Convert.ToChar(0x30);//0
             ana[5] = Convert.ToChar(0x2E);//.
             ana[6] = Convert.ToChar(0x38);//8
@@ -650,7 +650,7 @@ namespace ReadY
             ana[i++] = Convert.ToChar(0x69);//i
             ana[i++] = Convert.ToChar(0x6E);//n
             ana[i++] = Convert.ToChar(0x29);//)
-            ana[i++] = Convert.ToChar(ETX);//3
+            ana[i++] = ETX;//3
 
             ana[i] = SonKarakterUret(ana);
             return ana;
@@ -659,10 +659,10 @@ namespace ReadY
         private static char[] ManuelResetMessage()
         {
             char[] ana = new char[13];
-            ana[0] = Convert.ToChar(SOH);//1
+            ana[0] = SOH;//1
             ana[1] = Convert.ToChar(0x45);//E
             ana[2] = Convert.ToChar(0x32);//2
-            ana[3] = Convert.ToChar(STX);//2
+            ana[3] = STX;//2
             ana[4] = Convert.ToChar(0x31);//1
             ana[5] = Convert.ToChar(0x2E);//.
             ana[6] = Convert.ToChar(0x36);//6
@@ -670,7 +670,7 @@ namespace ReadY
             ana[8] = Convert.ToChar(0x30);//0
             ana[9] = Convert.ToChar(0x28);//(
             ana[10] = Convert.ToChar(0x29);//)
-            ana[11] = Convert.ToChar(ETX);//3
+            ana[11] = ETX;//3
             ana[12] = SonKarakterUret(ana);
             return ana;
         }
@@ -678,10 +678,10 @@ namespace ReadY
         private static char[] SifreSetEtMessage(String yeniSifreString)
         {
             char[] ana = new char[13 + yeniSifreString.Length];
-            ana[0] = Convert.ToChar(SOH);//1
+            ana[0] = SOH;//1
             ana[1] = Convert.ToChar(0x57);//W
             ana[2] = Convert.ToChar(0x32);//2
-            ana[3] = Convert.ToChar(STX);//2
+            ana[3] = STX;//2
             ana[4] = Convert.ToChar(0x39);//9
             ana[5] = Convert.ToChar(0x36);//6
             ana[6] = Convert.ToChar(0x2E);//.
@@ -694,7 +694,7 @@ namespace ReadY
                 ana[i] = yeniSifreString[i - 10];
 
             ana[i++] = Convert.ToChar(0x29);//)
-            ana[i++] = Convert.ToChar(ETX);//3
+            ana[i++] = ETX;//3
 
             ana[i] = SonKarakterUret(ana);
             return ana;
@@ -703,10 +703,10 @@ namespace ReadY
         private static char[] TarihSetEtMessage(String tarihString)
         {
             char[] ana = new char[21];
-            ana[0] = Convert.ToChar(SOH);//1
+            ana[0] = SOH;//1
             ana[1] = Convert.ToChar(0x57);//W
             ana[2] = Convert.ToChar(0x32);//2
-            ana[3] = Convert.ToChar(STX);//2
+            ana[3] = STX;//2
             ana[4] = Convert.ToChar(0x30);//0
             ana[5] = Convert.ToChar(0x2E);//.
             ana[6] = Convert.ToChar(0x39);//9
@@ -719,7 +719,7 @@ namespace ReadY
                 ana[i] = tarihString[i - 10];
 
             ana[i++] = Convert.ToChar(0x29);//)
-            ana[i++] = Convert.ToChar(ETX);//3
+            ana[i++] = ETX;//3
 
             ana[i] = SonKarakterUret(ana);
             return ana;
@@ -728,10 +728,10 @@ namespace ReadY
         private static char[] HaftaninGununuSetEtMessage(String haftaninGunu)
         {
             char[] ana = new char[14];
-            ana[0] = Convert.ToChar(SOH);//1
+            ana[0] = SOH;//1
             ana[1] = Convert.ToChar(0x57);//W
             ana[2] = Convert.ToChar(0x32);//2
-            ana[3] = Convert.ToChar(STX);//2
+            ana[3] = STX;//2
             ana[4] = Convert.ToChar(0x30);//0
             ana[5] = Convert.ToChar(0x2E);//.
             ana[6] = Convert.ToChar(0x39);//9
@@ -740,7 +740,7 @@ namespace ReadY
             ana[9] = Convert.ToChar(0x28);//(
             ana[10] = haftaninGunu[0];
             ana[11] = Convert.ToChar(0x29);//)
-            ana[12] = Convert.ToChar(ETX);//3
+            ana[12] = ETX;//3
             ana[13] = SonKarakterUret(ana);
             return ana;
         }
@@ -748,10 +748,10 @@ namespace ReadY
         private static char[] SifreGonderMessage(String sifreString)
         {
             char[] ana = new char[sifreString.Length + 8];
-            ana[0] = Convert.ToChar(SOH);//1
+            ana[0] = SOH;//1
             ana[1] = Convert.ToChar(0x50);//P
             ana[2] = Convert.ToChar(0x31);//1
-            ana[3] = Convert.ToChar(STX);//2
+            ana[3] = STX;//2
             ana[4] = Convert.ToChar(0x28);//(
 
             int i = 5;
@@ -759,7 +759,7 @@ namespace ReadY
                 ana[i] = sifreString[i - 5];
 
             ana[i++] = Convert.ToChar(0x29);//)
-            ana[i++] = Convert.ToChar(ETX);//3
+            ana[i++] = ETX;//3
             ana[i] = SonKarakterUret(ana);
             return ana;
         }
@@ -907,10 +907,10 @@ namespace ReadY
         private static char[] TarifeSaatiSetEtMessage(int tarifeTipi, String tarifeSaatleri)
         {
             char[] ana = new char[13 + tarifeSaatleri.Length];
-            ana[0] = Convert.ToChar(SOH);//1
+            ana[0] = SOH;//1
             ana[1] = Convert.ToChar(0x57);//W
             ana[2] = Convert.ToChar(0x32);//2
-            ana[3] = Convert.ToChar(STX);//2
+            ana[3] = STX;//2
             ana[4] = Convert.ToChar(0x39);//9
             ana[5] = Convert.ToChar(0x36);//6
             ana[6] = Convert.ToChar(0x2E);//.
@@ -928,7 +928,7 @@ namespace ReadY
                 ana[i] = tarifeSaatleri[i - 10];
 
             ana[i++] = Convert.ToChar(0x29);//)
-            ana[i++] = Convert.ToChar(ETX);//3
+            ana[i++] = ETX;//3
             ana[i] = SonKarakterUret(ana);
             return ana;
         }
@@ -936,10 +936,10 @@ namespace ReadY
         private static char[] TarifeDilimleriSetEtMessage(int tarifeTipi, String tarifeDilimleri)
         {
             char[] ana = new char[13 + tarifeDilimleri.Length];
-            ana[0] = Convert.ToChar(SOH);//1
+            ana[0] = SOH;//1
             ana[1] = Convert.ToChar(0x57);//W
             ana[2] = Convert.ToChar(0x32);//2
-            ana[3] = Convert.ToChar(STX);//2
+            ana[3] = STX;//2
             ana[4] = Convert.ToChar(0x39);//9
             ana[5] = Convert.ToChar(0x36);//6
             ana[6] = Convert.ToChar(0x2E);//.
@@ -957,7 +957,7 @@ namespace ReadY
                 ana[i] = tarifeDilimleri[i - 10];
 
             ana[i++] = Convert.ToChar(0x29);//)
-            ana[i++] = Convert.ToChar(ETX);//3
+            ana[i++] = ETX;//3
             ana[i] = SonKarakterUret(ana);
             return ana;
         }
@@ -999,10 +999,10 @@ namespace ReadY
         private static char[] TarifeZoneOkuMessage(int tarifeTipi)
         {
             char[] ana = new char[13];
-            ana[0] = Convert.ToChar(SOH);//1
+            ana[0] = SOH;//1
             ana[1] = Convert.ToChar(0x52);//R
             ana[2] = Convert.ToChar(0x32);//2
-            ana[3] = Convert.ToChar(STX);//2
+            ana[3] = STX;//2
             ana[4] = Convert.ToChar(0x39);//9
             ana[5] = Convert.ToChar(0x36);//6
             ana[6] = Convert.ToChar(0x2E);//.
@@ -1016,7 +1016,7 @@ namespace ReadY
 
             ana[9] = Convert.ToChar(0x28);//(
             ana[10] = Convert.ToChar(0x29);//)
-            ana[11] = Convert.ToChar(ETX);//3
+            ana[11] = ETX;//3
             ana[12] = SonKarakterUret(ana);
             return ana;
         }
@@ -1024,10 +1024,10 @@ namespace ReadY
         private static char[] TarifeStructureOkuMessage(int tarifeTipi)
         {
             char[] ana = new char[13];
-            ana[0] = Convert.ToChar(SOH);//1
+            ana[0] = SOH;//1
             ana[1] = Convert.ToChar(0x52);//R
             ana[2] = Convert.ToChar(0x32);//2
-            ana[3] = Convert.ToChar(STX);//2
+            ana[3] = STX;//2
             ana[4] = Convert.ToChar(0x39);//9
             ana[5] = Convert.ToChar(0x36);//6
             ana[6] = Convert.ToChar(0x2E);//.
@@ -1041,7 +1041,7 @@ namespace ReadY
 
             ana[9] = Convert.ToChar(0x28);//(
             ana[10] = Convert.ToChar(0x29);//)
-            ana[11] = Convert.ToChar(ETX);//3
+            ana[11] = ETX;//3
             ana[12] = SonKarakterUret(ana);
             return ana;
         }

@@ -238,69 +238,69 @@ namespace ReadY
             sonuc[1] = SayacSeriNoAl(aktifveKombiRaporIcinHamData);
             sonuc[2] = OkumaTarihZamaniAl(ref yazdirilacakMemoEditSatirlari);
             sonuc[3] = DateTime.Now.ToString();
-            sonuc[4] = SayacMarkaModelAl(yazdirilacakMemoEditSatirlari) + Convert.ToString('\n');
+            sonuc[4] = SayacMarkaModelAl(yazdirilacakMemoEditSatirlari) + "\n";
 
-            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "0.0.0", ParantezTipi.Tekli) + Convert.ToString('\n');
+            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "0.0.0", ParantezTipi.Tekli) + "\n";
 
-            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "0.9.1", ParantezTipi.Tekli) + Convert.ToString('\n');
-            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "0.9.2", ParantezTipi.Tekli) + Convert.ToString('\n');
+            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "0.9.1", ParantezTipi.Tekli) + "\n";
+            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "0.9.2", ParantezTipi.Tekli) + "\n";
 
             string haftaninGunu = StandartArama(ref aktifveKombiRaporIcinHamData, "0.9.5", ParantezTipi.Tekli);
 
-            if (haftaninGunu != null) { sonuc[4] += String.Format("{0} {1}{2}", haftaninGunu, HaftaninGununuBul(haftaninGunu), Convert.ToString('\n')); }
-            else { sonuc[4] += Convert.ToString('\n'); }
+            if (haftaninGunu != null) { sonuc[4] += String.Format("{0} {1}{2}", haftaninGunu, HaftaninGununuBul(haftaninGunu), "\n"); }
+            else { sonuc[4] += "\n"; }
 
-            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "0.8.0", ParantezTipi.Tekli) + Convert.ToString('\n');
+            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "0.8.0", ParantezTipi.Tekli) + "\n";
 
-            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "96.1.3", ParantezTipi.Tekli) + Convert.ToString('\n');
-            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "96.2.2", ParantezTipi.Tekli) + Convert.ToString('\n');
-            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "96.2.5", ParantezTipi.Tekli) + Convert.ToString('\n');
-            sonuc[4] += PilDurumu(StandartArama(ref aktifveKombiRaporIcinHamData, "96.6.1", ParantezTipi.Tekli)) + Convert.ToString('\n');
-            sonuc[4] += StandartAramaIkiliDegerler(ref aktifveKombiRaporIcinHamData, "96.70", ParantezTipi.Ikili) + Convert.ToString('\n');
-            sonuc[4] += StandartAramaIkiliDegerler(ref aktifveKombiRaporIcinHamData, "96.71", ParantezTipi.Ikili) + Convert.ToString('\n');
+            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "96.1.3", ParantezTipi.Tekli) + "\n";
+            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "96.2.2", ParantezTipi.Tekli) + "\n";
+            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "96.2.5", ParantezTipi.Tekli) + "\n";
+            sonuc[4] += PilDurumu(StandartArama(ref aktifveKombiRaporIcinHamData, "96.6.1", ParantezTipi.Tekli)) + "\n";
+            sonuc[4] += StandartAramaIkiliDegerler(ref aktifveKombiRaporIcinHamData, "96.70", ParantezTipi.Ikili) + "\n";
+            sonuc[4] += StandartAramaIkiliDegerler(ref aktifveKombiRaporIcinHamData, "96.71", ParantezTipi.Ikili) + "\n";
 
-            sonuc[5] = StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.0", ParantezTipi.Tekli) + Convert.ToString('\n');
-            sonuc[5] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.1", ParantezTipi.Tekli) + Convert.ToString('\n');
-            sonuc[5] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.2", ParantezTipi.Tekli) + Convert.ToString('\n');
-            sonuc[5] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.3", ParantezTipi.Tekli) + Convert.ToString('\n');
-            sonuc[5] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.4", ParantezTipi.Tekli) + Convert.ToString('\n');
+            sonuc[5] = StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.0", ParantezTipi.Tekli) + "\n";
+            sonuc[5] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.1", ParantezTipi.Tekli) + "\n";
+            sonuc[5] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.2", ParantezTipi.Tekli) + "\n";
+            sonuc[5] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.3", ParantezTipi.Tekli) + "\n";
+            sonuc[5] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.4", ParantezTipi.Tekli) + "\n";
 
             sonuc[6] = StandartArama(ref aktifveKombiRaporIcinHamData, "1.6.0", ParantezTipi.Ikili);
 
-            sonuc[7] = KullaniciyaGorunecekTarifeStringiHazirla(StandartArama(ref aktifveKombiRaporIcinHamData, "96.50", ParantezTipi.Tekli), StandartArama(ref aktifveKombiRaporIcinHamData, "96.60", ParantezTipi.Tekli)) + Convert.ToString('\n');
-            sonuc[7] += KullaniciyaGorunecekTarifeStringiHazirla(StandartArama(ref aktifveKombiRaporIcinHamData, "96.51", ParantezTipi.Tekli), StandartArama(ref aktifveKombiRaporIcinHamData, "96.61", ParantezTipi.Tekli)) + Convert.ToString('\n');
-            sonuc[7] += KullaniciyaGorunecekTarifeStringiHazirla(StandartArama(ref aktifveKombiRaporIcinHamData, "96.52", ParantezTipi.Tekli), StandartArama(ref aktifveKombiRaporIcinHamData, "96.62", ParantezTipi.Tekli)) + Convert.ToString('\n');
+            sonuc[7] = KullaniciyaGorunecekTarifeStringiHazirla(StandartArama(ref aktifveKombiRaporIcinHamData, "96.50", ParantezTipi.Tekli), StandartArama(ref aktifveKombiRaporIcinHamData, "96.60", ParantezTipi.Tekli)) + "\n";
+            sonuc[7] += KullaniciyaGorunecekTarifeStringiHazirla(StandartArama(ref aktifveKombiRaporIcinHamData, "96.51", ParantezTipi.Tekli), StandartArama(ref aktifveKombiRaporIcinHamData, "96.61", ParantezTipi.Tekli)) + "\n";
+            sonuc[7] += KullaniciyaGorunecekTarifeStringiHazirla(StandartArama(ref aktifveKombiRaporIcinHamData, "96.52", ParantezTipi.Tekli), StandartArama(ref aktifveKombiRaporIcinHamData, "96.62", ParantezTipi.Tekli)) + "\n";
 
             sonuc[8] = GeriyeYonelikYilAyStringi(15);
 
             sonuc[9] = "";
             for (int i = 0; i < 15; i++)
             {
-                sonuc[9] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.0", ParantezTipi.Tekli) + Convert.ToString('\n');
+                sonuc[9] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.0", ParantezTipi.Tekli) + "\n";
             }
 
             sonuc[10] = "";
             for (int i = 0; i < 15; i++)
             {
-                sonuc[10] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.1", ParantezTipi.Tekli) + Convert.ToString('\n');
+                sonuc[10] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.1", ParantezTipi.Tekli) + "\n";
             }
 
             sonuc[11] = "";
             for (int i = 0; i < 15; i++)
             {
-                sonuc[11] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.2", ParantezTipi.Tekli) + Convert.ToString('\n');
+                sonuc[11] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.2", ParantezTipi.Tekli) + "\n";
             }
 
             sonuc[12] = "";
             for (int i = 0; i < 15; i++)
             {
-                sonuc[12] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.3", ParantezTipi.Tekli) + Convert.ToString('\n');
+                sonuc[12] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.3", ParantezTipi.Tekli) + "\n";
             }
 
             sonuc[13] = "";
             for (int i = 0; i < 15; i++)
             {
-                sonuc[13] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.4", ParantezTipi.Tekli) + Convert.ToString('\n');
+                sonuc[13] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.4", ParantezTipi.Tekli) + "\n";
             }
             
             sonuc[14] = GeriyeYonelikYilAyStringi(6);
@@ -317,14 +317,14 @@ namespace ReadY
 
                 if ( rawData.Length > 0 )
                 {
-                    sonuc[15] += tempStr[1] + Convert.ToString('\n');
+                    sonuc[15] += tempStr[1] + "\n";
 
                     if (tempStr.Length > 3)
                     {
                         string[] tempReadAndTime = tempStr[3].Split(new char[] { ',' });
 
-                        sonuc[16] += tempReadAndTime[0] + Convert.ToString('\n');
-                        sonuc[17] += tempReadAndTime[1] + Convert.ToString('\n');
+                        sonuc[16] += tempReadAndTime[0] + "\n";
+                        sonuc[17] += tempReadAndTime[1] + "\n";
                     }
                     else
                     {
@@ -350,13 +350,13 @@ namespace ReadY
                 {
                     if (tempStr.Length > 3)
                     {
-                        sonuc[21] += tempStr[3] + Convert.ToString('\n');
+                        sonuc[21] += tempStr[3] + "\n";
                     }
 
                     string[] tempReadAndTime = tempStr[1].Split(new char[] { ',' });
 
-                    sonuc[19] += tempReadAndTime[0] + Convert.ToString('\n');
-                    sonuc[20] += tempReadAndTime[1] + Convert.ToString('\n');
+                    sonuc[19] += tempReadAndTime[0] + "\n";
+                    sonuc[20] += tempReadAndTime[1] + "\n";
                    
                 }
             }
@@ -369,11 +369,11 @@ namespace ReadY
             sonuc[24] = sYazdirmaTarihiSaati + ":";
             sonuc[25] = sGenelBilgiler;
             sonuc[26] = sSonEnerjiDegerleri;
-            sonuc[27] = sSayacId + Convert.ToString('\n') + sSayacSeriNo + Convert.ToString('\n') + sSayacSaati + Convert.ToString('\n') + sSayacTarihi + Convert.ToString('\n') + sHaftaninGunu + Convert.ToString('\n') + sDemantPeriyodu + Convert.ToString('\n') + sUretimTarihi + Convert.ToString('\n') + sTarifeDegisiklikZamani + Convert.ToString('\n') + sKalibrasyonTarihi + Convert.ToString('\n') +  sPilDurumu + Convert.ToString('\n') + sGovdeAcilmaZamaniAdedi + Convert.ToString('\n') + sKlemensAcilmaZamaniAdedi;
+            sonuc[27] = sSayacId + "\n" + sSayacSeriNo + "\n" + sSayacSaati + "\n" + sSayacTarihi + "\n" + sHaftaninGunu + "\n" + sDemantPeriyodu + "\n" + sUretimTarihi + "\n" + sTarifeDegisiklikZamani + "\n" + sKalibrasyonTarihi + "\n" +  sPilDurumu + "\n" + sGovdeAcilmaZamaniAdedi + "\n" + sKlemensAcilmaZamaniAdedi;
             sonuc[28] = sAktifEnerjiEndeksleri;
             sonuc[29] = sMaksAktifDemantTarihiSaati;
             sonuc[30] = sZamanDilimleriVeTarifeler;
-            sonuc[31] = sHaftaIci + Convert.ToString('\n') + sCumartesi + Convert.ToString('\n') + sPazar;
+            sonuc[31] = sHaftaIci + "\n" + sCumartesi + "\n" + sPazar;
             sonuc[32] = sGeriyeDonukBilgiler;
             sonuc[33] = sAktifEnerjiler;
             sonuc[34] = sDonemi;
@@ -398,72 +398,72 @@ namespace ReadY
             sonuc[1] = SayacSeriNoAl(aktifveKombiRaporIcinHamData);
             sonuc[2] = OkumaTarihZamaniAl(ref yazdirilacakMemoEditSatirlari);
             sonuc[3] = DateTime.Now.ToString();
-            sonuc[4] = SayacMarkaModelAl(yazdirilacakMemoEditSatirlari) + Convert.ToString('\n');
+            sonuc[4] = SayacMarkaModelAl(yazdirilacakMemoEditSatirlari) + "\n";
 
-            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "0.0.0", ParantezTipi.Tekli) + Convert.ToString('\n');
+            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "0.0.0", ParantezTipi.Tekli) + "\n";
 
-            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "0.9.1", ParantezTipi.Tekli) + Convert.ToString('\n');
-            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "0.9.2", ParantezTipi.Tekli) + Convert.ToString('\n');
+            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "0.9.1", ParantezTipi.Tekli) + "\n";
+            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "0.9.2", ParantezTipi.Tekli) + "\n";
 
             string haftaninGunu = StandartArama(ref aktifveKombiRaporIcinHamData, "0.9.5", ParantezTipi.Tekli);
 
-            if (haftaninGunu != null) { sonuc[4] += String.Format("{0} {1}{2}", haftaninGunu, HaftaninGununuBul(haftaninGunu), Convert.ToString('\n')); }
-            else { sonuc[4] += Convert.ToString('\n'); }
+            if (haftaninGunu != null) { sonuc[4] += String.Format("{0} {1}{2}", haftaninGunu, HaftaninGununuBul(haftaninGunu), "\n"); }
+            else { sonuc[4] += "\n"; }
 
-            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "0.8.0", ParantezTipi.Tekli) + Convert.ToString('\n');
+            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "0.8.0", ParantezTipi.Tekli) + "\n";
 
-            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "96.1.3", ParantezTipi.Tekli) + Convert.ToString('\n');
-            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "96.2.2", ParantezTipi.Tekli) + Convert.ToString('\n');
-            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "96.2.5", ParantezTipi.Tekli) + Convert.ToString('\n');
-            sonuc[4] += PilDurumu(StandartArama(ref aktifveKombiRaporIcinHamData, "96.6.1", ParantezTipi.Tekli)) + Convert.ToString('\n');
-            sonuc[4] += StandartAramaIkiliDegerler(ref aktifveKombiRaporIcinHamData, "96.70", ParantezTipi.Ikili) + Convert.ToString('\n');
-            sonuc[4] += StandartAramaIkiliDegerler(ref aktifveKombiRaporIcinHamData, "96.71", ParantezTipi.Ikili) + Convert.ToString('\n');
+            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "96.1.3", ParantezTipi.Tekli) + "\n";
+            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "96.2.2", ParantezTipi.Tekli) + "\n";
+            sonuc[4] += StandartArama(ref aktifveKombiRaporIcinHamData, "96.2.5", ParantezTipi.Tekli) + "\n";
+            sonuc[4] += PilDurumu(StandartArama(ref aktifveKombiRaporIcinHamData, "96.6.1", ParantezTipi.Tekli)) + "\n";
+            sonuc[4] += StandartAramaIkiliDegerler(ref aktifveKombiRaporIcinHamData, "96.70", ParantezTipi.Ikili) + "\n";
+            sonuc[4] += StandartAramaIkiliDegerler(ref aktifveKombiRaporIcinHamData, "96.71", ParantezTipi.Ikili) + "\n";
 
-            sonuc[5] = StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.0", ParantezTipi.Tekli) + Convert.ToString('\n');
-            sonuc[5] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.1", ParantezTipi.Tekli) + Convert.ToString('\n');
-            sonuc[5] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.2", ParantezTipi.Tekli) + Convert.ToString('\n');
-            sonuc[5] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.3", ParantezTipi.Tekli) + Convert.ToString('\n');
-            sonuc[5] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.4", ParantezTipi.Tekli) + Convert.ToString('\n');
+            sonuc[5] = StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.0", ParantezTipi.Tekli) + "\n";
+            sonuc[5] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.1", ParantezTipi.Tekli) + "\n";
+            sonuc[5] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.2", ParantezTipi.Tekli) + "\n";
+            sonuc[5] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.3", ParantezTipi.Tekli) + "\n";
+            sonuc[5] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.4", ParantezTipi.Tekli) + "\n";
 
-            sonuc[6] = StandartArama(ref aktifveKombiRaporIcinHamData, "5.8.0", ParantezTipi.Tekli) + Convert.ToString('\n');
-            sonuc[6] += StandartArama(ref aktifveKombiRaporIcinHamData, "8.8.0", ParantezTipi.Tekli) + Convert.ToString('\n');
+            sonuc[6] = StandartArama(ref aktifveKombiRaporIcinHamData, "5.8.0", ParantezTipi.Tekli) + "\n";
+            sonuc[6] += StandartArama(ref aktifveKombiRaporIcinHamData, "8.8.0", ParantezTipi.Tekli) + "\n";
 
             sonuc[7] = StandartArama(ref aktifveKombiRaporIcinHamData, "1.6.0", ParantezTipi.Ikili);
 
-            sonuc[8] = KullaniciyaGorunecekTarifeStringiHazirla(StandartArama(ref aktifveKombiRaporIcinHamData, "96.50", ParantezTipi.Tekli), StandartArama(ref aktifveKombiRaporIcinHamData, "96.60", ParantezTipi.Tekli)) + Convert.ToString('\n');
-            sonuc[8] += KullaniciyaGorunecekTarifeStringiHazirla(StandartArama(ref aktifveKombiRaporIcinHamData, "96.51", ParantezTipi.Tekli), StandartArama(ref aktifveKombiRaporIcinHamData, "96.61", ParantezTipi.Tekli)) + Convert.ToString('\n');
-            sonuc[8] += KullaniciyaGorunecekTarifeStringiHazirla(StandartArama(ref aktifveKombiRaporIcinHamData, "96.52", ParantezTipi.Tekli), StandartArama(ref aktifveKombiRaporIcinHamData, "96.62", ParantezTipi.Tekli)) + Convert.ToString('\n');
+            sonuc[8] = KullaniciyaGorunecekTarifeStringiHazirla(StandartArama(ref aktifveKombiRaporIcinHamData, "96.50", ParantezTipi.Tekli), StandartArama(ref aktifveKombiRaporIcinHamData, "96.60", ParantezTipi.Tekli)) + "\n";
+            sonuc[8] += KullaniciyaGorunecekTarifeStringiHazirla(StandartArama(ref aktifveKombiRaporIcinHamData, "96.51", ParantezTipi.Tekli), StandartArama(ref aktifveKombiRaporIcinHamData, "96.61", ParantezTipi.Tekli)) + "\n";
+            sonuc[8] += KullaniciyaGorunecekTarifeStringiHazirla(StandartArama(ref aktifveKombiRaporIcinHamData, "96.52", ParantezTipi.Tekli), StandartArama(ref aktifveKombiRaporIcinHamData, "96.62", ParantezTipi.Tekli)) + "\n";
 
             sonuc[9] = GeriyeYonelikYilAyStringi(15);
 
             sonuc[10] = "";
             for (int i = 0; i < 15; i++)
             {
-                sonuc[10] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.0", ParantezTipi.Tekli) + Convert.ToString('\n');
+                sonuc[10] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.0", ParantezTipi.Tekli) + "\n";
             }
 
             sonuc[11] = "";
             for (int i = 0; i < 15; i++)
             {
-                sonuc[11] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.1", ParantezTipi.Tekli) + Convert.ToString('\n');
+                sonuc[11] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.1", ParantezTipi.Tekli) + "\n";
             }
 
             sonuc[12] = "";
             for (int i = 0; i < 15; i++)
             {
-                sonuc[12] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.2", ParantezTipi.Tekli) + Convert.ToString('\n');
+                sonuc[12] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.2", ParantezTipi.Tekli) + "\n";
             }
 
             sonuc[13] = "";
             for (int i = 0; i < 15; i++)
             {
-                sonuc[13] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.3", ParantezTipi.Tekli) + Convert.ToString('\n');
+                sonuc[13] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.3", ParantezTipi.Tekli) + "\n";
             }
 
             sonuc[14] = "";
             for (int i = 0; i < 15; i++)
             {
-                sonuc[14] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.4", ParantezTipi.Tekli) + Convert.ToString('\n');
+                sonuc[14] += StandartArama(ref aktifveKombiRaporIcinHamData, "1.8.4", ParantezTipi.Tekli) + "\n";
             }
 
             sonuc[15] = GeriyeYonelikYilAyStringi(15);
@@ -471,13 +471,13 @@ namespace ReadY
             sonuc[16] = "";
             for (int i = 0; i < 15; i++)
             {
-                sonuc[16] += StandartArama(ref aktifveKombiRaporIcinHamData, "5.8.0", ParantezTipi.Tekli) + Convert.ToString('\n');
+                sonuc[16] += StandartArama(ref aktifveKombiRaporIcinHamData, "5.8.0", ParantezTipi.Tekli) + "\n";
             }
 
             sonuc[17] = "";
             for (int i = 0; i < 15; i++)
             {
-                sonuc[17] += StandartArama(ref aktifveKombiRaporIcinHamData, "8.8.0", ParantezTipi.Tekli) + Convert.ToString('\n');
+                sonuc[17] += StandartArama(ref aktifveKombiRaporIcinHamData, "8.8.0", ParantezTipi.Tekli) + "\n";
             }
           
             sonuc[18] = GeriyeYonelikYilAyStringi(15);
@@ -493,14 +493,14 @@ namespace ReadY
 
                 if (rawData.Length > 0)
                 {
-                    sonuc[19] += tempStr[1] + Convert.ToString('\n');
+                    sonuc[19] += tempStr[1] + "\n";
 
                     if (tempStr.Length > 3)
                     {
                         string[] tempReadAndTime = tempStr[3].Split(new char[] { ',' });
 
-                        sonuc[20] += tempReadAndTime[0] + Convert.ToString('\n');
-                        sonuc[21] += tempReadAndTime[1] + Convert.ToString('\n');
+                        sonuc[20] += tempReadAndTime[0] + "\n";
+                        sonuc[21] += tempReadAndTime[1] + "\n";
                     }
                     else
                     {
@@ -522,8 +522,8 @@ namespace ReadY
                 {
                     string[] tempreadAndTime = tempData.Split(new char[] { ',' });
 
-                    sonuc[23] += tempreadAndTime[0] + Convert.ToString('\n');
-                    sonuc[24] += tempreadAndTime[1] + Convert.ToString('\n');
+                    sonuc[23] += tempreadAndTime[0] + "\n";
+                    sonuc[24] += tempreadAndTime[1] + "\n";
                 }
             }
             
@@ -543,13 +543,13 @@ namespace ReadY
                 {
                     if (tempStr.Length > 3)
                     {
-                        sonuc[28] += tempStr[3] + Convert.ToString('\n');
+                        sonuc[28] += tempStr[3] + "\n";
                     }
 
                     string[] tempReadAndTime = tempStr[1].Split(new char[] { ',' });
 
-                    sonuc[26] += tempReadAndTime[0] + Convert.ToString('\n');
-                    sonuc[27] += tempReadAndTime[1] + Convert.ToString('\n');
+                    sonuc[26] += tempReadAndTime[0] + "\n";
+                    sonuc[27] += tempReadAndTime[1] + "\n";
                 }
             }
 
@@ -571,10 +571,10 @@ namespace ReadY
 
                     if (tempResult.Length > 3)
                     {
-                        sonuc[31] += tempResult[0] + Convert.ToString('\n');
-                        sonuc[32] += tempResult[1] + Convert.ToString('\n');
-                        sonuc[33] += tempResult[2] + Convert.ToString('\n');
-                        sonuc[34] += tempResult[3] + Convert.ToString('\n');
+                        sonuc[31] += tempResult[0] + "\n";
+                        sonuc[32] += tempResult[1] + "\n";
+                        sonuc[33] += tempResult[2] + "\n";
+                        sonuc[34] += tempResult[3] + "\n";
                     }
                }
             }
@@ -597,10 +597,10 @@ namespace ReadY
 
                     if (tempResult.Length > 3)
                     {
-                        sonuc[37] += tempResult[0] + Convert.ToString('\n');
-                        sonuc[38] += tempResult[1] + Convert.ToString('\n');
-                        sonuc[39] += tempResult[2] + Convert.ToString('\n');
-                        sonuc[40] += tempResult[3] + Convert.ToString('\n');
+                        sonuc[37] += tempResult[0] + "\n";
+                        sonuc[38] += tempResult[1] + "\n";
+                        sonuc[39] += tempResult[2] + "\n";
+                        sonuc[40] += tempResult[3] + "\n";
                     }
                 }
             }
@@ -624,10 +624,10 @@ namespace ReadY
 
                     if (tempResult.Length > 3)
                     {
-                        sonuc[43] += tempResult[0] + Convert.ToString('\n');
-                        sonuc[44] += tempResult[1] + Convert.ToString('\n');
-                        sonuc[45] += tempResult[2] + Convert.ToString('\n');
-                        sonuc[46] += tempResult[3] + Convert.ToString('\n');
+                        sonuc[43] += tempResult[0] + "\n";
+                        sonuc[44] += tempResult[1] + "\n";
+                        sonuc[45] += tempResult[2] + "\n";
+                        sonuc[46] += tempResult[3] + "\n";
                     }
                 }
             }
@@ -651,10 +651,10 @@ namespace ReadY
 
                     if (tempResult.Length > 3)
                     {
-                        sonuc[49] += tempResult[0] + Convert.ToString('\n');
-                        sonuc[50] += tempResult[1] + Convert.ToString('\n');
-                        sonuc[51] += tempResult[2] + Convert.ToString('\n');
-                        sonuc[52] += tempResult[3] + Convert.ToString('\n');
+                        sonuc[49] += tempResult[0] + "\n";
+                        sonuc[50] += tempResult[1] + "\n";
+                        sonuc[51] += tempResult[2] + "\n";
+                        sonuc[52] += tempResult[3] + "\n";
                     }
                 }
             }
@@ -679,10 +679,10 @@ namespace ReadY
 
                     if (tempResult.Length > 3)
                     {
-                        sonuc[55] += tempResult[0] + Convert.ToString('\n');
-                        sonuc[56] += tempResult[1] + Convert.ToString('\n');
-                        sonuc[57] += tempResult[2] + Convert.ToString('\n');
-                        sonuc[58] += tempResult[3] + Convert.ToString('\n');
+                        sonuc[55] += tempResult[0] + "\n";
+                        sonuc[56] += tempResult[1] + "\n";
+                        sonuc[57] += tempResult[2] + "\n";
+                        sonuc[58] += tempResult[3] + "\n";
                     }
                 }
             }
@@ -707,10 +707,10 @@ namespace ReadY
 
                     if (tempResult.Length > 3)
                     {
-                        sonuc[61] += tempResult[0] + Convert.ToString('\n');
-                        sonuc[62] += tempResult[1] + Convert.ToString('\n');
-                        sonuc[63] += tempResult[2] + Convert.ToString('\n');
-                        sonuc[64] += tempResult[3] + Convert.ToString('\n');
+                        sonuc[61] += tempResult[0] + "\n";
+                        sonuc[62] += tempResult[1] + "\n";
+                        sonuc[63] += tempResult[2] + "\n";
+                        sonuc[64] += tempResult[3] + "\n";
                     }
                 }
             }
@@ -720,12 +720,12 @@ namespace ReadY
             sonuc[67] = sYazdirmaTarihiSaati + ":";
             sonuc[68] = sGenelBilgiler;
             sonuc[69] = sSonEnerjiDegerleri;
-            sonuc[70] = sSayacId + Convert.ToString('\n') + sSayacSeriNo + Convert.ToString('\n') + sSayacSaati + Convert.ToString('\n') + sSayacTarihi + Convert.ToString('\n') + sHaftaninGunu + Convert.ToString('\n') + sDemantPeriyodu + Convert.ToString('\n') + sUretimTarihi + Convert.ToString('\n') + sTarifeDegisiklikZamani + Convert.ToString('\n') + sKalibrasyonTarihi + Convert.ToString('\n') + sPilDurumu + Convert.ToString('\n') + sGovdeAcilmaZamaniAdedi + Convert.ToString('\n') + sKlemensAcilmaZamaniAdedi;
+            sonuc[70] = sSayacId + "\n" + sSayacSeriNo + "\n" + sSayacSaati + "\n" + sSayacTarihi + "\n" + sHaftaninGunu + "\n" + sDemantPeriyodu + "\n" + sUretimTarihi + "\n" + sTarifeDegisiklikZamani + "\n" + sKalibrasyonTarihi + "\n" + sPilDurumu + "\n" + sGovdeAcilmaZamaniAdedi + "\n" + sKlemensAcilmaZamaniAdedi;
             sonuc[71] = sAktifEnerjiEndeksleri;
             sonuc[72] = sReaktifEnerjiEndeksleri;
             sonuc[73] = sMaksAktifDemantTarihiSaati;
             sonuc[74] = sZamanDilimleriVeTarifeler;
-            sonuc[75] = sHaftaIci + Convert.ToString('\n') + sCumartesi + Convert.ToString('\n') + sPazar;
+            sonuc[75] = sHaftaIci + "\n" + sCumartesi + "\n" + sPazar;
             sonuc[76] = sGeriyeDonukBilgiler;
             sonuc[77] = sAktifEnerjiler;
             sonuc[78] = sDonemi;
@@ -783,7 +783,7 @@ namespace ReadY
 
             for (int i = 1; i <= kacAy; i++ )
             {
-                sonuc += String.Format("{0} {1}{2}", i, sOnceki, Convert.ToString('\n'));
+                sonuc += String.Format("{0} {1}{2}", i, sOnceki, "\n");
             }
 
             return sonuc;
@@ -798,7 +798,7 @@ namespace ReadY
 
             for (int i = 0; i < kacAy; i++)
             {
-                sonuc += String.Format("{0} {1}{2}", yil, Ay(ay), Convert.ToString('\n'));
+                sonuc += String.Format("{0} {1}{2}", yil, Ay(ay), "\n");
 
                 ay--;
 
@@ -992,7 +992,7 @@ namespace ReadY
             }
             else
             {
-                if (paranteziAlinmis.Length > 3) return paranteziAlinmis[1] + Convert.ToString('\n') + paranteziAlinmis[3];
+                if (paranteziAlinmis.Length > 3) return paranteziAlinmis[1] + "\n" + paranteziAlinmis[3];
                 else if (paranteziAlinmis.Length > 2) return paranteziAlinmis[1];
                 else return "";
             }
