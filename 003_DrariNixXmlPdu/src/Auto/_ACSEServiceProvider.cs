@@ -15,7 +15,7 @@ public class _ACSEServiceProvider : CosemPduBase {
 
 		parser.XMLAssertStartTag(xmlId);
 
-		byte[] bytes = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(XMLKeywordsTable.hexStr_XMLId));
+		byte[] bytes = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(XMLIDs.XMLValue));
 
 		if (bytes.Length != 1)
 			throw new XmlPduException("Illegal data size, expected: 1 ,found: " +
@@ -58,7 +58,7 @@ public class _ACSEServiceProvider : CosemPduBase {
 		ValueBox box = new ValueBox(1,2);
 		box.setValue(Value);
 		xml.emitTagAttrLine(xmlId,
-                            XMLKeywordsTable.hexStr_XMLId, 
+                            XMLIDs.XMLValue, 
 						    box.toHexStr(),
 						    1);		
 	}

@@ -16,7 +16,7 @@ public class _ActionResponseForNextPBlock : CosemPduBase {
 		parser.xmlAssertStartTagAndNext(xmlId);
 		
 		  // sequence
-		  InvokeIdAndPriority = new _InvokeIdAndPriority(_InvokeIdAndPriority_XMLId, parser);
+		  InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, parser);
 		  BlockNumber = new _Unsigned32(XMLIDs.XMLBlockNumber, parser);
 		
 		parser.xmlAssertStopTagAndNext(xmlId);
@@ -35,7 +35,7 @@ public class _ActionResponseForNextPBlock : CosemPduBase {
 		this.xmlId = xmlId;
 
 		// sequence
-		InvokeIdAndPriority = new _InvokeIdAndPriority(_InvokeIdAndPriority_XMLId, pdu);
+		InvokeIdAndPriority = new _InvokeIdAndPriority(XMLIDs.XMLInvokeIdAndPriority, pdu);
 		BlockNumber = new _Unsigned32(XMLIDs.XMLBlockNumber, pdu);
 	}
 

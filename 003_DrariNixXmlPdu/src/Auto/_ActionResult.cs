@@ -30,7 +30,7 @@ public class _ActionResult : CosemPduBase {
 		this.xmlId = xmlId;
 
 		parser.XMLAssertStartTag(xmlId);
-		String name = parser.xmlGetAttributeValue(XMLKeywordsTable.hexStr_XMLId).ToString();
+		String name = parser.xmlGetAttributeValue(XMLIDs.XMLValue).ToString();
 		if      (name.Equals("Success"))                   value = Success;
 		else if (name.Equals("HardwareFault"))             value = HardwareFault ;
 		else if (name.Equals("TemporaryFailure"))          value = TemporaryFailure;
@@ -83,7 +83,7 @@ public class _ActionResult : CosemPduBase {
 			default:                       throw new XmlPduException("_ActionResult: case range");
 		}
 		xml.emitTagAttrLine(xmlId,
-				    XMLKeywordsTable.hexStr_XMLId, enumerated,
+				    XMLIDs.XMLValue, enumerated,
 				    1);		
 	}
 

@@ -11,7 +11,7 @@ public class _Array : SequenceOf {
 		int xmlIndex = XMLIDs.XMLIgnore;
 
 		parser.XMLAssertStartTag(xmlId);
-		size = parser.xmlGetAttributeIntValue(XMLKeywordsTable.nbOfElements_XMLId);
+		size = parser.xmlGetAttributeIntValue(XMLIDs.XMLQty);
 
 	    elements  = new CosemPduBase[size];
 	    i = 0;
@@ -31,7 +31,7 @@ public class _Array : SequenceOf {
 		 int size = Misc.decodeVarLengthUnsignedInteger(pdu);
          elements  = new CosemPduBase[size];
          for (int i=0; i<size; ++i) {
-         	elements[i] = new _Data(_Data_XMLId, pdu);
+         	elements[i] = new _Data(XMLIDs.XML_Data, pdu);
          }
 		 SetTrialLimits();		
 	}

@@ -28,7 +28,7 @@ namespace DrariNix.XmlPdu.Auto  {
 
 				if (xmlIndex == bitXMLId) {
 					
-				    builder 	= parser.xmlGetAttributeValue(XMLKeywordsTable.name_XMLId);
+				    builder 	= parser.xmlGetAttributeValue(XMLIDs.XMLName);
 				    bitIndex 	= NameToVal(builder.ToString());
 				    conformanceBits[bitIndex] = true;
 					
@@ -81,7 +81,7 @@ namespace DrariNix.XmlPdu.Auto  {
 			for (int i=conformance_size-1; i>=0; --i) {
 				if (Value[i] == '1') {
 					 xml.emitTagAttrLine(bitXMLId,
-								XMLKeywordsTable.name_XMLId,
+								XMLIDs.XMLName,
 								new StringBuilder(ValToName(i)),
 								1);
 				}

@@ -13,7 +13,7 @@ public class _Enum : CosemPduBase {
 		this.xmlId = xmlId;
 		parser.XMLAssertStartTag(xmlId);
 
-		byte[] bytes = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(XMLKeywordsTable.hexStr_XMLId));
+		byte[] bytes = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(XMLIDs.XMLValue));
 		if (bytes.Length != 1)
 			throw new XmlPduException("Illegal data size, expected " + _Enum_size.ToString() + 
 					" ,found " + bytes.Length.ToString());
@@ -50,7 +50,7 @@ public class _Enum : CosemPduBase {
 		ValueBox box = new ValueBox(1,2);
 		box.setValue(Value);
 		xml.emitTagAttrLine(xmlId,
-                            XMLKeywordsTable.hexStr_XMLId, 
+                            XMLIDs.XMLValue, 
 						    box.toHexStr(),
 						    1);		
 	}

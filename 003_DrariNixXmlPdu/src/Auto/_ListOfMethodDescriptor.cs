@@ -8,10 +8,10 @@ public class _ListOfMethodDescriptor : SequenceOf {
 	public _ListOfMethodDescriptor(int xmlId, XMLParser parser) {
 		this.xmlId = xmlId;
 		int size, i;
-		int xmlIndex = _MethodDescriptor_XMLId;
+		int xmlIndex = XMLIDs.XMLMethodDescriptor;
 
 		parser.XMLAssertStartTag(xmlId);
-		size = parser.xmlGetAttributeIntValue(XMLKeywordsTable.nbOfElements_XMLId);
+		size = parser.xmlGetAttributeIntValue(XMLIDs.XMLQty);
 
 	    elements  = new CosemPduBase[size];
 	    i = 0;
@@ -31,7 +31,7 @@ public class _ListOfMethodDescriptor : SequenceOf {
 		 int size = Misc.decodeVarLengthUnsignedInteger(pdu);
          elements  = new CosemPduBase[size];
          for (int i=0; i<size; ++i) {
-         	elements[i] = new _MethodDescriptor(_MethodDescriptor_XMLId, pdu);
+         	elements[i] = new _MethodDescriptor(XMLIDs.XMLMethodDescriptor, pdu);
          }
 		 SetTrialLimits();		
 	}

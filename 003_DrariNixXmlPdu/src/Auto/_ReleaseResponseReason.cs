@@ -19,7 +19,7 @@ public class _ReleaseResponseReason : CosemPduBase {
 		this.xmlId = xmlId;
 
 		parser.XMLAssertStartTag(xmlId);
-		String name = parser.xmlGetAttributeValue(XMLKeywordsTable.hexStr_XMLId).ToString();
+		String name = parser.xmlGetAttributeValue(XMLIDs.XMLValue).ToString();
 
 		if      (name.Equals("Normal"))             value = Normal;
 		else if (name.Equals("NotFinished"))        value = NotFinished ;
@@ -55,7 +55,7 @@ public class _ReleaseResponseReason : CosemPduBase {
 			default:               throw new XmlPduException("_ReleaseResponseReason: case range");
 		}
 		xml.emitTagAttrLine(xmlId,
-							XMLKeywordsTable.hexStr_XMLId,
+							XMLIDs.XMLValue,
 						    enumerated,
 						    1);		
 	}

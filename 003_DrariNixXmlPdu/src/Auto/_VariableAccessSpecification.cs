@@ -20,25 +20,25 @@ namespace DrariNix.XmlPdu.Auto  {
 		if (xmlId != XMLIDs.XMLIgnore)
 			parser.xmlAssertStartTagAndNext(xmlId);
 
-		if   (parser.isStartTag(_ObjectName_XMLId)) {
+		if   (parser.isStartTag(XMLIDs.XMLVariableName)) {
 			tag = _ObjectName_Tag;
-			value = new _ObjectName(_ObjectName_XMLId, parser);
+			value = new _ObjectName(XMLIDs.XMLVariableName, parser);
 		}
-	   	else if (parser.isStartTag(_ParametrisedAccess_XMLId)) {
+	   	else if (parser.isStartTag(XMLIDs.XMLParameterisedAccess)) {
 			tag = _ParametrisedAccess_Tag;
-			value = new _ParametrisedAccess(_ParametrisedAccess_XMLId, parser);
+			value = new _ParametrisedAccess(XMLIDs.XMLParameterisedAccess, parser);
 		}
-        else if (parser.isStartTag(_BlockNumberAccess_XMLId)) {
+        else if (parser.isStartTag(XMLIDs.XMLBlockNumberAccess)) {
 			tag = _BlockNumberAccess_Tag;
-			value = new _BlockNumberAccess(_BlockNumberAccess_XMLId, parser);
+			value = new _BlockNumberAccess(XMLIDs.XMLBlockNumberAccess, parser);
 		}
-		else if (parser.isStartTag(_ReadDataBlockAccess_XMLId)) {
+		else if (parser.isStartTag(XMLIDs.XMLReadDataBlockAccess)) {
 			tag = _ReadDataBlockAccess_Tag;
-			value = new _ReadDataBlockAccess(_ReadDataBlockAccess_XMLId, parser);
+			value = new _ReadDataBlockAccess(XMLIDs.XMLReadDataBlockAccess, parser);
 		}
-		else if (parser.isStartTag(_WriteDataBlockAccess_XMLId)) {
+		else if (parser.isStartTag(XMLIDs.XMLWriteDataBlockAccess)) {
 			tag = _WriteDataBlockAccess_Tag;
-			value = new _WriteDataBlockAccess(_WriteDataBlockAccess_XMLId, parser);
+			value = new _WriteDataBlockAccess(XMLIDs.XMLWriteDataBlockAccess, parser);
 		}
 
 		else throw new XmlPduException("_VariableAccessSpecification: illegal choice");
@@ -62,23 +62,23 @@ namespace DrariNix.XmlPdu.Auto  {
 
 		switch (tag) {
 		case _ObjectName_Tag:
-			value = new _ObjectName(_ObjectName_XMLId, pdu);
+			value = new _ObjectName(XMLIDs.XMLVariableName, pdu);
 			break;
 		
 		case _ParametrisedAccess_Tag:
-			value = new _ParametrisedAccess(_ParametrisedAccess_XMLId, pdu);
+			value = new _ParametrisedAccess(XMLIDs.XMLParameterisedAccess, pdu);
 			break;
 		
 		case _BlockNumberAccess_Tag:
-			value = new _BlockNumberAccess(_BlockNumberAccess_XMLId, pdu);
+			value = new _BlockNumberAccess(XMLIDs.XMLBlockNumberAccess, pdu);
 			break;
 		
 		case _ReadDataBlockAccess_Tag:
-			value = new _ReadDataBlockAccess(_ReadDataBlockAccess_XMLId, pdu);
+			value = new _ReadDataBlockAccess(XMLIDs.XMLReadDataBlockAccess, pdu);
 			break;
 		
 		case _WriteDataBlockAccess_Tag:
-			value = new _WriteDataBlockAccess(_WriteDataBlockAccess_XMLId, pdu);
+			value = new _WriteDataBlockAccess(XMLIDs.XMLWriteDataBlockAccess, pdu);
 			break;
 		
 		default: 

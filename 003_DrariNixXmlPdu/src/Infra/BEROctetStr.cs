@@ -8,7 +8,7 @@ namespace DrariNix.XmlPdu.Infra
 
 
 		public void LoadFromXml(XMLParser parser) {
-			Value = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(XMLKeywordsTable.hexStr_XMLId));
+			Value = Misc.hexStrToByteArray(parser.xmlGetAttributeValue(Auto.XMLIDs.XMLValue));
 		}
 		
 		public override void ToPdu(PduOutputStream pdu) {
@@ -31,7 +31,7 @@ namespace DrariNix.XmlPdu.Infra
 
 		public override void ToXml(XmlStringBuffer xml) {
            xml.emitTagAttrLine(xmlId,
-		               XMLKeywordsTable.hexStr_XMLId,
+		               Auto.XMLIDs.XMLValue,
 					   Misc.byteArraytoHexStr(Value),
 					   1);
 		}

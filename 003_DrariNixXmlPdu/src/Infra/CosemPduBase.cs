@@ -5,14 +5,12 @@ namespace DrariNix.XmlPdu.Infra
        
         public int xmlId;
 
-        // the names the generated classes use unqualified
-        public const int _Data_XMLId = Auto.XMLIDs.XML_Data;
-        public const int _InvokeIdAndPriority_XMLId = Auto.XMLIDs.XMLInvokeIdAndPriority, _MethodDescriptor_XMLId = Auto.XMLIDs.XMLMethodDescriptor;
-        public const int _ObjectName_XMLId = Auto.XMLIDs.XMLVariableName, _ObjectName_Tag = 2;
-        public const int _ParametrisedAccess_XMLId = Auto.XMLIDs.XMLParameterisedAccess, _ParametrisedAccess_Tag = 4;
-        public const int _BlockNumberAccess_XMLId = Auto.XMLIDs.XMLBlockNumberAccess, _BlockNumberAccess_Tag = 5;
-        public const int _ReadDataBlockAccess_XMLId = Auto.XMLIDs.XMLReadDataBlockAccess, _ReadDataBlockAccess_Tag = 6;
-        public const int _WriteDataBlockAccess_XMLId = Auto.XMLIDs.XMLWriteDataBlockAccess, _WriteDataBlockAccess_Tag = 7;
+        // the tags and sizes the generated classes use unqualified
+        public const int _ObjectName_Tag = 2;
+        public const int _ParametrisedAccess_Tag = 4;
+        public const int _BlockNumberAccess_Tag = 5;
+        public const int _ReadDataBlockAccess_Tag = 6;
+        public const int _WriteDataBlockAccess_Tag = 7;
         public const int _ReleaseResponseReason_Tag = 1, _Enum_size = 1, conformance_size = 24;
         // conformance bit numbers
         public const int _Conformance_Reserved0 = 0, _Conformance_Reserved1 = 1, _Conformance_Reserved2 = 2, _Conformance_Read = 3;

@@ -24,7 +24,7 @@ namespace DrariNix.XmlPdu.Infra
 
 			int len = elements.Length;
 			xml.emitTagAttrLine(xmlId,
-				    XMLKeywordsTable.nbOfElements_XMLId, 
+				    Auto.XMLIDs.XMLQty, 
 					Misc.intToHex(len, true),
 					0);
 			xml.incIndent();
