@@ -27,6 +27,8 @@ namespace ReadY.Tests
                     "<ConformanceBit Name=\"Get\" />")]
         [InlineData("18 01 0C 07 E4 01 01 03 0C 00 00 FF 80 00 00 01 02 FA 00 01 11 05", "<CurrentTime Value=\"07E40101030C0000FF800000\" />")]
         [InlineData("C7 04 C1 00 00 00 01", "<BlockNumber Value=\"00000001\" />")]                              // ActionResponseForNextPBlock
+        [InlineData("60 20 A1 09 06 07 60 85 74 05 08 01 01 8A 01 00 BE 10 04 0E 01 00 00 00 06 5F 1F 04 00 00 00 10 FF FF",
+                    "<SenderACSERequirements Value=\"\" />")]                                                 // an empty bit string: no unused bits
         public void RoundTrip(string hex, string element)
         {
             byte[] pdu = Hex(hex);
@@ -58,9 +60,19 @@ namespace ReadY.Tests
         [InlineData("<Unknown Value=\"01\" />")]                                                // unknown tag
         [InlineData("<GetRequest><GetRequestNormal><InvokeIdAndPriority Value=\"C1\" />")]     // XML cut short
         [InlineData("<GetRequest><GetRequestNormal Value=\"01\"</GetRequest>")]                // malformed tag
+        [InlineData("<GetResponse><GetResponsenormal><InvokeIdAndPriority Value=\"C1\" /><Result><Data><Unsigned /></Data></Result></GetResponsenormal></GetResponse>")]  // no value
         public void BadXml(string xml)
         {
             Assert.Throws<XmlPduException>(() => XmlPduInterface.XmlToPdu(new StringBuilder(xml)));
+        }
+
+        [Theory]
+        [InlineData("60 0B A1 09 06 07 60 85 74 05 08 01 01 8B 07 60 85 74 05 08 02 06", "Object identifier illegal value 6")]  // mechanism 6
+        [InlineData("C7 04 C1 00 00 00", "unexpected end of PDU")]                     // a block number cut short
+        [InlineData("60 36 A1 09 06 07 61 85", "Illegal value 97 ")]                   // the byte read is named
+        public void BadPdu(string hex, string message)
+        {
+            Assert.Contains(message, Assert.Throws<XmlPduException>(() => XmlPduInterface.PduToXml(new MemoryStream(Hex(hex)))).Message);
         }
     }
 }

@@ -46,7 +46,7 @@ namespace DrariNix.XmlPdu.Infra
 			}
 	
 			pdu.setValueAt(Length1Pos, ((int) pdu.Length) - Length1Pos - 1);
-			pdu.setValueAt(Length1Pos + 1, (8 - BitCount));
+			pdu.setValueAt(Length1Pos + 1, (8 - BitCount) % 8);
 		}
 		
 		public BERBitStr(int xmlId, PduInputStream pdu) {

@@ -162,6 +162,8 @@ namespace DrariNix.XmlPdu.Infra {
 						case 5:
 							Value = HIGH_SECURITY_GMAC;
 							break;	
+						default: 
+							throw new XmlPduException("Object identifier illegal value " + c2.ToString());
 					}
 					break;
 				default: 

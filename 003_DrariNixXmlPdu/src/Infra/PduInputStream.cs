@@ -41,7 +41,7 @@ public class PduInputStream : MemoryStream
     {
         int read = ReadByte ();
         if (read != awaited) {
-	    throw new XmlPduException ("Illegal value " + awaited + " in pdu at pos. " + Position);
+	    throw new XmlPduException ("Illegal value " + read + " in pdu at pos. " + Position);
 	}
     }
     

@@ -202,7 +202,11 @@ class ValueBox {
 	public void fromPdu (PduInputStream pdu)
 	{
 	    for (int i = 0; i < size; i++) {
-	        data [i] = (byte) pdu.Read ();
+	        int b = pdu.Read ();
+	        if (b < 0) {
+	            throw new XmlPduException ("ValueBox: unexpected end of PDU, expected " + size + " found " + i);
+	        }
+	        data [i] = (byte) b;
 	    }
 	}
 

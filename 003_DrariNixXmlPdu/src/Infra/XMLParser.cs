@@ -101,6 +101,7 @@ namespace DrariNix.XmlPdu.Infra {
 		void proceed() {
 			token = xtUnknown;
 			fullElement = false;
+			attributeId = 0;	// no attribute until one is read
 			if ((buffer[nextIdx] == '!') && (buffer[nextIdx + 1] == '-') && (buffer[nextIdx + 2] == '-')) {	// comment - skipped up to its "-->"
 				nextIdx += 3;
 				while ((buffer[nextIdx] != 0) && !((buffer[nextIdx] == '-') && (buffer[nextIdx + 1] == '-') && (buffer[nextIdx + 2] == '>')))
