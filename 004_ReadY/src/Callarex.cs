@@ -204,11 +204,11 @@ namespace ReadY
             }
 
             int timeoutvalue = reader.BaseStream.ReadTimeout;
-            reader.BaseStream.ReadTimeout = 600;
             char[] cevap;
             string kontrolString;
             do
             {
+                reader.BaseStream.ReadTimeout = 600;
                 cevap = new char[1];
                 try
                 {
@@ -271,7 +271,7 @@ namespace ReadY
                 else
                     return false;
             }
-            catch (TimeoutException)
+            catch (Exception ex) when (ex is TimeoutException || ex is IOException)
             {
                 reader.BaseStream.ReadTimeout = oldTimeout;
                 if (tcpClient != null)

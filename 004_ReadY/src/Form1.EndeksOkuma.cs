@@ -126,6 +126,7 @@ namespace ReadY
 
         while (true)
         {
+          recordedMetersReadOk = false;
           parametreler = ParametreleriTazele(haberlesmeTipi);
 
           Invoke(new MemoEditColorChangeDelegate(MemoEditColorChange), Color.Black);

@@ -49,10 +49,11 @@ namespace ReadY
 
 
                     filename = saveFileDialog1.FileName;
-                    FileStream fileStream = new FileStream(filename, FileMode.Create);
-                    ExcelWriter writer = new ExcelWriter(fileStream);
-                    writer.ExcelOlustur(tablo);
-                    fileStream.Close();
+                    using (FileStream fileStream = new FileStream(filename, FileMode.Create))
+                    {
+                        ExcelWriter writer = new ExcelWriter(fileStream);
+                        writer.ExcelOlustur(tablo);
+                    }
                     System.Diagnostics.Process.Start(filename);
                 }
 
@@ -153,7 +154,6 @@ namespace ReadY
 
         private void MemoEditeYaz(string yazilacak)
         {
-            int selectionStart = z.SelectionStart;
             string[] lines = z.Lines;
             Array.Resize(ref lines, lines.Length + 1);
 
@@ -161,7 +161,7 @@ namespace ReadY
 
             z.Lines = lines;
 
-            z.SelectionStart = selectionStart + yazilacak.Length + lines.Length;
+            z.SelectionStart = z.Text.Length;
             z.ScrollToCaret();
             z.Update();
 

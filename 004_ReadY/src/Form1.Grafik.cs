@@ -365,12 +365,15 @@ namespace ReadY
                 string dtBaslangic = barEditItemBaslangicTarihi.EditValue.ToString();
                 string dtBitis = barEditItemBitisTarihi.EditValue.ToString();
                 tarihSaatAl(ref dtBaslangic, ref dtBitis);
+                this.Invoke(new MethodInvoker(() =>
+                {
                 chartControl1.Series.Clear();
                 for (int i = 0; i < grafikVeriKolonlari.Length; i++)
                 {
                     chartControl1.Series.Add(grafikVeriKolonlari[i], ViewType.Line);
                     Thread.Sleep(10);
                 }
+                }));
                 DataTable dataTable = null;
                 string veriSorgu = string.Format("SELECT * FROM SayacVerileri WHERE SayacId={0} and SayacTarihZamani > '{1}' and SayacTarihZamani <= '{2}' order by SayacTarihZamani Desc", sayacId, dtBaslangic, dtBitis);
 

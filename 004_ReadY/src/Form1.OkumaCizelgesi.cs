@@ -411,14 +411,14 @@ namespace ReadY
 
                 int sayacId = this.SeciliSayacinIdsiniAl();
                 int cizelgeId = this.SeciliCizelgeninIdsiniAl();
-                this.veriTabaniIslemleri.CizelgeSil(cizelgeId);
 
                 TimeSpan span = bitisTarih.Subtract(baslangicTarih);
                 this.okunacakGunSayisi = Convert.ToInt32(span.TotalDays);
 
 
-                if (this.okunacakGunSayisi >= 0)
+                if (this.okunacakGunSayisi > 0)
                 {
+                    this.veriTabaniIslemleri.CizelgeSil(cizelgeId);
                     //o zaman ekle
                     if (barEditItemKayitliSayaclar.EditValue.ToString().Contains("Kohler"))
                     {

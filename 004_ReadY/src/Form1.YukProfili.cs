@@ -297,8 +297,8 @@ namespace ReadY
                         this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), hata.Message);
                         Console.WriteLine(string.Format("Yuk profili okunurken hata olustu. \n{0}\n{1}", hata.Message, hata.StackTrace));
                         log.Error(string.Format("Yuk profili okunurken hata olustu.\n{0}\n{1}", hata.Message, hata.StackTrace));
-                        landisCihazi.SayaclaBaglantiyiKes(haberlesmeTipi);
                     }
+                    landisCihazi.SayaclaBaglantiyiKes(haberlesmeTipi);
 
                     return false;
                 }
@@ -435,8 +435,8 @@ namespace ReadY
                         this.Invoke(new MemoEditeYazDelegate(MemoEditeTersYaz), hata.Message);
                         Console.WriteLine(string.Format("Yuk profili okunurken hata olustu. \n{0}\n{1}", hata.Message, hata.StackTrace));
                         log.Error(string.Format("Yuk profili okunurken hata olustu.\n{0}\n{1}", hata.Message, hata.StackTrace));
-                        actarisCihazi.SayaclaBaglantiyiKes(haberlesmeTipi);
                     }
+                    actarisCihazi.SayaclaBaglantiyiKes(haberlesmeTipi);
 
                     return false;
                 }

@@ -54,9 +54,9 @@ namespace ReadY
 
             string[] arr1 = deger.Split(new char[] { '.', ',', '*' });
             double val1 = System.Convert.ToDouble(arr1[0]);
-            double val2 = System.Convert.ToDouble(arr1[1]) / System.Math.Pow(10, arr1[1].Length);
+            double val2 = arr1.Length > 1 ? System.Convert.ToDouble(arr1[1]) / System.Math.Pow(10, arr1[1].Length) : 0;
 
-            return val1 + val2;
+            return arr1[0].StartsWith("-") ? val1 - val2 : val1 + val2;
 
 
         }

@@ -227,7 +227,7 @@ namespace ReadY
                 return false;
 
             }
-            catch (TimeoutException ex)
+            catch (Exception ex) when (ex is TimeoutException || ex is IOException)
             {
                 reader.BaseStream.ReadTimeout = to;
                 if (tcpClient != null) tcpClient.Client.Blocking = true;

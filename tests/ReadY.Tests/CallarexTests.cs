@@ -82,6 +82,31 @@ namespace ReadY.Tests
             finally { sahte.Stop(); }
         }
 
+        // A meter that sends its heartbeat ("\r\n> ") before its answer: the answer is read with the same 600 ms wait, not the 19 s one.
+        [Fact]
+        public void HeartbeatSonrasiCevapKisaBeklemeyleOkunur()
+        {
+            var sahte = EndeksOkuTests.SahteSayac(s =>
+            {
+                while (s.ReadByte() != 10) { }      // the acknowledgement up to its LF
+                s.Write(new byte[] { 13, 10, (byte)'>', (byte)' ' }, 0, 4);
+                Thread.Sleep(900);
+                s.Write(new byte[] { 2, (byte)'!', 13, 10, 3, 0 }, 0, 6);
+                Thread.Sleep(25000);
+            });
+            try
+            {
+                SerialPort port = new SerialPort();
+                Callarex callarex = new Callarex(ref port);
+                object[] parametreler = { "127.0.0.1", ((IPEndPoint)sahte.LocalEndpoint).Port.ToString(), "", false, 9600, 0 };
+                callarex.SayaclaBaglantiKur(EndeksIslemleri.HaberlesmeTipi.ETH, parametreler);
+                var sure = System.Diagnostics.Stopwatch.StartNew();
+                callarex.IlkCevapOnaylama("/CLX5CLX", EndeksIslemleri.HaberlesmeTipi.ETH, parametreler);
+                Assert.InRange(sure.ElapsedMilliseconds, 0, 10000);
+            }
+            finally { sahte.Stop(); }
+        }
+
         static void ButonlarAcik(Form1 f)
         {
             foreach (string b in new[] { "barButtonItemTarihSetEt", "barButtonItemSifreSetEt", "barButtonItemTarifeOku", "barButtonItemFastOku" })
@@ -121,6 +146,11 @@ namespace ReadY.Tests
                 Assert.Contains(Metin("CallarexKonfigurasyon_sManuelResetYapildi"), Calistir(f, "barButtonItemManuelReset"));
                 Assert.Equal(3, sayac.ResetCount);
                 ButonlarAcik(f);
+
+                MemoEdit z = Alan<MemoEdit>(f, "z");   // the caret moved back: a new line still goes to the end
+                z.SelectionStart = 0;
+                typeof(Form1).GetMethod("MemoEditeYaz", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { "x" });
+                Assert.Equal(z.Text.Length, z.SelectionStart);
             }
             finally { f.Close(); }
         }

@@ -104,6 +104,31 @@ namespace ReadY.Tests
             Assert.Equal("012.345", degerler[18]);
         }
 
+        // an IEC value with no decimal part, and a negative one whose fraction counts against it
+        [Fact]
+        public void SayiyaCevirTamVeEksiDegerler()
+        {
+            Assert.Equal(12, IECDriver.SayiyaCevir("12"));
+            Assert.Equal(-1.5, IECDriver.SayiyaCevir("-1.5"));
+        }
+
+        // a meter that doesn't answer the break (B0): ending the session gives false after its 2 s wait, it doesn't throw
+        [Fact]
+        public void OturumSonuCevapsizKalirsaFalseDoner()
+        {
+            System.IO.Ports.SerialPort port = new System.IO.Ports.SerialPort();
+            foreach (IECDriver surucu in new IECDriver[] { new Makel(), new Callarex(ref port) })
+            {
+                var sahte = SahteSayac(s => { while (s.ReadByte() != 3) { } s.ReadByte(); Thread.Sleep(5000); });
+                try
+                {
+                    surucu.SayaclaBaglantiKur(EndeksIslemleri.HaberlesmeTipi.ETH, new object[] { "127.0.0.1", Port(sahte).ToString() });
+                    Assert.False(surucu.HaberlesmeyiSonlandir());
+                }
+                finally { sahte.Stop(); }
+            }
+        }
+
         [Fact]
         public void BccYanlisBlokReddedilir()
         {
